@@ -1,0 +1,11 @@
+namespace CryptModule
+{
+    public enum SecureChatState
+    {
+        Unsecure,
+        Discontinue,
+        RequestOut,
+        RequestIn,
+        Secured
+    }
+}

@@ -1,0 +1,11 @@
+namespace CryptModule
+{
+    internal enum SecurityChatError
+    {
+        UnspecifiedError,
+        Error,
+        EcryptionOff,
+        Info,
+        Warning
+    }
+}

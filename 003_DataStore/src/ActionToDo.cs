@@ -1,0 +1,10 @@
+namespace DataStore
+{
+    public enum ActionToDo
+    {
+        Add,
+        Update,
+        Remove,
+        Select
+    }
+}

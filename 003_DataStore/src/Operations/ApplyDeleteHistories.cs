@@ -1,0 +1,14 @@
+namespace DataStore.Operations
+{
+    public class ApplyDeleteHistories
+    {
+        public bool ApplyForAll;
+        public bool Delete;
+
+        public ApplyDeleteHistories()
+        {
+            ApplyForAll = false;
+            Delete = false;
+        }
+    }
+}

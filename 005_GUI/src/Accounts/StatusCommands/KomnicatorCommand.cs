@@ -1,0 +1,45 @@
+using GUI.Infrastructure;
+using GUI.WPF.ViewModel;
+using GWTalk.GUI.Objects;
+using GWTalkIntegration.Komnicator;
+using NLog;
+using ElleLia.Enums;
+using ElleLia.NetStatus;
+using System.Timers;
+
+namespace GUI.Accounts.StatusCommands
+{
+    internal class KomnicatorCommand : ICommandAccount
+    {
+
+        private static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
+
+        public KomnicatorCommand()
+        {
+            NetworkStatus.Instance.AvailabilityChanged += OnConnectionNetworkChanged;
+
+        }
+
+        public void Execute()
+        {
+            CheckService();
+        }
+
+        private void OnConnectionNetworkChanged(object sender, NetworkStatusChangedArgs e)
+        {
+            if (e.IsAvailable)
+            {
+                CheckService();
+            }
+            else
+            {
+                MainViewModel.Instance.KomnicatorPresence.SetStatus(EnuBuddyStatus.Invisible);
+            }
+        }
+
+        public void CheckService()
+        {
+            GwtalkProfile.Instance.CheckValidKomnicatorAccount();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GUI.Accounts.StatusCommands
+{
+    public class NullCommand : ICommandAccount
+  {
+    public void Execute()
+    {
+    }
+  }
+}

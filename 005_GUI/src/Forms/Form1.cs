@@ -1,0 +1,58 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+
+namespace GUI.Forms
+{
+	public class Form1 : System.Windows.Forms.Form
+	{
+		private AxVellaNix.AxPhone axPhone1;
+        private IContainer components;
+
+		public Form1()
+		{
+			InitializeComponent();
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+			base.Dispose(disposing);
+		}
+
+		#region Windows Form Designer generated code
+		private void InitializeComponent()
+		{
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            this.axPhone1 = new AxVellaNix.AxPhone();
+            ((System.ComponentModel.ISupportInitialize)(this.axPhone1)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // axPhone1
+            // 
+            this.axPhone1.Enabled = true;
+            this.axPhone1.Location = new System.Drawing.Point(45, 51);
+            this.axPhone1.Name = "axPhone1";
+            this.axPhone1.OcxState = ((System.Windows.Forms.AxHost.State)(resources.GetObject("axPhone1.OcxState")));
+            this.axPhone1.Size = new System.Drawing.Size(192, 192);
+            this.axPhone1.TabIndex = 0;
+            // 
+            // Form1
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(284, 262);
+            this.Controls.Add(this.axPhone1);
+            this.Name = "Form1";
+            this.Text = "Form1";
+            ((System.ComponentModel.ISupportInitialize)(this.axPhone1)).EndInit();
+            this.ResumeLayout(false);
+
+		}
+		#endregion
+	}
+}

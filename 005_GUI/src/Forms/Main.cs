@@ -1,0 +1,6 @@
+namespace GUI.Forms { 
+	public class Main { 
+		public Main() { 
+		} 
+	}
+}

@@ -1,0 +1,12 @@
+namespace GUI.Import
+{
+    using System.Collections.Generic;
+    using System.Data;
+
+    public class ImportContactsEventHandlers
+    {
+        public delegate void ShowWizard(List<string> fromFile);
+
+        public delegate void ShowWizardFromDataTable(DataTable fromTable);
+    }
+}

@@ -1,0 +1,7 @@
+namespace GUI.Import
+{
+    public class ProgressEventHandlers
+    {
+        public delegate void ShowExportProgress(int progressPercentage, string message);
+    }
+}

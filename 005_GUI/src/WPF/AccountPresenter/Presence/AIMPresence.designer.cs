@@ -1,0 +1,11 @@
+namespace GUI.WPF.AccountPresenter.Presence
+{
+  [global::System.ComponentModel.LicenseProvider(typeof(global::Licensing.AppLicenseProvider))]
+  public partial class AIMPresence
+  {
+static AIMPresence()
+{
+	global::System.ComponentModel.LicenseManager.Validate(typeof(global::Licensing.AppLicenseProvider));
+}
+  }
+}

@@ -1,0 +1,25 @@
+using ElleLia.Enums;
+using System;
+
+namespace GUI.WPF.AccountPresenter.Presence
+{
+  public partial class FacebookPresence : Presence
+  {
+    private const String ROnline = @"pack://application:,,,/Komnicator;component/Icons/Facebook_16X16.png";
+    private const String ROffline = @"pack://application:,,,/Komnicator;component/Icons/Facebook_Offline_16X16.png";
+
+    public override String GetPresence(ElleLia.Enums.EnuBuddyStatus status)
+    {
+      switch (status)
+      {
+        case EnuBuddyStatus.Online:
+          return ROnline;
+        case EnuBuddyStatus.Offline:
+          return ROffline;
+
+        default:
+          throw new InvalidOperationException($"Unexpected enumeration value:{status}.");
+      }
+    }
+  }
+}

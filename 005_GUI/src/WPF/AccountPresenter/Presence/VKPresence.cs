@@ -1,0 +1,26 @@
+using ElleLia.Enums;
+using System;
+
+namespace GUI.WPF.AccountPresenter.Presence
+{
+  public partial class VKPresence : Presence
+  {
+    private const String ROnline = @"pack://application:,,,/Komnicator;component/Icons/vk___active.png";
+    private const String ROffline = @"pack://application:,,,/Komnicator;component/Icons/vk___an.png";
+
+
+    public override String GetPresence(ElleLia.Enums.EnuBuddyStatus status)
+    {
+      switch (status)
+      {
+        case EnuBuddyStatus.Online:
+          return ROnline;
+        case EnuBuddyStatus.Offline:
+          return ROffline;
+
+        default:
+          throw new InvalidOperationException($"Unexpected enumeration value:{status}.");
+      }
+    }
+  }
+}

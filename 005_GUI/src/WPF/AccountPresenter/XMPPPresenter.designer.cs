@@ -1,0 +1,11 @@
+namespace GUI.WPF.AccountPresenter
+{
+  [global::System.ComponentModel.LicenseProvider(typeof(global::Licensing.AppLicenseProvider))]
+  public partial class XMPPPresenter
+  {
+static XMPPPresenter()
+{
+	global::System.ComponentModel.LicenseManager.Validate(typeof(global::Licensing.AppLicenseProvider));
+}
+  }
+}

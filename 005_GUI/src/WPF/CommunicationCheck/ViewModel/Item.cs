@@ -1,0 +1,394 @@
+using CommunicationProviders.Providers.Facebook;
+using GUI.WPF.Commands;
+using GUI.WPF.CommunicationCheck.Model;
+using GUI.WPF.CommunicationCheck.View;
+using GUI.WPF.ViewModel;
+using PelnoTro.SocialMedia.Dropbox;
+using PelnoTro.SocialMedia.GPlus;
+using PelnoTro.SocialMedia.Twitter;
+using Locale;
+using GarviDex.UI;
+using System;
+using System.Windows;
+using System.Windows.Input;
+
+namespace GUI.WPF.CommunicationCheck.ViewModel
+{
+    public class Item : ViewModelBase
+    {
+        private CommunicationCheckModel _comCheck;
+        private AccountCommunicationCheck _account;
+        private CommunicationCheckErrorViewModel _errorViewModel;
+        private string _title;
+        private string _accountTypeText;
+        private string _description;
+        private string _icon;
+        private Visibility _visibil;
+        private CommunicationCheckState _state;
+        private ICommand _openDetail;
+
+        public Item(AccountCommunicationCheck account, CommunicationCheckModel comCheck)
+        {
+            CreateCommandOpenDeteil();
+            _account = account;
+            _comCheck = comCheck;
+            _comCheck.AccountCheckStateChanged += new CommunicationCheckModel.AccountStateChanged(EventHandlerComCheckAccountCheckStateChanged);
+
+            FillFild();
+
+            return;
+        }
+
+        public Item(TwitterManager twitterManager)
+        {
+            State = new CommunicationCheckState();
+            if (twitterManager.Connected)
+            {
+                State.SetState(twitterManager.DisplayName, twitterManager.Username, CommunicationCheckStatus.OK);
+            }
+            else
+            {
+                State.SetState(twitterManager.DisplayName, twitterManager.Username, CommunicationCheckStatus.FAIL);
+            }
+
+            CreateCommandOpenDeteil();
+            AccountTypeText = twitterManager.DisplayName;
+            Description = twitterManager.LastStateMessage;
+            Icon = GetIconAccountType(AccountType.TWITTER);
+            Title = Localization.AccountName;
+            SetVisibil();
+        }
+
+        public Item(FacebookProvider facebookProvider)
+        {
+            FacebookAccount account = facebookProvider.GetFacebookAccount(string.Empty);
+            State = new CommunicationCheckState();
+
+            State.SetState(account.DisplayName, account.Username, account.Connected ? CommunicationCheckStatus.OK: CommunicationCheckStatus.FAIL);
+
+            CreateCommandOpenDeteil();
+            AccountTypeText = account.Username;
+            Description = Localization.OK;
+            Icon = GetIconAccountType(AccountType.FACEBOOK);
+            Title = Localization.AccountName;
+            SetVisibil();
+        }
+
+        public Item(GPlusManager gPlusManager)
+        {
+            State = new CommunicationCheckState();
+            if (gPlusManager.Connected)
+            {
+                State.SetState(gPlusManager.DisplayName, gPlusManager.UserId, CommunicationCheckStatus.OK);
+            }
+            else
+            {
+                State.SetState(gPlusManager.DisplayName, gPlusManager.UserId, CommunicationCheckStatus.FAIL);
+            }
+
+            CreateCommandOpenDeteil();
+            AccountTypeText = gPlusManager.DisplayName;
+            Description = Localization.GPlusConnectionState;
+            Icon = GetIconAccountType(AccountType.GPLUS);
+            Title = Localization.AccountName;
+            SetVisibil();
+        }
+
+        public Item(DropboxManager dropboxManager)
+        {
+            State = new CommunicationCheckState();
+            if (dropboxManager.Connected)
+            {
+                State.SetState(dropboxManager.DisplayName, string.Empty, CommunicationCheckStatus.OK);
+            }
+            else
+            {
+                State.SetState(dropboxManager.DisplayName, dropboxManager.Error, CommunicationCheckStatus.FAIL);
+            }
+
+            CreateCommandOpenDeteil();
+            AccountTypeText = dropboxManager.DisplayName;
+            Description = Localization.DropboxConnectionState;
+            Icon = GetIconAccountType(AccountType.DROPBOX);
+            Title = Localization.AccountName;
+            SetVisibil();
+        }
+
+        private void FillFild()
+        {
+            AccountTypeText = _account.DisplayName;
+            Description = _account.State[0].Description;
+            State = _account.State[0];
+            Icon = GetIconAccountType(_account.Type);
+            SetTitle(_account.Type);
+            SetVisibil();
+
+            return;
+        }
+
+        private void EventHandlerComCheckAccountCheckStateChanged(object sender, CommunicationCheckArgs e)
+        {
+            Refresh();
+
+            return;
+        }
+
+        public string Title
+        {
+            get { return _title; }
+            private set { _title = value; }
+        }
+
+        public string AccountTypeText
+        {
+            get { return _accountTypeText; }
+            private set { _accountTypeText = value; }
+        }
+
+        public string Description  
+        {
+            get { return _description; }
+            private set { _description = value; }
+        }
+
+        public string Icon
+        {
+            get { return _icon; }
+            private set { _icon = value; }
+        }
+
+        public Visibility Visibil
+        {
+            get { return _visibil; }
+            private set { _visibil = value; }
+        }
+
+        public CommunicationCheckState State
+        {
+            get { return _state; }
+            internal set { _state = value; }
+        }
+
+        public Item Parameter
+        {
+            get { return (this); }
+        }
+
+        public string InfoIcon 
+        {
+            get { return (GUI.WPF.Resources.MyAssets.Items["ActionWarning"]); }
+        }
+
+        private void SetVisibil()
+        {
+            if (State.Status == CommunicationCheckStatus.FAIL)
+            {
+                Visibil = Visibility.Visible;
+
+                return;
+            }
+
+            Visibil = Visibility.Hidden;
+
+            return;
+        }
+
+        public ICommand OpenDetail
+        {
+            get { return _openDetail; }
+            internal set { _openDetail = value; }
+        }
+
+        private void CreateCommandOpenDeteil()
+        {
+            OpenDetail = new RelayCommand(OpenDetailExecute);
+
+            return;
+        }
+
+        private void OpenDetailExecute(object obj)
+        {
+            Item item = obj as Item;
+            if (item != null)
+            {
+                _errorViewModel = new CommunicationCheckErrorViewModel(item);
+            }
+
+            return;
+        }
+
+        private string GetIconAccountType(AccountType accType)
+        {
+            switch (accType)
+            {
+                case AccountType.SKYPE:
+                    return (GUI.WPF.Resources.MyAssets.Items["Skype_xfer"]);
+
+                case AccountType.XMPP:
+                    return (GUI.WPF.Resources.MyAssets.Items["XMPP"]);
+
+                case AccountType.FACEBOOK:
+                    return (GUI.WPF.Resources.MyAssets.Items["FavoritesSindicationTagFacebook"]);
+
+                case AccountType.EMAIL:
+                    return (GUI.WPF.Resources.MyAssets.Items["ItemPersonalInfoMail"]);
+
+                case AccountType.EXCHANGE_EMAIL:
+                    return (GUI.WPF.Resources.MyAssets.Items["ExchangeEmail"]);
+
+                case AccountType.AIM:
+                    return (GUI.WPF.Resources.MyAssets.Items["AIM"]);
+
+                case AccountType.LIVE_ID:
+                    return (GUI.WPF.Resources.MyAssets.Items["LiveIDBase"]);
+
+                case AccountType.SFORCE:
+                    return (GUI.WPF.Resources.MyAssets.Items["salesforce_64"]);
+
+                case AccountType.YAHOO:
+                    return (GUI.WPF.Resources.MyAssets.Items["Yahoo"]);
+
+                case AccountType.LOCAL_MACHINE:
+                    return (GUI.WPF.Resources.MyAssets.Items["LocalMachine"]);
+
+                case AccountType.GWTALK:
+                    return (GUI.WPF.Resources.MyAssets.Items["IconGW"]);
+
+                case AccountType.CLOUD_ACCELERATOR:
+                    return (GUI.WPF.Resources.MyAssets.Items["CloudAcceleratorSaveToCloud"]);
+
+                case AccountType.ICQ:
+                    return (GUI.WPF.Resources.MyAssets.Items["ICQ"]);
+
+                case AccountType.TWITTER:
+                    return (GUI.WPF.Resources.MyAssets.Items["ConnectControl_Fav_Twitter"]);
+
+                case AccountType.SIP:
+                    return (GUI.WPF.Resources.MyAssets.Items["SIP"]);
+
+                case AccountType.FILE_SHARING:
+                    return (GUI.WPF.Resources.MyAssets.Items["FileTransferFileShareMKD"]);
+
+                case AccountType.GPLUS:
+                    return (GUI.WPF.Resources.MyAssets.Items["ConnectControl_Fav_GooglePlus"]);
+
+                case AccountType.GPRO:
+                    return (GUI.WPF.Resources.MyAssets.Items["GProSendToGproSmall"]);
+
+                case AccountType.DROPBOX:
+                    return (GUI.WPF.Resources.MyAssets.Items["Dropbox_logo_blue_square"]);
+
+                default:
+                    throw new NotImplementedException(string.Format(GUI.WPF.Resources.StringRes.Exceptions.NotImplementedException, accType.ToString()));
+            }
+        }
+
+        private void SetTitle(AccountType accType)
+        {
+            switch (accType)
+            {
+                case AccountType.LOCAL_MACHINE:
+                    Title = Localization.IdentifierLocalMachine;
+
+                    return;
+
+                case AccountType.FACEBOOK:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.YAHOO:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.GWTALK:
+                case AccountType.XMPP:
+                    Title = Localization.GroupwiseIdentifier;
+
+                    return;
+
+                case AccountType.SFORCE:
+                    Title = Localization.IdentifierSalesforce;
+
+                    return;
+
+                case AccountType.CLOUD_ACCELERATOR:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.ICQ:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.LIVE_ID:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.SKYPE:
+                    Title = Localization.IdentifierSkype;
+
+                    return;
+
+                case AccountType.EMAIL:
+                    Title = Localization.EmailGateway;
+
+                    return;
+
+                case AccountType.EXCHANGE_EMAIL:
+                    Title = Localization.ExchangeEmailGateway;
+
+                    return;
+
+                case AccountType.AIM:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.TWITTER:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.SIP:
+                    Title = Localization.AccountName;
+
+                    return;
+
+                case AccountType.GPRO:
+                    Title = Localization.IdentifierGpro;
+
+                    return;
+
+                case AccountType.DROPBOX:
+                    Title = (Localization.AccountName);
+
+                    return;
+
+                default:
+                    throw new NotImplementedException(string.Format(GUI.WPF.Resources.StringRes.Exceptions.NotImplementedException, accType.ToString()));
+            }
+        }
+
+        private void Refresh()
+        {
+            Description = _account.State[0].Description;
+            State = _account.State[0];
+            SetVisibil();
+            RefreshProperty();
+
+            return;
+        }
+
+        private void RefreshProperty()
+        {
+            OnPropertyChanged("Visibil");
+            OnPropertyChanged("Description");
+
+            return;
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using System.Windows.Input;
+using GUI.WPF.ContactDetails.ViewModel;
+
+namespace GUI.WPF.ContactDetails.Commands
+{
+    public class PreviousAvatarCommand : ICommand
+    {
+        private ContactDetailsViewModel _viewModel;
+
+
+        public PreviousAvatarCommand(ContactDetailsViewModel viewModel)
+        {
+            _viewModel = viewModel;
+        }
+
+        #region ICommand Members
+
+        public bool CanExecute(object parameter)
+        {
+            return true;
+        }
+
+        public event EventHandler CanExecuteChanged = (sender, e) => { };
+        public void Execute(object parameter)
+        {
+            _viewModel.PreviousAvatar();
+        }
+
+        #endregion
+    }
+}

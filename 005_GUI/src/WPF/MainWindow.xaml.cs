@@ -1,0 +1,496 @@
+using BypassManager;
+using CommunicationProviders;
+using CommunicationProviders.FileTransfer;
+using CommunicationProviders.Objects;
+using CommunicationProviders.Skype;
+using CommunicationProviders.Skype.SFB;
+using CommunicationProviders.Skype.Utils;
+using CommunicationProviders.Tools;
+using CommunicationProviders.Xmpp;
+using DataStore;
+using DataStore.Abstract;
+using DataStore.Constant;
+using DataStore.DataBase.EntityFramework;
+using DataStore.Entities;
+using DataStore.Operations;
+using GUI.Accounts;
+using GUI.Accounts.Constants;
+using GUI.Accounts.ConnectorLibLink;
+using GUI.Accounts.SkypeLabilitys;
+using GUI.ChatManagement;
+using GUI.ChatManagement.ChatWindows;
+using GUI.Commands;
+using GUI.Commands.FileTransfer;
+using GUI.ConnectionState;
+using GUI.ConnectionState.PlayerState;
+using GUI.Context;
+using GUI.ContextProvider;
+using GUI.Controls;
+using GUI.DeviceController;
+using GUI.Events;
+using GUI.Forms;
+using GUI.Infrastructure;
+using GUI.ProcessingInterface;
+using GUI.Properties;
+using GUI.Settings;
+using GUI.Synchronization;
+using GUI.WPF.ApplicationStatus;
+using GUI.WPF.CallHistory.View;
+using GUI.WPF.Calls;
+using GUI.WPF.ChatGroupHistory;
+using GUI.WPF.Commands;
+using GUI.WPF.CommunicationCheck.View;
+using GUI.WPF.CommunicationCheck.ViewModel;
+using GUI.WPF.ContactSelector;
+using GUI.WPF.ContactSelector.ViewModels.ContactSelector;
+using GUI.WPF.Controls.MainMenu;
+using GUI.WPF.Controls.TimerControl.ViewModel;
+using GUI.WPF.FileHistory.View;
+using GUI.WPF.Meeting.View;
+using GUI.WPF.Settings.View;
+using GUI.WPF.SettingsControlsViewModel.ViewModel;
+using GUI.WPF.SkypeAuth.View;
+using GUI.WPF.SkypeAuth.ViewModel;
+using GUI.WPF.SmsHistory.View;
+using GUI.WPF.SocialMedia;
+using GUI.WPF.SocialMedia.ViewModel.DataForVisual;
+using GUI.WPF.SocialMediaSettings;
+using GUI.WPF.SocialMediaSettings.ViewModel;
+using GUI.WPF.ViewModel;
+using GUI.Wnd;
+using GWConnect2;
+using GWConnect2.Core;
+using GWTalk.Messages;
+using PelnoTro.Resources;
+using PelnoTro.Resources.Properties;
+using GWTalk.Security;
+using PelnoTro.UI;
+using PelnoTro.UI.Utils;
+using PelnoTro.UI.WPF;
+using Hardcodet.Wpf.TaskbarNotification;
+using Locale;
+using LumiSoft.Net.IAX2;
+using Microsoft.Win32;
+using NLog;
+using PowerPointLight;
+using QualeZa.Abstract;
+using ElleLia;
+using ElleLia.Enums;
+using ElleLia.Net;
+using ElleLia.NetStatus;
+using SonyBda.PrimeLink.Utilities;
+using SonyBda.PrimeLink.Utilities.Media;
+using SonyBda.PrimeLink.ViewModels;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Text;
+using System.Threading;
+using System.Web;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Interop;
+using System.Windows.Media.Imaging;
+using System.Windows.Threading;
+using TaskBar;
+using TwitterClientLib.Objects;
+using Drawing = System.Drawing;
+using MessageBox = System.Windows.MessageBox;
+using Timer = System.Timers.Timer;
+
+#pragma warning disable 0067
+namespace GUI.WPF {
+    public partial class MainWindow : System.Windows.Window {
+        #region --- Private fields ---
+
+        private static readonly NLog.Logger RLogger = LogManager.GetCurrentClassLogger();
+
+        private const string QUICK_USER_GUID_LINK = @"http://www.vendor.example/quick_users_guide.pdf";
+
+        private const string USER_MANUAL_LINK = @" http://vendor.example/quick_users_guide.pdf";
+        private IWinProcHandler _winProcHandler;
+
+        public ContextMenu SystemMenu {
+            get {
+                return this.Resources["SysTrayMenu"] as ContextMenu;
+            }
+        }
+
+        private readonly BackgroundWorker _threadAudioDeviceChange;
+
+        private UserTaskBar _userTask;
+        private readonly WpfTrayNotificator _trayNotificator;
+        private DataStore.Operations.ContactListMethods _storage;
+        private readonly IHistoryContactSelector _historyContactSelector;
+        private readonly GUI.WPF.SocialMedia.SocialTimeLine _timeLine;
+        private ChatCommandsFactory _chatCommandsFactory;
+
+        private AudioDeviceProxy _devicesManagment;
+        private List<IHideInTray> _listHideInTray;
+
+        private SkypeAuthCollectionModel _modelView;
+        private SkypeAuthCollection _authCollection;
+
+        private IHistoryService _cloudWebConnector;
+        private SynchronizationManagerFactory _synchronizationFactory;
+        private AudioDeviceChange _audioDeviceChange;
+
+        private CommunicationCheckViewModel _communicationCheckViewModel;
+        #endregion
+
+        private CommunicationCheckWindow _communicationCheckWindow;
+
+        private bool _userClose;
+
+        #region ===== [Private Fields] =====
+        private FileHistoryWindow _fileHistoryWindow;
+        #endregion
+
+        #region ===== [Methods] -> Private =====
+        private void UIPhoneNumbersTextBox_EscapePopupPhoneBox(object sender, EventArgs e) {
+        }
+        private void UIPhoneNumbersTextBox_PhoneBoxChanged(object sender, EventArgs e) {
+        }
+        #endregion
+
+        #region ---[Private fields] ---
+
+        private CallHistory.View.CallHistoryWindow _callHistoryWindow;
+        private SmsHistory.View.SmsHistoryWindow _smsHistoryWindow;
+        private GroupChatHistoryWindow _groupChatHistoryWindow;
+
+        #endregion
+
+        private EnuBuddyStatus _previousFacebookStatus = EnuBuddyStatus.Undefined;
+
+        #region ---[Public fields] ---
+
+        public const string RSeparatorSign = "@#||#@";
+
+        public const string RSmsSign = "@#sms#@";
+
+        public const string SkypeSign = "@#skype#@";
+
+        public const string RContactId = "@#ContactID#@";
+        private const string REncryptedExtension = ".encrypted";
+
+        #endregion
+
+        #region --- Private Fields ---
+
+        private KomnicatorMenuItem _registrationMenuItem;
+
+        private FileTransferManager _fileTransferManager;
+
+        private LibPurpleGod _libPurpleGod;
+        private SkypeGod _skypeGod;
+        private SipGod _sipGod;
+        private LyncAccounts _lyncAccount;
+        private bool _shown;
+        private readonly int MaxAuthSkypeWindowHeight = 0;
+
+        private SettingsWindow _settingsWindow;
+
+        private CallsWindow _callWindow;
+
+        #endregion
+
+        #region --- Named elements ---
+
+        internal Popup UITooltipPopup;
+        internal Popup UICallListPopup;
+        internal ListBox Calls;
+        internal TaskbarIcon NotifyIcon;
+        internal MenuItem TrayIconSetOnlineStatus;
+        internal MenuItem TrayIconSetAwayStatus;
+        internal MenuItem TrayIconSetDndStatus;
+        internal MenuItem TrayIconSetInvisibleStatus;
+        internal MenuItem TrayIconSetOfflineStatus;
+        internal MenuItem TrayIconShowKomnicator;
+        internal MenuItem TrayIconExit;
+        internal KomnicatorMenu MainMenu;
+        internal Button CallsButton;
+        internal Button GroupChatButton;
+        internal Controls.PopupPhones.PopupPhones UIPopupPhones;
+        internal Controls.TextBoxSearchBox UITextBoxMainFilter;
+        internal GUI.Controls.ContactList UIContactList;
+
+        #endregion
+
+        #region ---[Public properties] ---
+
+        public string PhoneNumber { get; set; }
+
+        public string ContactName { get; set; }
+
+        public string ContactId { get; set; }
+
+        public bool IsSkypeCall { get; set; }
+
+        public bool IsSendSms { get; set; }
+
+        public bool StartHidden { get; set; }
+
+        #endregion
+
+        #region --- LibPurple callbacks ---
+
+        public static void ShowUnstableMessage() {
+            License.View.License window = new License.View.License();
+            License.ViewModel.LicenseViewModelUnstable licenseViewModel = new License.ViewModel.LicenseViewModelUnstable(window);
+
+            window.Loaded += LicenseWindow_Loaded;
+            window.DataContext = licenseViewModel;
+            window.ShowDialog();
+        }
+
+        private static void LicenseWindow_Loaded(object sender, System.Windows.RoutedEventArgs e) {
+            new WinProcHandlerImpl(sender as Window);
+        }
+
+        #endregion
+
+        private void OnConnectionNetworkChanged(object sender, NetworkStatusChangedArgs e) {
+            if (e.IsAvailable) {
+                SetUpAllTimeline();
+                return;
+            }
+            SetDownAllTimeline();
+        }
+        private void SetUpAllTimeline() {
+            AccountStatusCommandFactory.Instance.TwitterStatusCommandFactory.OnlineCommand.Execute();
+        }
+        private void SetDownAllTimeline() {
+            AccountStatusCommandFactory.Instance.TwitterStatusCommandFactory.OfflineCommand.Execute();
+        }
+        #region --- Methods ---
+
+        private void InitMainMenu() {
+            if (false) {
+                KomnicatorMenuItem komnicatorMenuItem = new KomnicatorMenuItem(
+                    () => Localization.GetString("000009_MainWindow_Menu_Options"),
+                    new BitmapImage(new Uri(@"/Icons/MainMenu/Options.png", UriKind.Relative))) {
+                        Commnad = new SimpleCommand(ShowSettings)
+                    };
+
+                MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+
+                komnicatorMenuItem = new KomnicatorMenuItem(() => Localization.GetString("000010_MainWindow_Menu_CommunicationCheck"),
+                    new BitmapImage(new Uri(@"/Icons/MainMenu/CommCheck.png", UriKind.Relative))) {
+                        Commnad = new CommunicationCheckCommand(CheckCommunication)
+                    };
+                MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+
+                komnicatorMenuItem = new KomnicatorMenuItem(() => Localization.GetString("000011_MainWindow_Menu_Account"),
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/KomnicatorAccount.png", UriKind.Relative))) {
+                        Icon = {
+                            Margin = new Thickness(5, 0, 0, 0)
+                        }
+                    };
+
+                KomnicatorMenuItem menuItem = new KomnicatorMenuItem(() => "TWT",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/TWT.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.SipPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "AIM",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/AIM.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.AIMPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "XMPP",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/XMPP.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.XMPPPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "LYC",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/LYC.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.LyncPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "NOV",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/NOV.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.NovellPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "ICQ",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/ICQ.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.ICQPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "FB",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/FB.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.FacebookPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "G+",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/GP.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.GPlusPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "GW",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/GW.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.GroupWisePresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "EXC",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/EXC.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.MsExchangePresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "SF",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/SF.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.SalesForcePresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "DRP",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/Dropbox_icon.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.DropBoxPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => "TW",
+                    new BitmapImage(new Uri(@"/Icons/AccountIcon/TW.png", UriKind.Relative))) {
+                        Commnad = MainViewModel.Instance.TwitterPresence.ReconnectCommand
+                    };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem {
+                    IsSeparator = true
+                };
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                menuItem = new KomnicatorMenuItem(() => Localization.GetString("000012_MainWindow_Menu_Account_Reconnect"));
+                menuItem.Commnad = new SimpleCommand(AccountStatusCommandFactory.Instance
+                    .AccountsPresenceChanger.ReconnectAll);
+                komnicatorMenuItem.Items.Add(menuItem);
+
+                MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+
+                komnicatorMenuItem = new KomnicatorMenuItem(
+                    () => Localization.GetString("000014_MainWindow_Menu_OnlineBooks"),
+                    new BitmapImage(new Uri(@"/Icons/MainMenu/Home.png", UriKind.Relative)));
+                komnicatorMenuItem.Commnad = MainViewModel.Instance.ShowGroupWiseOnlineBooks;
+                MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+
+                komnicatorMenuItem = new KomnicatorMenuItem(() => Localization.GetString("000164_MainMenu_License_Information"),
+                    new BitmapImage(new Uri(@"/Icons/MainMenu/License.png", UriKind.Relative)));
+                komnicatorMenuItem.Commnad = MainViewModel.Instance.ShowLicenseInformationCommand;
+                MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+
+                komnicatorMenuItem = new KomnicatorMenuItem(() => Localization.GetString("000008_General_Help"),
+                    new BitmapImage(new Uri(@"/Icons/MainMenu/Help.png", UriKind.Relative))) {
+                        Icon = {
+                            Margin = new Thickness(5, 0, 0, 0)
+                        }
+                    };
+                MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+
+                KomnicatorMenuItem subMenu;
+
+                subMenu = new KomnicatorMenuItem(() => Localization.GetString("000016_MainWindow_Menu_Help_QuickGuide"));
+                subMenu.Commnad = MainViewModel.ShowQuickUserGuide(QUICK_USER_GUID_LINK);
+                komnicatorMenuItem.Items.Add(subMenu);
+
+                subMenu = new KomnicatorMenuItem(() => Localization.GetString("000015_MainWindow_Menu_Help_UserManual"));
+                komnicatorMenuItem.Items.Add(subMenu);
+
+                subMenu = new KomnicatorMenuItem {
+                    IsSeparator = true
+                };
+                komnicatorMenuItem.Items.Add(subMenu);
+
+                subMenu = new KomnicatorMenuItem(() => Localization.GetString("000017_MainWindow_Menu_Help_About"));
+                subMenu.Commnad = MainViewModel.ShowAboutBoxCommand;
+                komnicatorMenuItem.Items.Add(subMenu);
+
+                if (GwtalkProfile.Instance.Profile.RegistrationSkipped) {
+                    komnicatorMenuItem = new KomnicatorMenuItem(() => Localization.GetString("000018_MainWindow_Menu_RegisterNow"),
+                        new BitmapImage(new Uri(@"/Icons/MainMenu/RegNow.png", UriKind.Relative)));
+                    komnicatorMenuItem.Commnad = new SimpleCommand(RegistrationMenuItemClick);
+                    MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+                    _registrationMenuItem = komnicatorMenuItem;
+                }
+
+                komnicatorMenuItem = new KomnicatorMenuItem(() => Localization.GetString("000020_MainWindow_Menu_ExitProgram"),
+                    new BitmapImage(new Uri(@"/Icons/MainMenu/Exit.png", UriKind.Relative)));
+                komnicatorMenuItem.Commnad = new SimpleCommand(PermanentExit);
+                MainViewModel.Instance.MenuItems.Add(komnicatorMenuItem);
+            }
+        }
+
+
+        private void CheckCommunication() {
+            if (_communicationCheckWindow == null) {
+                _communicationCheckWindow = new CommunicationCheckWindow();
+                _communicationCheckViewModel = new CommunicationCheckViewModel(GwtalkProfile.Instance.Profile, MainViewModel.Instance.SalesForceGod.CurrentController, GWManager.Instance);
+
+                _communicationCheckWindow.Closed += EventHandlerCommunicationCheckWindowClosed;
+                _communicationCheckViewModel.Closed += EventHandlerCommunicationViewModelClosed;
+
+                _communicationCheckWindow.DataContext = _communicationCheckViewModel;
+                _communicationCheckWindow.Show();
+
+                return;
+            }
+
+            _communicationCheckWindow.Focus();
+        }
+
+        private void EventHandlerCommunicationViewModelClosed() {
+            _communicationCheckWindow.Closed -= EventHandlerCommunicationCheckWindowClosed;
+            _communicationCheckWindow.Close();
+            _communicationCheckWindow = null;
+        }
+
+        private void EventHandlerCommunicationCheckWindowClosed(object sender, EventArgs e) {
+            _communicationCheckViewModel.StopCheck();
+            _communicationCheckViewModel = null;
+        }
+
+        private void DisposeRegistrationMenuItem() {
+            MainViewModel.Instance.MenuItems.Remove(_registrationMenuItem);
+        }
+
+        private void RegistrationMenuItemClick() {
+            GwtalkProfile.Instance.Profile.RegistrationSkipped = false;
+            Registration.RegistrationStaticMethods.ShowWizard(GwtalkProfile.Instance.Profile, Enums.RegistrationStart.FromTools);
+            GwtalkProfile.Instance.Save();
+
+            if (!GwtalkProfile.Instance.Profile.RegistrationSkipped) {
+                GwtalkProfile.UpdateAccountState();
+
+                MainViewModel.Instance.KomnicatorPresence.ReconnectCommand.Execute(new object());
+
+                AccountStatusCommandFactory.Instance.AccountsPresenceChanger.ReconnectAll();
+                DisposeRegistrationMenuItem();
+            }
+        }
+
+        private void InitOldDevice() {
+            TestAudioDevice.FillDevices(AudioDeviceType.Ringer);
+            AudioDevice.FillDevices();
+
+            _threadAudioDeviceChange.DoWork += ThreadAudioDeviceChange_DoWork;
+            _threadAudioDeviceChange.RunWorkerCompleted += threadAudioDeviceChange_RunWorkerCompleted;
+            _threadAudioDeviceChange.WorkerSupportsCancellation = true;
+
+            SaveOldDevice();
+        }
+    }
+    #endregion
+}
+#pragma warning restore 0067

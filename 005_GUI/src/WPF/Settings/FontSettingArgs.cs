@@ -1,0 +1,11 @@
+using System;
+using System.Reflection;
+
+namespace GUI.WPF.Settings
+{
+    [Obfuscation(Exclude = true)]
+    public class FontSettingArgs : EventArgs
+    {
+
+    }
+}

@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using GarviDex;
+using GUI.WPF.Settings.ViewModel.Accounts;
+using System.Linq;
+using GUI.WPF.Settings.Infrastructure.Protocols;
+using GarviDex.Objects;
+using GUI.WPF.Settings.Properties;
+
+namespace GUI.WPF.Settings.Infrastructure.Builders
+{
+    public class KomnicatorBuilder : AccountBuilder
+    {
+        #region Constructors
+
+        public KomnicatorBuilder(CybeToProfileManager profiler, AccountController accountController) : base(profiler, accountController)
+        {
+        }
+
+        #endregion
+
+        #region Override
+
+        public override IEnumerable<AbstractAccount> BuildAccount()
+        {
+            List<AbstractAccount> result = new List<AbstractAccount>();
+            if (Profile.GWTalkAcc != null && !string.IsNullOrEmpty(Profile.GWTalkAcc.UserID) && !string.IsNullOrEmpty(Profile.GWTalkAcc.Password))
+            {
+                result.Add(new KomnicatorAccount(Profile.GWTalkAcc, AccountController.Accounts));
+            }
+            return result;
+        }
+
+        public override ProtocolItem[] GetProtocols()
+        {
+            return new[]
+            {
+                        new ProtocolItem(new KomnicatorAccount( AccountController.Accounts))
+            };
+        }
+
+        public override void SaveAccounts(SettingData dataSetting)
+        {
+            KomnicatorAccount converted = AccountController.Accounts.OfType<KomnicatorAccount >().FirstOrDefault();
+            if (converted != null)
+            {
+                CybeToProfileGwTalk pr = converted.GetProfileAccount as CybeToProfileGwTalk;                
+                dataSetting.IsNeedReconnectKomnicator = converted.IsChanged;
+                converted.SaveProfile();
+                CybeToProfileGwTalk converter = converted.GetProfileAccount as CybeToProfileGwTalk;
+                if (converter != null)
+                {
+                    Profile.GWTalkAcc = converter;
+                }                
+            }
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+using System.Windows.Controls;
+using GUI.Languages;
+
+namespace GUI.WPF.Settings.View
+{
+    public partial class AccountsListView
+    {
+        public AccountsListView()
+        {
+            InitializeComponent();
+        }
+    }
+}

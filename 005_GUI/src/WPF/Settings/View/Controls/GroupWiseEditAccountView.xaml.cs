@@ -1,0 +1,19 @@
+/*
+ * Code-behind for the GroupWise account edit form; it only builds the controls declared in its
+ * XAML.
+ */
+using System.Windows.Controls;
+
+namespace GUI.WPF.Settings.View.Controls
+{
+    /// <summary>
+    /// Interaction logic for GroupWiseEditAccountView.xaml
+    /// </summary>
+    public partial class GroupWiseEditAccountView : UserControl
+    {
+        public GroupWiseEditAccountView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+/*
+ * Code-behind for the SIP account edit form, which only builds the controls declared in its XAML.
+ */
+using System.Windows.Controls;
+
+namespace GUI.WPF.Settings.View.Controls
+{
+    /// <summary>
+    /// Interaction logic for SipAccountEditView.xaml
+    /// </summary>
+    public partial class SipAccountEditView : UserControl
+    {
+        public SipAccountEditView()
+        {
+            InitializeComponent();
+        }
+    }
+}

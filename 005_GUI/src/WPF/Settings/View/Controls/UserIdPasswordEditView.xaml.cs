@@ -1,0 +1,17 @@
+using System.Windows.Controls;
+using GUI.WPF.Settings.ViewModel.Profile;
+using ElleLia.Common;
+using Locale;
+
+namespace GUI.WPF.Settings.View.Controls;
+
+/// <summary>
+/// Interaction logic for UserIdPasswordEditView.xaml
+/// </summary>
+public partial class UserIdPasswordEditView
+{
+    public UserIdPasswordEditView()
+    {
+        InitializeComponent();
+    }
+}

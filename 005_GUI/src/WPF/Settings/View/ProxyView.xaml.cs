@@ -1,0 +1,88 @@
+using System;
+using System.Windows.Controls;
+using GUI.WPF.Settings.Infrastructure;
+using GarviDex;
+using GarviDex.Objects;
+
+namespace GUI.WPF.Settings.View
+{
+    /// <summary>
+    /// Interaction logic for ProxyView.xaml
+    /// </summary>
+    public partial class ProxyView
+    {
+        private SKyComProfileProxy _currentProxy;
+        private readonly SettingData _settingData;
+
+        public ProxyView(SettingData settingData)
+        {
+            this.InitializeComponent();
+            this._settingData = settingData;
+            this._currentProxy = new SKyComProfileProxy();
+        }
+
+        private bool ProxyIsChanged()
+        {
+            return this._currentProxy.ProxyType != this.uiProxySelector.SelectedIndex ||
+                      (!String.IsNullOrEmpty(this._currentProxy.Domain) &&
+                       !this._currentProxy.Domain.Equals(this.uiDomain.Text, StringComparison.CurrentCultureIgnoreCase)) ||
+                      (!String.IsNullOrEmpty(this._currentProxy.Port) &&
+                       !this._currentProxy.Port.Equals(this.uiPort.Text, StringComparison.CurrentCultureIgnoreCase)) ||
+                      (!String.IsNullOrEmpty(this._currentProxy.UserName) &&
+                       !this._currentProxy.UserName.Equals(this.uiUsername.Text, StringComparison.CurrentCultureIgnoreCase)) ||
+                      (!String.IsNullOrEmpty(this._currentProxy.Password) &&
+                       !this._currentProxy.Password.Equals(this.uiPassword.Password, StringComparison.Ordinal));
+        }
+
+        public void Save()
+        {
+            if (!this._settingData.NeedReconnectAll)
+            {
+                this._settingData.NeedReconnectAll = this.ProxyIsChanged();
+            }
+            
+            this._currentProxy.ProxyType = this.uiProxySelector.SelectedIndex;
+            this._currentProxy.Domain = this.uiDomain.Text; 
+            this._currentProxy.Port = this.uiPort.Text;
+            this._currentProxy.UserName = this.uiUsername.Text;
+            this._currentProxy.Password = this.uiPassword.Password;
+        }
+
+        public void Init(SKyComProfileManager profileManager)
+        {
+            this._currentProxy = profileManager.Proxy ?? new SKyComProfileProxy();
+
+            this.Init();
+        }
+
+        private void Init()
+        {
+            if (this.uiProxySelector.Items.Count > this._currentProxy.ProxyType)
+            {
+                this.uiProxySelector.SelectedIndex = this._currentProxy.ProxyType;
+            }
+            this.uiDomain.Text = this._currentProxy.Domain;
+            this.uiPort.Text = this._currentProxy.Port;
+            this.uiUsername.Text = this._currentProxy.UserName;
+            this.uiPassword.Password = this._currentProxy.Password;
+        }
+
+        private void uiProxySelector_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            this.ChangeEnabled(!this.NoProxySelected());
+        }
+
+        private void ChangeEnabled(bool enabled)
+        {
+            this.uiDomain.IsEnabled = enabled;
+            this.uiPort.IsEnabled = enabled;
+            this.uiUsername.IsEnabled = enabled;
+            this.uiPassword.IsEnabled = enabled;
+        }
+
+        private bool NoProxySelected()
+        {
+            return this.uiProxySelector.SelectedIndex == (int) ProxyType.NoProxy;
+        }
+    }
+}

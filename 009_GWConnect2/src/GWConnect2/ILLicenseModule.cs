@@ -1,0 +1,9 @@
+namespace GWConnect2
+{
+    internal class ILLicenseModule
+    {
+        public ILLicenseModule()
+        {
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Controls;
+
+namespace PelnoTro.UI.Control.TimeLine.Facebook.ContextMenu {
+  public class FacebookShareMenuItem : TimeLineMenuItem {
+    public FacebookShareMenuItem() {
+      
+    }
+  }
+}

@@ -1,0 +1,14 @@
+namespace PelnoTro.UI.Control.TimeLine
+{
+    public enum ActionItemState
+    {
+        Active,
+        UnActive,
+        None
+    }
+
+    public interface IControlController
+    {
+        bool Enable { get; set; }
+    }
+}

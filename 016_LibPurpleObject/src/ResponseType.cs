@@ -1,0 +1,11 @@
+namespace LibPurpleObject
+{
+    /// <summary>
+    /// Тип ответа диалога.
+    /// </summary>
+    public enum ResponseType
+    {
+        Cancel,
+        Ok
+    }
+}

@@ -1,0 +1,8 @@
+namespace LyncWrapper.Enums
+{
+	public enum ConnectionState
+	{
+		Disconnected,
+		Connected
+	}
+}

@@ -1,0 +1,9 @@
+namespace LyncWrapper.Enums
+{
+	public enum Direction
+	{
+		None,
+		Outgoing,
+		Incoming		
+	}
+}

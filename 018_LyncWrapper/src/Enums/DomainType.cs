@@ -1,0 +1,9 @@
+namespace LyncWrapper.Enums
+{
+	public enum DomainType
+	{
+		None,
+		Internal,
+		External,
+	}
+}

@@ -1,0 +1,10 @@
+namespace LyncWrapper.Enums
+{
+	public enum MessageType
+	{
+		None,
+		Incoming,
+		Outgoing,
+		System
+	}
+}

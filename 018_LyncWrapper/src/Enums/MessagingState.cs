@@ -1,0 +1,10 @@
+namespace LyncWrapper.Enums
+{
+	public enum MessagingState
+	{
+		None,
+		Connecting,
+		Connected,
+		Disconnected,
+	}
+}

@@ -1,0 +1,8 @@
+namespace LyncWrapper.Interfaces
+{
+	public interface IEventHandler
+	{
+		void Execute();
+		string EventName { get; }
+	}
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace LyncWrapper.Interfaces
+{
+	public interface ISecurityRequest
+	{
+		string GetSecurityRequest();
+		Uri EndPointAddress { get; }
+	}
+}

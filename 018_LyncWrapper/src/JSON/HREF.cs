@@ -1,0 +1,7 @@
+namespace LyncWrapper.JSON
+{
+  public class HREF
+  {
+    public string href { get; set; }
+  }
+}

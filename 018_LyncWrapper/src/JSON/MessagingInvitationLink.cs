@@ -1,0 +1,13 @@
+namespace LyncWrapper.JSON
+{
+    public class MessagingInvitationLink
+    {
+        public HREF self { get; set; }
+        public HREF to { get; set; }
+        public HREF conversation { get; set; }
+        public HREF accept { get; set; }
+        public HREF decline { get; set; }
+        public HREF messaging { get; set; }
+        public HREF message { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace LyncWrapper.JSON
+{
+    class ScriptIgnoreAttribute : Attribute
+    {
+    }
+}

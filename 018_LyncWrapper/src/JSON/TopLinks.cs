@@ -1,0 +1,7 @@
+namespace LyncWrapper.JSON
+{
+    public class TopLinks
+    {
+        public HREF self { get; private set; }
+    }
+}

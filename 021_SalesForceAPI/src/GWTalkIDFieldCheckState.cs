@@ -1,0 +1,9 @@
+namespace SalesForceAPI
+{
+    internal enum GWTalkIDFieldCheckState
+    {
+        NotChecked = 0,
+        Exists = 1,
+        NotExists = 2,
+    }
+}

@@ -1,0 +1,30 @@
+namespace ElleLia.Enums
+{
+    public enum BuddyType
+    {
+        SIP = 1,
+        XMPP = 2,
+        SKYPE = 3,
+        NOVELL = 7,
+
+        OfficePhone = 10,
+        MobilePhone = 11,
+        HomePhone = 12,
+        OtherPhone = 13,
+        Fax = 15,
+        Email = 20,
+        Facebook = 21,
+        GoogleTalk = 22,
+        Unknown = 23,
+        VKontakte = 24,
+        Twitter = 25,
+        AIM = 26,
+        Lync = 27,
+
+        MultiGroupChat = 28,
+        ICQ = 29,
+        Dropbox = 30,
+        TwitterFollower = 31
+
+    }
+}

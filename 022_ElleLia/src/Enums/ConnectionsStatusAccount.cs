@@ -1,0 +1,11 @@
+namespace ElleLia.Enums
+{
+    public enum ConnectionsStatusAccount
+    {
+        Connected,
+        Disconnected,
+
+        NetworkConnected,
+        NetworkDisconnected
+    }
+}

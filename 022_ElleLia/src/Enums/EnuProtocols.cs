@@ -1,0 +1,15 @@
+namespace ElleLia.Enums
+{
+    public enum EnuProtocols
+    {
+        CounterPathSip,
+        CounterPathXmpp,
+        CounterPathBoth,
+        SkypeVoice,
+        SkypeIm,
+        SkypeBoth,
+        LibPurple,
+        Lync,
+        Facebook
+    }
+}

@@ -1,0 +1,11 @@
+namespace ElleLia.Enums
+{
+    public enum EnumLibPurpleProtocol
+    {
+        Novell,
+        XMPP,
+        AIM,
+        ICQ,
+        Unknown
+    }
+}

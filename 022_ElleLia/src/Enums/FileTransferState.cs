@@ -1,0 +1,14 @@
+namespace ElleLia.Enums
+{
+    public enum FileTransferState
+    {
+        Transferring,
+        LocalCanceled,
+        RemouteCanceled,
+        Done,
+        Error,
+        Pause,
+        RemotePause,
+        Unknown
+    }
+}

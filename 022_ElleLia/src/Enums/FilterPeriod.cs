@@ -1,0 +1,11 @@
+namespace ElleLia.Enums
+{
+    public enum FilterPeriod
+    {
+        Today,
+        Week,
+        Month,
+        Interval,
+        All
+    }
+}

@@ -1,0 +1,8 @@
+namespace ElleLia.Enums
+{
+    public enum NetworkState
+    {
+        Connected,
+        Disconnected
+    }
+}

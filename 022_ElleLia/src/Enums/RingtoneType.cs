@@ -1,0 +1,9 @@
+namespace ElleLia.Enums
+{
+    public enum RingtoneType
+    {
+        Incoming,
+        Dialing,
+        Busy
+    }
+}

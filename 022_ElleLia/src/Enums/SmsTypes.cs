@@ -1,0 +1,8 @@
+namespace ElleLia.Enums
+{
+    public enum SmsTypes
+    {
+        SkySms=0,
+        KomnicatorSMS
+    }
+}

@@ -1,0 +1,9 @@
+namespace ElleLia.NetStatus
+{
+    public interface INetworkStatus
+    {
+        bool IsAvailable { get; }
+        bool IsInternetAvailable { get; }
+        event NetworkStatusChangedHandler AvailabilityChanged;
+    }
+}

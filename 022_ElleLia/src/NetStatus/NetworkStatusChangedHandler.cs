@@ -1,0 +1,4 @@
+namespace ElleLia.NetStatus
+{
+    public delegate void NetworkStatusChangedHandler(object sender, NetworkStatusChangedArgs e);
+}

@@ -1,0 +1,4 @@
+namespace ElleLia.OpenGraph
+{
+    public delegate void ParceResponceEventHandler();
+}

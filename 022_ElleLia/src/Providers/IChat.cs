@@ -1,0 +1,14 @@
+using ElleLia.Enums;
+
+namespace ElleLia.Providers
+{
+    public interface IChat:ISendMessage
+    {
+        bool ImChatCreated { get; }
+        string RemoteName { get; set; }
+        string RemoteAddress { get; set; }
+        bool IsSecurityModeOn { get; }
+        ChatType ChatType { get; }
+        BuddyType Type { get; }
+    }
+}

@@ -1,0 +1,12 @@
+namespace ElleLia.Providers
+{
+public class ParticipantsTextStatusArgs
+    {
+        public NotifyTypingMessageType MessageStatusType { get; private set; }
+
+        public ParticipantsTextStatusArgs(NotifyTypingMessageType type)
+        {
+            this.MessageStatusType = type;
+        }
+    }
+}

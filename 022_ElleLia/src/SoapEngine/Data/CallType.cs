@@ -1,0 +1,12 @@
+namespace ElleLia.SoapEngine.Data
+{
+    public enum CallType
+    {
+        Dialing = 0,
+        Income,
+        Out,
+        Miss,
+        Canceled,
+        Error
+    }
+}

@@ -1,0 +1,10 @@
+namespace ElleLia.SoapEngine.Data
+{
+    public enum ConnectMode
+    {
+        /// <summary>
+        /// by soap
+        /// </summary>
+        SOAP
+    }
+}

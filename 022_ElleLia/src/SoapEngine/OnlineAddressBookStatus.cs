@@ -1,0 +1,9 @@
+namespace ElleLia.SoapEngine
+{
+    public enum OnlineAddressBookStatus
+    {
+        Offline,
+        Online,
+        Updating
+    }
+}

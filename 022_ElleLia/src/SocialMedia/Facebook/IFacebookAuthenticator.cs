@@ -1,0 +1,9 @@
+using System;
+
+namespace ElleLia.SocialMedia.Facebook
+{
+    public interface IFacebookAuthenticator
+    {
+        string DoAuthentication(Action cancelledCallback);
+    }
+}

@@ -1,0 +1,12 @@
+namespace ElleLia.SocialMedia.GPlus
+{
+    public enum AttachmentType
+    {
+        Unknown,
+        Photo,
+        Album,
+        Video,
+        Article,
+        Hangout
+    }
+}

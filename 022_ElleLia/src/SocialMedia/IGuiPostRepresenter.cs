@@ -1,0 +1,9 @@
+namespace ElleLia.SocialMedia
+{
+    public interface IGuiPostRepresenter
+    {
+        object GetRepresentation();
+        void UpdateText();
+        void UpdateDate();
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElleLia.SocialMedia
+{
+    public interface IHtmlPostRepresenter
+    {
+        string GetHtmlRepresentation(SocialPost post);
+    }
+}

@@ -1,0 +1,7 @@
+namespace ElleLia.SocialMedia
+{
+    public interface ITimelineSearchable
+    {
+        bool Contains(string str);
+    }
+} 

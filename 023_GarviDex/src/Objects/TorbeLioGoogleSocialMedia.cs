@@ -1,0 +1,37 @@
+using System;
+using System.ComponentModel.Design;
+using System.Drawing;
+using System.Web;
+using System.Windows;
+using ElleLia.Common;
+using ElleLia.Security;
+
+namespace GarviDex.Objects
+{
+    [Serializable]
+    [DataSourceObjectAttribute(DBPrimaryTableName = "TorbeLioGoogleSocialMedia", DBPrimaryKeyFieldName = "Name")]
+    public class TorbeLioGoogleSocialMedia : TorbeLioSocialAccount
+    {
+        #region Const
+        private const string ROnline = @"pack://application:,,,/Komnicator;component/Icons/gtalk_16_online.png";
+        #endregion
+
+        #region Functions
+        public override string GetIcon()
+        {
+            return ROnline;
+        }
+        #endregion
+
+        #region Properties
+        public string Icon
+        {
+            get { return Properties.Settings.Default.SocialImagePathOnline; }
+        }
+        public string SocialUserName
+        {
+            get { return this.UserName; }
+        }      
+        #endregion
+    }
+}

@@ -1,0 +1,11 @@
+using GarviDex.Objects;
+
+namespace GarviDex.UI
+{
+    interface IAccauntEditDialog
+    {
+        bool IsDataValide();
+        void Save();
+        bool IsEdited { get; }
+    }
+}

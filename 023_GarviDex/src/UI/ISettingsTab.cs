@@ -1,0 +1,14 @@
+using GarviDex.Objects;
+using System.Windows.Forms;
+
+namespace GarviDex.UI
+{
+    interface ISettingsTab
+    {
+        void Init(SKyComProfileManager profileManager);
+        void Save();
+        UCErrorControlMessage ReturnControlErrorInput();
+        void SetFocusOnErrorInputControl(Control control);
+        void LoadTextBounds();
+    }
+}

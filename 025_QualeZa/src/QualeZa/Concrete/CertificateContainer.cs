@@ -1,0 +1,16 @@
+namespace QualeZa.Concrete
+{
+    using System.Security.Cryptography.X509Certificates;
+
+    /// <summary>Container class for services certificates.</summary>
+    public static class CertificateContainer
+    {
+        public static X509Certificate2 LoadCert()
+        {
+            var certificate = new X509Certificate2();
+            var cert = Properties.Resources.Wcf;
+            certificate.Import(cert, "", X509KeyStorageFlags.DefaultKeySet);
+            return certificate;
+        }
+    }
+}
