@@ -2,10 +2,14 @@ namespace CryptModule
 {
     public enum SecureChatState
     {
+        None,
         Unsecure,
         Discontinue,
         RequestOut,
         RequestIn,
-        Secured
+        Secured,
+        Accepted,
+        Canceling,
+        Inviting
     }
 }

@@ -4,7 +4,7 @@
  */
 using System;
 using System.Text.RegularExpressions;
-using RestSharp.Contrib;
+using RestSharp.Extensions.MonoHttp;
 
 namespace LyncWrapper
 {

@@ -121,7 +121,7 @@ namespace LyncWrapper
 			{
 			};
 
-			if (_account.State == Enums.AccountState.Offline)
+			if (_account.State == Enums.ConnectionState.Disconnected)
 			{
 				return;
 			}

@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using RestSharp;
-using RestSharp.Contrib;
+using RestSharp.Extensions.MonoHttp;
 using LyncWrapper.Enums;
 using Newtonsoft.Json.Linq;
 

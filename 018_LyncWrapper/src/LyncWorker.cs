@@ -2,7 +2,6 @@ using System;
 using LyncWrapper.Enums;
 using LyncWrapper.WebTicket;
 using LyncWrapper.Account;
-using LyncWrapper.Extensions;
 using LyncWrapper.JSON;
 using LyncWrapper.Args;
 using NLog;

@@ -72,14 +72,14 @@ namespace Tools.Common
             
             var strNew = new StringBuilder();
 
-            Regex r = new Regex(RLinkRegularExpression, RegexOptions.IgnoreCase);
+            Regex r = new Regex(RLinkRegularExpression, RegexOptions.IgnoreCase | RegexOptions.IgnorePatternWhitespace);
             Match m = r.Match(str);
             int last = 0;
             while (m.Success)
             {
                 string raw_text = str.Substring(last, m.Index - last);
                 string raw_link = m.Value.Trim();
-                string op = string.Format("<a href='{0}'><span style='color:#0000FF; text-decoration:underline;'></span></a>", raw_link);
+                string op = string.Format("<a href='{0}'><span style='color:#0000FF; text-decoration:underline;'>{0}</span></a>", raw_link);
                 string to_add = m.Result(op).Replace("&amp;", "&");
                 strNew.Append(raw_text);
                 strNew.Append(to_add.Trim());

@@ -257,16 +257,20 @@ namespace LyncWrapper.Account
             LyncWorker.RaisePresenceChanged(this, presence);
         }
 
+        /// <summary>
+        /// A domain that carries its own scheme, such as http://127.0.0.1:8080, is used as given;
+        /// a bare host name gets https.
+        /// </summary>
         public string GetURL()
         {
             Uri uri = null;
             switch (CurrentDomainType)
             {
                 case DomainType.External:
-                    uri = new Uri("https://" + this.ExternalDomain);
+                    uri = new Uri(this.ExternalDomain.Contains("://") ? this.ExternalDomain : "https://" + this.ExternalDomain);
                     break;
                 case DomainType.Internal:
-                    uri = new Uri("https://" + this.Domain);
+                    uri = new Uri(this.Domain.Contains("://") ? this.Domain : "https://" + this.Domain);
                     break;
                 default:
                     uri = new Uri(string.Empty);

@@ -47,7 +47,7 @@ namespace LyncWrapper.EventHandlers
             if (link.rel == "presence")
             {
               var pesence = _account.ApplicationData.REST.GetPresence(link.href);
-              if (pesence != Availability.Zero)
+              if (pesence != Availability.None)
                 LyncWorker.RaisePresenceChanged(_account, pesence);
             }
           }

@@ -1,7 +1,6 @@
 using LyncWrapper.Interfaces;
 using System;
 using System.Linq;
-using LyncWrapper.Extensions;
 using System.ServiceModel.Description;
 using RestSharp;
 using System.ServiceModel;
@@ -103,7 +102,8 @@ namespace LyncWrapper.WebTicket
 
 			var endPoints = importer.ImportAllEndpoints();
 
-			var securityEndPoint = endPoints.FirstOrDefault(point => point.Name == "WsFedBearer");
+			// .NET names an imported endpoint after its WSDL port; Mono names it "<binding>_<contract>".
+			var securityEndPoint = endPoints.FirstOrDefault(point => point.Name == "WsFedBearer" || point.Name.StartsWith("WsFedBearer_"));
 
 			ISecurityRequest securetyRequest = null;
 
@@ -113,7 +113,7 @@ namespace LyncWrapper.WebTicket
 			}
 			else
 			{
-				securityEndPoint = endPoints.FirstOrDefault(point => point.Name == "WebTicketServiceAuth");
+				securityEndPoint = endPoints.FirstOrDefault(point => point.Name == "WebTicketServiceAuth" || point.Name.StartsWith("WebTicketServiceAuth_"));
 
 				if (securityEndPoint != null)
 					securetyRequest = SecurityRequestBuilder.BuildAuthRequest(accountInfo.UserId, accountInfo.Password, securityEndPoint.Address.Uri);

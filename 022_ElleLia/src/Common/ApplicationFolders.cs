@@ -4,7 +4,6 @@ using NLog;
 using System.Security.AccessControl;
 using System.Windows.Forms;
 using System.Security.Principal;
-using ElleLia.Properties;
 
 namespace ElleLia.Common
 {
@@ -13,19 +12,19 @@ namespace ElleLia.Common
         //Logger
         private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
 
-        private static readonly string RDbFolder = string.Format(@"{0}\{1}", RUserFolder, "DB");
-        private static readonly string RSipBuddiesFolder = string.Format(@"{0}\{1}", RUserFolder, "UserData");
+        private static readonly string RDbFolder = Path.Combine(RUserFolder, "DB");
+        private static readonly string RSipBuddiesFolder = Path.Combine(RUserFolder, "UserData");
 
         private const string RWindowsProfile = "USERPROFILE";
         private const string RWindowsDownload = "Downloads";
-        private const string RQuickUserGuide = @"Documentation\gwtalk-en.pdf";
+        private static readonly string RQuickUserGuide = Path.Combine("Documentation", "gwtalk-en.pdf");
 
         private static string RUserFolder
         {
-            get { return string.Format(@"{0}\RalreLix\Komnicator", UsersSystemFolders.Instance.AppDataCurrentUser); }
+            get { return Path.Combine(UsersSystemFolders.Instance.AppDataCurrentUser, "RalreLix", "Komnicator"); }
         }
 
-        private static string RDbSubpath = @"DB\ObvoRia.db3";
+        private static string RDbSubpath = Path.Combine("DB", "ObvoRia.db3");
 
         //Profile name
         public static string RProfileName = "Komnicator";
@@ -35,18 +34,18 @@ namespace ElleLia.Common
 
         private static readonly string RAppDir = AppDomain.CurrentDomain.BaseDirectory;
         //Recodings path
-        private static readonly string RRecordingsFolder = string.Format(@"{0}\{1}", RUserFolder, @"Recordings\");
+        private static readonly string RRecordingsFolder = Path.Combine(RUserFolder, "Recordings") + Path.DirectorySeparatorChar;
 
         //Profile file path
-        private static readonly string RAppFolderProfile = string.Format(@"{0}\{1}.xml", RAppDir, "Komnicator");
+        private static readonly string RAppFolderProfile = Path.Combine(RAppDir, "Komnicator.xml");
         private static string RProfileFileNameWithExtension
         {
-            get { return string.Format(@"{0}\{1}.xml", RUserFolder, RProfileName); }
+            get { return Path.Combine(RUserFolder, RProfileName + ".xml"); }
         }
 
-        private static readonly string RLogFilePath = string.Format(@"{0}\{1}.log", RUserFolder, "Komnicator");
+        private static readonly string RLogFilePath = Path.Combine(RUserFolder, "Komnicator.log");
         //Writing sign
-        public static readonly string TypingMessageNotyfier = string.Format(@"{0}Smiles\writing.gif", RAppDir);
+        public static readonly string TypingMessageNotyfier = Path.Combine(RAppDir, "Smiles", "writing.gif");
         // Quick user guide
         public static readonly string UserGuidePath = Path.Combine(RAppDir, RQuickUserGuide);
 
@@ -146,15 +145,15 @@ namespace ElleLia.Common
 
         public static string DBPath
         {
-            get { return string.Format(@"{0}\{1}", RUserFolder, RDbSubpath); }
+            get { return Path.Combine(RUserFolder, RDbSubpath); }
         }
 
         public static bool CheckAndCreateDB(out string path)
         {
             if (CheckAndCreateDirectoryPath(RDbFolder))
             {
-                var sourcePath = RAppDir + RDbSubpath;
-                var destinationPath = string.Format(@"{0}\{1}", RUserFolder, RDbSubpath);
+                var sourcePath = Path.Combine(RAppDir, RDbSubpath);
+                var destinationPath = Path.Combine(RUserFolder, RDbSubpath);
 
                 if (CheckAndCopyFile(sourcePath, destinationPath))
                 {
@@ -264,7 +263,7 @@ namespace ElleLia.Common
         public static string GetGlobalLicenseFilePath()
         {
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-                                @"RalreLix\Komnicator");
+                                "RalreLix", "Komnicator");
         }
 
         public static string GetInstallFolderPath()

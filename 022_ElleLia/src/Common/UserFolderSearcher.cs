@@ -12,9 +12,9 @@ namespace ElleLia.Common
         private string _commonUserFolder;
         protected StringBuilder _pathUsersFolder = new StringBuilder(8192);
         private List<string> _usersNameByFolder;
-        private readonly string _appDataLocalRalrelixKomnicatorPath = @"\AppData\Local\RalreLix\Komnicator";
-        private readonly string _komnicatorDBFilePath = "DB\\ObvoRia.db3";
-        private readonly string _komnicatorProfilePath = "\\Komnicator.xml";
+        private readonly string _appDataLocalRalrelixKomnicatorPath = Path.Combine("AppData", "Local", "RalreLix", "Komnicator");
+        private readonly string _komnicatorDBFilePath = Path.Combine("DB", "ObvoRia.db3");
+        private readonly string _komnicatorProfilePath = "Komnicator.xml";
 
         public UserFolderSearcher()
         {
@@ -33,7 +33,7 @@ namespace ElleLia.Common
             string tempFolder; 
             foreach (string userApplicationDataPath in allUsersAppDataFolders)
             {
-                tempFolder = userApplicationDataPath.Remove(0, userApplicationDataPath.LastIndexOf('\\') + 1);
+                tempFolder = Path.GetFileName(userApplicationDataPath);
                 if (CheckUserForKomnicatorData(tempFolder))
                 {
                     _usersNameByFolder.Add(tempFolder);
@@ -50,8 +50,8 @@ namespace ElleLia.Common
         protected virtual bool CheckUserForKomnicatorData(string userName)
         {
             var result = false;
-            string komnicatorDatadirectory = string.Format(@"{0}\{1}{2}\{3}", _commonUserFolder, userName, _appDataLocalRalrelixKomnicatorPath, _komnicatorDBFilePath);
-            string komnicatorProfile = String.Format(@"{0}\{1}{2}{3}", _commonUserFolder, userName, _appDataLocalRalrelixKomnicatorPath, _komnicatorProfilePath);
+            string komnicatorDatadirectory = Path.Combine(_commonUserFolder, userName, _appDataLocalRalrelixKomnicatorPath, _komnicatorDBFilePath);
+            string komnicatorProfile = Path.Combine(_commonUserFolder, userName, _appDataLocalRalrelixKomnicatorPath, _komnicatorProfilePath);
 
             if (File.Exists(komnicatorDatadirectory) && File.Exists(komnicatorProfile))
             {

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Windows;
 using NLog;
 
@@ -17,7 +18,7 @@ namespace ElleLia.Common
             _userFolderSearcher = userFolderData;
         }
 
-        private readonly string _appDataLocalPath = "\\AppData\\Local";
+        private readonly string _appDataLocalPath = Path.Combine("AppData", "Local");
         private string _currentUser = Environment.UserName;
         private bool _isItServiceInvoke;
 
@@ -118,7 +119,7 @@ namespace ElleLia.Common
         {
             if(_isItServiceInvoke)
             {
-                return String.Format("{0}\\{1}{2}", _userFolderSearcher.CommonUserFolder, CurrentUserName, _appDataLocalPath);
+                return Path.Combine(_userFolderSearcher.CommonUserFolder, CurrentUserName, _appDataLocalPath);
             }
             
             return Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);

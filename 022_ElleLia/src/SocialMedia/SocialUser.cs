@@ -3,7 +3,6 @@
  * assignment of the bytes raises PropertyChanged named "Avatar" so a bound view can reload the
  * picture.
  */
-using NLog;
 using System.ComponentModel;
 
 namespace ElleLia.SocialMedia

@@ -8,8 +8,6 @@
 using System;
 using System.ComponentModel;
 using System.Threading;
-using ElleLia.SocialMedia.Twitter.API;
-using ElleLia.SocialMedia.Twitter.GUI.Object;
 
 namespace ElleLia.SocialMedia
 {

@@ -106,16 +106,16 @@ namespace Tools.Base.GUI
         private IntPtr GetResizeMessage(Point position)
         {
             if (position.Y < cCaptionHeight)
-                return WinAPI.HTCAPTION;
+                return (IntPtr)WinAPI.HTCAPTION;
 
             if (position.X >= ClientSize.Width - cGripSize && position.Y >= ClientSize.Height - cGripSize)
-                return WinAPI.HTBOTTOMRIGHT;
+                return (IntPtr)WinAPI.HTBOTTOMRIGHT;
 
             if (position.X >= ClientSize.Width - cGripSize)
-                return WinAPI.HTRIGHT;
+                return (IntPtr)WinAPI.HTRIGHT;
 
             if (position.Y >= ClientSize.Height - cGripSize)
-                return WinAPI.HTBOTTOM;
+                return (IntPtr)WinAPI.HTBOTTOM;
 
             return IntPtr.Zero;
         }

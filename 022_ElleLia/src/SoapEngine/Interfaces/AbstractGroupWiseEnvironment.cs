@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows;
-using NLog;
 using ElleLia.Abstract;
 using ElleLia.EventArguments;
 using ElleLia.SocialMedia.EventArguments;

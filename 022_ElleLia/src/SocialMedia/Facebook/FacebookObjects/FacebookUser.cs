@@ -4,7 +4,6 @@
  * named "Avatar" so bound views can redraw. Nothing links Avatar to AvatarLink, so whatever
  * fetches the picture must assign it.
  */
-using NLog;
 using System.ComponentModel;
 using System.Drawing.Imaging;
 

@@ -1,0 +1,4 @@
+namespace Tools.Base.GUI.Controls
+{
+    public delegate void CheckBoxClickedHandler(bool state);
+}

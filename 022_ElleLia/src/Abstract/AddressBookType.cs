@@ -1,0 +1,15 @@
+namespace ElleLia.Abstract
+{
+    public enum AddressBookType
+    {
+        Other,
+        AddressBook,
+        Folder,
+        OutlookAddressBook
+    }
+
+    public enum AddressBookOwner
+    {
+        GroupWise
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace ElleLia.Common
+{
+    public interface IUserFolderSearcher
+    {
+        string CommonUserFolder { get; }
+
+        List<string> UsersNameByFolder { get; }
+    }
+}

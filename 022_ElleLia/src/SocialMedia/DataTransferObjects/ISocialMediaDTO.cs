@@ -1,0 +1,9 @@
+namespace ElleLia.SocialMedia.DataTransferObjects
+{
+    /// <summary>
+    /// A social network message handed on to GroupWise.
+    /// </summary>
+    public interface ISocialMediaDTO
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace ElleLia.SocialMedia.Manager
+{
+    public class SocialManagerEventArgs : EventArgs
+    {
+    }
+}
