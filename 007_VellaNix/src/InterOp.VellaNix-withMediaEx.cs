@@ -399,11 +399,19 @@ namespace VellaNix
 
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(2)]
 		void Stop();
+
+		[DispId(3)]
+		bool Active
+		{
+			[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime),
+			DispId(3)]
+			get;
+		}
 	}
 
 	[ComImport, Guid("A841BF4A-F679-4BF2-AE56-325D724107B4"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
 	[ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("VellaNix._IPhoneEvents\0\0")]
-	public class PhoneClass : IPhone, Phone, _IPhoneEvents_Event
+	public partial class PhoneClass : IPhone, Phone, _IPhoneEvents_Event
 	{
 		[MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(1)]
 		public virtual extern void Start();

@@ -12,6 +12,11 @@ namespace VellaNix
         EBLS_Added = 1,
         EBLS_Updated = 2,
         EBLS_Deleted = 3,
+        // The names the GUI uses.
+        BLSTATUS_INITIAL = EBLS_InitialLoad,
+        BLSTATUS_UPDATED = EBLS_Updated,
+        BLSTATUS_READY = 4,
+        BLSTATUS_REFRESHED = 5,
     }
 
     /// <summary>
@@ -133,6 +138,18 @@ namespace VellaNix
         EAS_Credentials = 15,
         EAS_SipError = 16,
         EAS_SdkError = 17,
+        // The names the GUI uses for these statuses, on the nearest status above; the two that have
+        // none get their own values.
+        ASTATUS_DISCONNECTED = EAS_Disabled,
+        ASTATUS_DISCONNECTING = EAS_ShuttingDown,
+        ASTATUS_REGISTERING = EAS_Registering,
+        ASTATUS_UNREGISTERING = EAS_Unregistering,
+        ASTATUS_READY = EAS_Ready,
+        ASTATUS_CFG_ERROR = EAS_InvalidSettings,
+        ASTATUS_REMOTE_SERVICE_UNAVAILABLE = EAS_ServerNotAvailable,
+        ASTATUS_NW_RESOURCES_UNAVAILALBE = EAS_ConnectionError,
+        ASTATUS_INVITING = 18,
+        ASTATUS_MEDIA_RESOURCES_UNAVAILABLE = 19,
     }
 
     [Guid("C5D4801F-6759-4843-8D58-B2B5474BB955")]
@@ -173,6 +190,9 @@ namespace VellaNix
     {
         EPT_SIP = 0,
         EPT_XMPP = 1,
+        // The names the GUI uses.
+        kEProtocolSip = EPT_SIP,
+        PR_XMPP = EPT_XMPP,
     }
 
     [Guid("6100E06F-37BE-401C-8246-DC83155D62D7")]
@@ -183,6 +203,8 @@ namespace VellaNix
         ESS_Active = 2,
         ESS_Failing = 3,
         ESS_Terminated = 4,
+        // The name the GUI uses.
+        SUBSTATUS_ACCEPTED = ESS_Active,
     }
 
     [Guid("CCA3C045-686E-4306-8278-350AC045ED68")]
@@ -272,6 +294,9 @@ namespace VellaNix
         ENS_Disabled = 1,
         ENS_Enabled = 2,
         ENS_Changed = 3,
+        // The names the GUI uses.
+        NSTATUS_DISCONNECTED = ENS_Disabled,
+        NSTATUS_CONNECTING = 4,
     }
 
     [Guid("9F26C74A-B91E-4A8F-AE06-649DC0E44CAE")]
@@ -288,14 +313,9 @@ namespace VellaNix
         EAT_JidAddress = 8,
         EAT_Other = 9,
         EAT_Unspecified = 10,
-    }
-
-    [Guid("603AB4A6-9E45-4C56-AEAD-9BBDD8BD128C")]
-    public enum ENameProperty
-    {
-        ENP_DisplayName = 0,
-        ENP_FirstName = 1,
-        ENP_LastName = 2,
+        eaAny = 0,
+        eaSip = 1,
+        eaTel = 2,
     }
 
     [Guid("7E8C6C3F-DAF5-4F75-9877-D419F8EAFBA4")]
@@ -329,6 +349,9 @@ namespace VellaNix
         EOP_Department = 2,
         EOP_Profession = 3,
         EOP_Office = 4,
+        eopCompany = 1,
+        eopJobTitle = 2,
+        eopDepartment = 3,
     }
 
     [Guid("5A8C0468-B9AF-4140-A1C7-6CFBCACEF230")]
@@ -337,6 +360,9 @@ namespace VellaNix
         EPAT_Home = 0,
         EPAT_Business = 1,
         EPAT_Other = 2,
+        epaHome = 1,
+        epaWork = 2,
+        epaOther = 4,
     }
 
     [Guid("655FC684-9398-46B0-B1AC-8482563E9617")]
@@ -352,17 +378,6 @@ namespace VellaNix
         ESCT_ReorderTone = 7,
         ESCT_UserNotFoundTone = 8,
         ESCT_NetworkBusyTone = 9,
-    }
-
-    [Guid("B7ACD59A-7AD3-4E67-A475-0FABDEEF872D")]
-    public enum ESoundEvent
-    {
-        ESE_BuddyOnline = 0,
-        ESE_BuddyOffline = 1,
-        ESE_IncomingIm = 2,
-        ESE_OutgoingIm = 3,
-        ESE_IncomingCall = 4,
-        ESE_ButtonClicking = 5,
     }
 
     [Guid("229CD5CE-170A-4A2D-A350-314BF91C36B1")]

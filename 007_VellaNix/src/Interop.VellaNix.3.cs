@@ -1,6 +1,7 @@
 namespace VellaNix {
     using System.Runtime.InteropServices;
 
+    [Guid("603AB4A6-9E45-4C56-AEAD-9BBDD8BD128C")]
     public enum ENameProperty {
         epName_First = 1,
         epName_Last = 2,
@@ -11,26 +12,12 @@ namespace VellaNix {
         epName_YomiFirst = 7,
         epName_YomiLast = 8,
         epName_YomiPhonetic = 9,
+        ENP_DisplayName = 0,
+        ENP_FirstName = 1,
+        ENP_LastName = 2,
     }
     
-    public enum EAddressType {
-        eaAny = 0,
-        eaSip = 1,
-        eaTel = 2,
-    }
-    
-    public enum EPostalAddressType {
-        epaHome = 1,
-        epaWork = 2,
-        epaOther = 4,
-    }
-    
-    public enum EOccupationProperty {
-        eopCompany = 1,
-        eopJobTitle = 2,
-        eopDepartment = 3,
-    }
-    
+    [Guid("B7ACD59A-7AD3-4E67-A475-0FABDEEF872D")]
     public enum ESoundEvent {
         eseIncoming = 1,
         eseMessWaiting = 2,
@@ -46,6 +33,12 @@ namespace VellaNix {
         eseAddressBookStarted = 12,
         eseAddressBookStopped = 13,
         eseLlamaInformational = 14,
+        ESE_BuddyOnline = 0,
+        ESE_BuddyOffline = 1,
+        ESE_IncomingIm = 2,
+        ESE_OutgoingIm = 3,
+        ESE_IncomingCall = 4,
+        ESE_ButtonClicking = 5,
     }
 }
 namespace VellaNix {

@@ -66,6 +66,8 @@ namespace VellaNix {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(2)]
         public virtual extern void Stop();
+        [DispId(3)]
+        public virtual extern bool Active { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] get; }
     }
     
     /// <summary>
