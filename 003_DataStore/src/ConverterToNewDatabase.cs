@@ -15,7 +15,7 @@ namespace DataStore
 {
     public class ConverterToNewDatabase
     {
-        private const string RDbFilePath = "\\RalreLix\\GWTalk\\DB\\ObvoRia.db3";
+        private static readonly string RDbFilePath = Path.Combine("RalreLix", "GWTalk", "DB", "ObvoRia.db3");
 
         private const string RDbTablePriorityTypes = "PriorityTypes";
         private const string RDbTableConversationName = "Group_Chat_Name";
@@ -238,11 +238,11 @@ namespace DataStore
 
         private void FileCopy()
         {
-            _newFilePath = string.Format("{0}{1}", Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), RDbFilePath);
+            _newFilePath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), RDbFilePath);
 
             if (!File.Exists(_newFilePath) && !Environment.CurrentDirectory.Contains("Debug"))
             {
-                _newFilePath = string.Format("{0}{1}", Environment.CurrentDirectory, @"\DB\ObvoRia.db3");
+                _newFilePath = Path.Combine(Environment.CurrentDirectory, "DB", "ObvoRia.db3");
             }
 
             File.Copy(_newFilePath, _oldFilePath, true);
@@ -329,11 +329,11 @@ namespace DataStore
                 "Business_Address", "Other_Address", "Country", "Save_History", "Default_Phone", "Default_IM", "isonline", "gwContactUpdated", "idgroupwise" };
             using (DataTable dataTable = FindFields(fieldsNames, "Contacts", string.Empty, string.Empty))
             {
-                Buddy_Types emailType = GetBuddyType(dataStore, BuddyType.e_mail);
-                Buddy_Types workPhoneType = GetBuddyType(dataStore, BuddyType.office_phone);
-                Buddy_Types mobilePhoneType = GetBuddyType(dataStore, BuddyType.mobile_phone);
-                Buddy_Types homePhoneType = GetBuddyType(dataStore, BuddyType.home_phone);
-                Buddy_Types faxType = GetBuddyType(dataStore, BuddyType.fax);
+                Buddy_Types emailType = GetBuddyType(dataStore, BuddyType.Email);
+                Buddy_Types workPhoneType = GetBuddyType(dataStore, BuddyType.OfficePhone);
+                Buddy_Types mobilePhoneType = GetBuddyType(dataStore, BuddyType.MobilePhone);
+                Buddy_Types homePhoneType = GetBuddyType(dataStore, BuddyType.HomePhone);
+                Buddy_Types faxType = GetBuddyType(dataStore, BuddyType.Fax);
 
                 foreach (DataRow row in dataTable.Select())
                 {
@@ -650,11 +650,11 @@ namespace DataStore
 
         private static bool IsBuddyIm(Buddy buddy)
         {
-            return buddy.Buddy_Types.Id == (int)BuddyType.msn ||
-                   buddy.Buddy_Types.Id == (int)BuddyType.google ||
-                   buddy.Buddy_Types.Id == (int)BuddyType.yahoo ||
-                   buddy.Buddy_Types.Id == (int)BuddyType.skype ||
-                   buddy.Buddy_Types.Id == (int)BuddyType.twitter;
+            return buddy.Buddy_Types.Id == (int)BuddyType.MSN ||
+                   buddy.Buddy_Types.Id == (int)BuddyType.GoogleTalk ||
+                   buddy.Buddy_Types.Id == (int)BuddyType.Yahoo ||
+                   buddy.Buddy_Types.Id == (int)BuddyType.SKYPE ||
+                   buddy.Buddy_Types.Id == (int)BuddyType.Twitter;
         }
 
         private static Buddy_Types GetBuddyTypesByName(ObvoRiaEntities dataStore, string buddyTypeName)

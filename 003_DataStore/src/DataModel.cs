@@ -134,7 +134,7 @@ namespace DataStore
 							return Localization.GetString("SendMessageToXmpp");
 						case (long) BuddyType.AIM:
 							return Localization.GetString("SendMessageToNovelMessanger");
-						case (long) BuddyType.IPPhone:
+						case (long) BuddyType.OfficePhone:
 							return Localization.GetString("CallToOffice");
 						case (long)BuddyType.MobilePhone:
 							return Localization.GetString("CallToMobile");
@@ -142,7 +142,7 @@ namespace DataStore
 							return Localization.GetString("CallToHome");
 						case (long) BuddyType.OtherPhone:
 							return Localization.GetString("CallToOtherPhone");
-						case (long) BuddyType.FaceBook:
+						case (long) BuddyType.Facebook:
 							return Localization.GetString("SendMessageToFacebook");
 						case (long) BuddyType.Google_Talk:
 							return Localization.GetString("SendMessageToGooglePlus");
@@ -152,7 +152,7 @@ namespace DataStore
                             return Localization.GetString("SendMessageToTwitter");
                         case (long) BuddyType.MSN:
                             return Localization.GetString("SendMessageToAol");
-                        case (long)BuddyType.Microsoft_Lync:
+                        case (long)BuddyType.Lync:
                             return Localization.GetString("SendMessageToLync");
 					}
 

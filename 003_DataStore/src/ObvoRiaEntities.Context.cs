@@ -9,6 +9,12 @@ namespace DataStore
     
     public class ObvoRiaEntities : ObjectContext
     {
+        // The store starts here: EF gets the SQLite provider from SQLiteConfiguration before any context opens.
+        static ObvoRiaEntities()
+        {
+            DbConfiguration.SetConfiguration(new SQLiteConfiguration());
+        }
+
         public ObvoRiaEntities()
             : base("name=ObvoRiaEntities", "ObvoRiaEntities")
         {

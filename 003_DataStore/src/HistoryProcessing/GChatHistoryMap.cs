@@ -5,7 +5,6 @@ using System.Data;
 using System.Linq;
 using NLog;
 using DataStore.HistoryProcessing;
-using NewMessageAppoaching;
 using ElleLia.Enums;
 using ElleLia;
 

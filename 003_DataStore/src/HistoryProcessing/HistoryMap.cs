@@ -478,6 +478,22 @@ namespace DataStore.HistoryProcessing
         }
 
         /// <summary>
+        /// Synchronous IM write for a chat message. A message of kind Secure is stored with
+        /// IsSecure set, as AddSecureChat does. A duration of 0 is stored as null, as AddIM does;
+        /// callers pass 0 for reserved, which is not stored.
+        /// </summary>
+        public long AddMessage(string accountName, string accountType, string remotePartyId, long contactId, string messageKind, string messageDirection, DateTime date, string text, int duration, int reserved)
+        {
+            int? storedDuration = duration > 0 ? duration : (int?)null;
+            if (string.Equals(messageKind, BuddyType.Secure.ToString(), StringComparison.OrdinalIgnoreCase))
+            {
+                return AddSecureChat(accountName, accountType, "IM", remotePartyId, contactId, date, storedDuration, messageDirection, text);
+            }
+
+            return Add(accountName, accountType, "IM", remotePartyId, contactId, date, storedDuration, messageDirection, text);
+        }
+
+        /// <summary>
         /// Core write for all synchronous adds and queued ordinary IMs. The second parameter,
         /// buddyType, is looked up as a buddy type name, and the third, accountType, is stored as
         /// Event_Type. New rows always start with Sync and NeedSync set to false.
@@ -1190,7 +1206,7 @@ namespace DataStore.HistoryProcessing
         /// Groupwise queue entry, whatever the stored Sync flag says. If no Groupwise type exists,
         /// the lookup uses id -1.
         /// </summary>
-        private DataTable FillHistory(ObvoRiaEntities dataStore, IEnumerable<History> history, bool isForGwSync)
+        private DataTable FillHistory(ObvoRiaEntities dataStore, IEnumerable<History> history, bool isForGwSync = false)
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("Name");

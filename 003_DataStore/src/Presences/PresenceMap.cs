@@ -77,7 +77,7 @@ namespace DataStore.Presences
             string xBuddy = x.Buddy;
             string yBuddy = y.Buddy;
 
-            if (x.Type == (long) BuddyType.Novell)
+            if (x.Type == (long) BuddyType.NOVELL)
             {
                 xBuddy = NovellMessagerHelper.ClearBuddy(x.Buddy);
                 yBuddy = NovellMessagerHelper.ClearBuddy(y.Buddy);
@@ -107,7 +107,7 @@ namespace DataStore.Presences
 
         public bool IsBuddyInMap(string buddyName, BuddyType buddyType)
         {
-            if (buddyType == BuddyType.Novell)
+            if (buddyType == BuddyType.NOVELL)
             {
                 var state = _presenceStateList.FirstOrDefault(p => p.Buddy.Equals(buddyName, StringComparison.CurrentCultureIgnoreCase) && p.Type == (long)buddyType);
 
@@ -144,10 +144,10 @@ namespace DataStore.Presences
            bool isShow = false;
            switch ((BuddyType) (int) type)
            {
-               case BuddyType.Skype:
-               case BuddyType.Novell:
+               case BuddyType.SKYPE:
+               case BuddyType.NOVELL:
                case BuddyType.Lync:
-               case BuddyType.Mail:
+               case BuddyType.Email:
                case BuddyType.BUDDYTYPE_SIP:
                case BuddyType.BUDDYTYPE_YAHOOMESSENGER:
                case BuddyType.BUDDYTYPE_JABBERMESSENGER:
@@ -343,7 +343,7 @@ namespace DataStore.Presences
 
         public void SetOfflineSKYPEPresence()
         {
-            var updatedPresences = _presenceStateList.Where(item => item.Type == (long)BuddyType.Skype).ToList();
+            var updatedPresences = _presenceStateList.Where(item => item.Type == (long)BuddyType.SKYPE).ToList();
             foreach (var presence in updatedPresences)
             {
                 presence.Presence = (int)BuddyStatus.Offline;

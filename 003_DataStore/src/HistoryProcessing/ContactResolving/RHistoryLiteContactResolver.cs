@@ -152,7 +152,7 @@ namespace DataStore.HistoryProcessing.ContactResolving
                             case BuddyType.SKYPE:
                             case BuddyType.RC_NAME:
                             case BuddyType.B_MYSELF_PHONE:
-                            case BuddyType.B_OTHER_PHONE:
+                            case BuddyType.OtherPhone:
                                 {
                                     if (value.StartsWith("sip:"))
                                     {
@@ -239,7 +239,7 @@ namespace DataStore.HistoryProcessing.ContactResolving
                 case BuddyType.SKYPE:
                 case BuddyType.RC_NAME:
                 case BuddyType.B_MYSELF_PHONE:
-                case BuddyType.B_OTHER_PHONE:
+                case BuddyType.OtherPhone:
                     usePhoneType = true;
                     break;
                 case BuddyType.PAGER:

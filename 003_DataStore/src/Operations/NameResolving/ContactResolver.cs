@@ -115,7 +115,7 @@ namespace DataStore.Operations.NameResolving
             var contactList = new Dictionary<long, String>();
             using (var dataStore = new ObvoRiaEntities(Constants.DefaultConnectionString))
             {
-                var resolvedContactList = _storage.GetContactsForBuddy(dataStore, buddyId, ElleLia.Enums.BuddyType.Skype);
+                var resolvedContactList = _storage.GetContactsForBuddy(dataStore, buddyId, ElleLia.Enums.BuddyType.SKYPE);
                 if (resolvedContactList != null)
                 {
                     foreach (var contact in resolvedContactList)
@@ -132,7 +132,7 @@ namespace DataStore.Operations.NameResolving
             var contactList = new Dictionary<long, String>();
             using (var dataStore = new ObvoRiaEntities(Constants.DefaultConnectionString))
             {
-                var resolvedContactList = _storage.GetContactsForBuddy(dataStore, twitterAccount, ElleLia.Enums.BuddyType.TwitterId);
+                var resolvedContactList = _storage.GetContactsForBuddy(dataStore, twitterAccount, ElleLia.Enums.BuddyType.Twitter);
                 if (resolvedContactList != null)
                 {
                     foreach (var contact in resolvedContactList)

@@ -7,6 +7,7 @@ namespace ElleLia.SocialMedia.GPlus
         Album,
         Video,
         Article,
-        Hangout
+        Hangout,
+        Review
     }
 }
