@@ -13,10 +13,11 @@ namespace Tests.ElleLia
         [Fact]
         public void ApplicationFoldersBuildPathsOfThisSystem()
         {
-            string user = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "RalreLix", "Komnicator");
+            // The data folder follows the environment at first use (the store's tests point it elsewhere).
+            string user = Path.GetDirectoryName(ApplicationFolders.RestarterFolder);
 
+            Assert.EndsWith(Path.Combine("RalreLix", "Komnicator"), user);
             Assert.Equal(Path.Combine(user, "DB", "ObvoRia.db3"), ApplicationFolders.DBPath);
-            Assert.Equal(Path.Combine(user, "KomnicatorRestarter.exe"), ApplicationFolders.RestarterFolder);
             Assert.True(Directory.Exists(UsersSystemFolders.Instance.PathUsersFolder));
         }
 

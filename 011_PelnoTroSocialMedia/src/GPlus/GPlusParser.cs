@@ -2,7 +2,6 @@ using System;
 using System.Text.RegularExpressions;
 using System.Web;
 using Google.Apis.Plus.v1.Data;
-using PelnoTro.SocialMedia.GPlus.Cache;
 using NLog;
 using ElleLia.SocialMedia;
 using ElleLia.SocialMedia.GPlus;
@@ -54,7 +53,7 @@ namespace PelnoTro.SocialMedia.GPlus
                         //Image
                         if (attachmentse.ObjectType.Equals("photo", StringComparison.OrdinalIgnoreCase))
                         {
-                            GPlusAttachment image = new GPlusAttachment(attachmentse.Image.Url, attachmentse.Image.Width ?? 0, attachmentse.Image.Height ?? 0, AttachmentType.Picture);
+                            GPlusAttachment image = new GPlusAttachment(attachmentse.Image.Url, attachmentse.Image.Width ?? 0, attachmentse.Image.Height ?? 0, AttachmentType.Photo);
                             post.Attacments.Add(image);
                         }
 
@@ -62,7 +61,7 @@ namespace PelnoTro.SocialMedia.GPlus
                         if (attachmentse.ObjectType.Equals("article", StringComparison.OrdinalIgnoreCase))
                         {
                             post.Text = Sanitize(attachmentse.Content);
-                            GPlusAttachment image = new GPlusAttachment(attachmentse.Url, 0, 0, AttachmentType.Link);
+                            GPlusAttachment image = new GPlusAttachment(attachmentse.Url, 0, 0, AttachmentType.Article);
                             image.DisplayName = attachmentse.DisplayName;
                             post.Attacments.Add(image);
                         }

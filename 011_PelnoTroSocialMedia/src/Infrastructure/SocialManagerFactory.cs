@@ -18,6 +18,7 @@ namespace PelnoTro.SocialMedia.Infrastructure
             switch (type)
             {
                 case "linkedin":
+                case "LinkedInManager":
                     return _linkedInManager ?? (_linkedInManager = new LinkedInSocialManager());
             }
 

@@ -20,7 +20,7 @@ namespace PelnoTro.SocialMedia.LinkedIn
         {
             get
             {
-                return "https://api.linkedin.com/uas/oauth/accessToken";
+                return new Uri(new Uri(RestHelper.RApiUrl), "uas/oauth/accessToken").ToString();
             }
         }
 
@@ -28,7 +28,7 @@ namespace PelnoTro.SocialMedia.LinkedIn
         {
             get
             {
-                return "https://api.linkedin.com/uas/oauth/requestToken";
+                return new Uri(new Uri(RestHelper.RApiUrl), "uas/oauth/requestToken").ToString();
             }
         }
 
@@ -36,7 +36,7 @@ namespace PelnoTro.SocialMedia.LinkedIn
         {
             get
             {
-                return "https://api.linkedin.com/uas/oauth/authorize";
+                return new Uri(new Uri(RestHelper.RApiUrl), "uas/oauth/authorize").ToString();
             }
         }
       
@@ -51,7 +51,7 @@ namespace PelnoTro.SocialMedia.LinkedIn
         {
             RestClient client = new RestClient()
                                     {
-                                        BaseUrl = new Uri("https://api.linkedin.com"),
+                                        BaseUrl = new Uri(RestHelper.RApiUrl),
                                         Authenticator = OAuth1Authenticator.ForProtectedResource(RConsumerKey, RConsumerSecret, result.Token, result.TokenSecret)
                                     };
 

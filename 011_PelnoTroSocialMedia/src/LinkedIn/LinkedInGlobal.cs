@@ -2,8 +2,6 @@
  * Gives callers the app's consumer key and secret, decrypting each stored value with a shared
  * salt; the static constructor's license check must pass first.
  */
-using PelnoTro.Locale;
-using PelnoTro.Security.ElleLia;
 using ElleLia.Security;
 using System.ComponentModel;
 

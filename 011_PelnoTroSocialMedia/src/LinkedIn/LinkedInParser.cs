@@ -1,9 +1,5 @@
 using PelnoTro.SocialMedia.LinkedIn;
 using PelnoTro.SocialMedia.LinkedIn.Internal;
-using PelnoTro.SocialMedia.LinkedIn.Internal.Js;
-using PelnoTro.SocialMedia.LinkedIn.Internal.PersonProfile;
-using PelnoTro.SocialMedia.LinkedIn.Internal.Xml;
-using PelnoTro.SocialMedia.LinkedIn.Parsing;
 using ElleLia.SocialMedia;
 using ElleLia.SocialMedia.LinkedIn;
 using System;
@@ -47,7 +43,7 @@ namespace PelnoTro.SocialMedia.LinkedIn
             LinkedInPost update;
             try
             {
-                string type = item.Element("update-content").Value;
+                string type = item.Element("update-type").Value;
                 update = MakeUpdate(type, item);
 
                 switch (type)
@@ -202,7 +198,7 @@ namespace PelnoTro.SocialMedia.LinkedIn
             var connectionUpdate = update as LinkedInConnUpdate;
 
             XElement connections = xml.Descendants("connections").First();
-            connectionUpdate.Connections = GetConnectionList(connections);
+            connectionUpdate.Connections = GetConnectionList(xml);
 
             return connectionUpdate.Connections.Any();
         }
@@ -212,7 +208,7 @@ namespace PelnoTro.SocialMedia.LinkedIn
             LinkedInGroupUpdate groupUpdate = update as LinkedInGroupUpdate;
 
             XElement groups = xml.Descendants("groups").First();
-            groupUpdate.Groups = GetGroupList(groups);
+            groupUpdate.Groups = GetGroupList(xml);
             return groupUpdate.Groups.Any();
         }
 

@@ -78,7 +78,6 @@ namespace PelnoTro.SocialMedia.LinkedIn
             request.AddParameter("event-type", "status-update");
             request.AddParameter("before", _lastOwnTimestamp.ToString(CultureInfo.InvariantCulture));
             request.AddParameter("count", RDefaultTimelineRequestItemCount);
-            request.AddParameter("format", "json");
             return request;
         }
 

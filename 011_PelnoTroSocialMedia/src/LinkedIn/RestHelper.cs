@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Linq;
 using System.Net;
 using System.Text;
@@ -37,13 +38,18 @@ namespace PelnoTro.SocialMedia.LinkedIn
             _consumerSecret = consumerSecret;
         }
 
+        /// <summary>
+        /// Address of the LinkedIn API, from the LinkedInApiUrl application setting.
+        /// </summary>
+        public static string RApiUrl { get; set; } = ConfigurationManager.AppSettings["LinkedInApiUrl"] ?? "https://api.linkedin.com/";
+
         public AccessToken AccessToken { get; set; }
 
         public RestSharp.RestClient CreateRestClient()
         {
             var restClient = new RestClient
             {
-                BaseUrl = new Uri("https://api.linkedin.com/"),
+                BaseUrl = new Uri(RApiUrl),
                 Authenticator = OAuth1Authenticator.ForProtectedResource(_consumerKey, _consumerSecret, AccessToken.Token, AccessToken.TokenSecret)
             };
 

@@ -19,17 +19,17 @@ namespace PelnoTro.SocialMedia.Twitter
 
     protected override string AccessTokenEndpointUrl
     {
-      get { return "https://api.twitter.com/oauth/access_token"; }
+      get { return TwitterGlobal.RTwitterApiUrl + "/oauth/access_token"; }
     }
 
     protected override string RequestTokenEndpointUrl
     {
-      get { return "https://api.twitter.com/oauth/request_token"; }
+      get { return TwitterGlobal.RTwitterApiUrl + "/oauth/request_token"; }
     }
 
     protected override string UserAuthorizationEndpointUrl
     {
-      get { return "https://api.twitter.com/oauth/authorize"; }
+      get { return TwitterGlobal.RTwitterApiUrl + "/oauth/authorize"; }
     }
 
     protected override Dictionary<string, string> CreateRequestParams()
@@ -43,7 +43,7 @@ namespace PelnoTro.SocialMedia.Twitter
       //https://dev.twitter.com/rest/reference/post/account/update_profile
       var client = new RestClient
       {
-        BaseUrl = new System.Uri("https://api.twitter.com/1.1"),
+        BaseUrl = new System.Uri(TwitterGlobal.RTwitterApiUrl + "/1.1"),
         Authenticator = OAuth1Authenticator.ForProtectedResource(RConsumerKey, RConsumerSecret, result.Token, result.TokenSecret)
       };
 

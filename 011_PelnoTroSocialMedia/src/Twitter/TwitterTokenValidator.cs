@@ -31,6 +31,7 @@ namespace PelnoTro.SocialMedia.Twitter
                 }
             };
             var ctx = new TwitterContext(auth);
+            ctx.BaseUrl = TwitterGlobal.RTwitterApiUrl + "/1.1/";
             return ctx;
         }
 
