@@ -16,7 +16,8 @@ namespace LibPurpleObject
             : base(obj)
         {
             _purpleAccountUiOps = new PurpleAccountUiOps();
-            Marshal.PtrToStructure(CurrentObject, _purpleAccountUiOps);
+            if (CurrentObject != IntPtr.Zero)
+                Marshal.PtrToStructure(CurrentObject, _purpleAccountUiOps);
         }
 
 

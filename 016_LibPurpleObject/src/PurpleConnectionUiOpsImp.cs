@@ -43,7 +43,8 @@ namespace LibPurpleObject
         public PurpleConnectionUiOpsImp(IntPtr obj):base(obj)
         {
             _connectionsSetUiOps = new PurpleConnectionsSetUiOps();
-            Marshal.PtrToStructure(CurrentObject, _connectionsSetUiOps);
+            if (CurrentObject != IntPtr.Zero)
+                Marshal.PtrToStructure(CurrentObject, _connectionsSetUiOps);
         }
 
         public void Init(bool connect_progress, bool connected, bool disconnected,

@@ -115,7 +115,7 @@ namespace LibPurpleObject
 
     public IntPtr CreateChat(PurpleConversationType type, PurpleAccountImpl account, string name, bool isGroupChat = false)
     {
-      _chatType = isGroupChat ? ChatType.GroupeChat : ChatType.Message;
+      _chatType = isGroupChat ? ChatType.GroupChat : ChatType.OutgoingSimpleChat;
       _isIncoming = false;
       var purpleConv = ImportFunctions.purple_conversation_new(type, account.CurrentObject, Marshal.StringToHGlobalAnsi(name));
       return purpleConv;
@@ -142,7 +142,7 @@ namespace LibPurpleObject
         return;
       }
       NewChat(new PurpleConversationChat( conv ) { IsIncoming = localIsIncoming, ConatctName = conName, ChatType = _chatType} );
-      _chatType = ChatType.Unknow;
+      _chatType = ChatType.IncomingSimpleChat;
     }
 
     #endregion

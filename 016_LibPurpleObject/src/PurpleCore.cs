@@ -105,6 +105,7 @@ namespace LibPurpleObject
             {
                 if (!File.Exists(filePath))
                 {
+                    Directory.CreateDirectory(Path.GetDirectoryName(filePath));
                     File.WriteAllText(filePath, content, System.Text.Encoding.UTF8);
                 }
                 returnValue = true;
@@ -175,7 +176,7 @@ namespace LibPurpleObject
         private static String GetDataFolder()
         {
             String dataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            dataFolder = string.Format(@"{0}\{1}", dataFolder, RUi);
+            dataFolder = Path.Combine(dataFolder, RUi);
             return dataFolder;
         }
 

@@ -47,7 +47,7 @@ namespace LibPurpleObject
             }
             set
             {
-                byte[] nameFile = Encoding.UTF8.GetBytes(value);
+                byte[] nameFile = Encoding.UTF8.GetBytes(value + "\0");
                 ImportFunctions.purple_xfer_set_filename(CurrentObject, nameFile);
             }
         }

@@ -9,29 +9,29 @@ namespace GarviDex
 {
     public interface IProfile
     {
-        List<SKyComProfileSip> Sip { get; }
-        List<SKyComProfileLync> Lync { get; }
-        List<SKyComProfileSkype> Skype { get; }
-        SKyComProfileIM IM { get; }
-        List<SKyComProfileIM> ImList { get; }
-        SKyComProfileProxy Proxy { get; }
-        List<SKyComProfileSip> LastChangedSipAccounts { get; }
-        SKyComProfileIM GetGoogleTalk();
-        List<SKyComProfileFB> GetFacebookAccounts();
-        SKyComProfileIM GetVKontakte();
-        List<SKyComProfileIM> NovellAccounts { get; }
-        List<SKyComProfileAIM> AIMAccounts { get; }
-        SKyComProfileGwTalk KomnicatorAccount { get; }
-        List<SKyComProfileGW> GroupWise { get; }
-        List<SKyComProfileMsExchange> MsExchange { get; }
-        List<SKyComProfileIM> XMPP { get; }
-        List<SKyComProfileLinkedIn> LinkedIn { get; }
-        List<SKyComProfileSalesForce> Salesforce { get; }
-        List<SKyComProfileTwitter> Twitter { get; }
-        List<SKyComProfileICQ> ICQ { get; }
+        List<TorbeLioSip> Sip { get; }
+        List<TorbeLioLync> Lync { get; }
+        List<TorbeLioSkype> Skype { get; }
+        TorbeLioIM IM { get; }
+        List<TorbeLioIM> ImList { get; }
+        TorbeLioProxy Proxy { get; }
+        List<TorbeLioSip> LastChangedSipAccounts { get; }
+        TorbeLioIM GetGoogleTalk();
+        List<TorbeLioFB> GetFacebookAccounts();
+        TorbeLioIM GetVKontakte();
+        List<TorbeLioIM> NovellAccounts { get; }
+        List<TorbeLioAIM> AIMAccounts { get; }
+        TorbeLioGwTalk KomnicatorAccount { get; }
+        List<TorbeLioGW> GroupWise { get; }
+        List<TorbeLioMsExchange> MsExchange { get; }
+        List<TorbeLioIM> XMPP { get; }
+        List<TorbeLioLinkedIn> LinkedIn { get; }
+        List<TorbeLioSalesForce> Salesforce { get; }
+        List<TorbeLioTwitter> Twitter { get; }
+        List<TorbeLioICQ> ICQ { get; }
         bool IsAccountExist(IAccount account, EnumLibPurpleProtocol protocolType);
         bool IsAccountExist(VellaNix.IAccount account);
-        SKyComProfileManager Profile { get; }
+        TorbeLioManager Profile { get; }
 
         /// <summary>
         /// Save all changes made in profile

@@ -11,7 +11,6 @@ using System.Linq;
 using ElleLia.Enums;
 using Locale;
 using GarviDex.UI;
-using TorbeLio;
 
 namespace GarviDex
 {
@@ -218,7 +217,7 @@ namespace GarviDex
             bool isAccountExist = false;
             switch (protocolType)
             {
-                case EnumLibPurpleProtocol.prpl_novell:
+                case EnumLibPurpleProtocol.Novell:
                     foreach (TorbeLioIM _account in NovellAccounts)
                         if (account.AuthName.Equals(_account.UserID, StringComparison.CurrentCultureIgnoreCase) &&
                             account.Domain.Equals(_account.Host, StringComparison.CurrentCultureIgnoreCase))
@@ -227,7 +226,7 @@ namespace GarviDex
                             break;
                         }
                     break;
-                case EnumLibPurpleProtocol.prpl_aim:
+                case EnumLibPurpleProtocol.AIM:
                     foreach (TorbeLioAIM _account in AIMAccounts)
                         if (account.AuthName.Equals(_account.UserID, StringComparison.CurrentCultureIgnoreCase) &&
                             account.Password.Equals(_account.Password, StringComparison.CurrentCultureIgnoreCase))
@@ -236,7 +235,7 @@ namespace GarviDex
                             break;
                         }
                     break;
-                case EnumLibPurpleProtocol.prpl_icq:
+                case EnumLibPurpleProtocol.ICQ:
                     foreach (TorbeLioICQ _account in ICQAccounts)
                         if (account.AuthName.Equals(_account.UserID, StringComparison.CurrentCultureIgnoreCase) &&
                             (account.Password.Equals(_account.Password, StringComparison.CurrentCultureIgnoreCase)))
@@ -245,7 +244,7 @@ namespace GarviDex
                             break;
                         }
                     break;
-                case EnumLibPurpleProtocol.prpl_xmpp:
+                case EnumLibPurpleProtocol.XMPP:
                     if (account.AuthName.Equals(IM.UserID, StringComparison.CurrentCultureIgnoreCase) &&
                                 account.Domain.Equals(IM.Host, StringComparison.CurrentCultureIgnoreCase))
                         isAccountExist = true;
@@ -424,7 +423,7 @@ namespace GarviDex
                 DataSourceXML _DataSource = new DataSourceXML();
                 using (FileStream fs = new FileStream(path, FileMode.OpenOrCreate))
                 {
-                    _DataSource.ElementName = @"TorbeLio";
+                    _DataSource.ElementName = @"GWTalk";
                     _DataSource.XMLStream = fs;
                     fs.SetLength(0);
                     _DataSource.SaveObject(this);

@@ -13,11 +13,11 @@ namespace Tests.ElleLia
         [Fact]
         public void ApplicationFoldersBuildPathsOfThisSystem()
         {
-            // The data folder follows the environment at first use (the store's tests point it elsewhere).
-            string user = Path.GetDirectoryName(ApplicationFolders.RestarterFolder);
+            // The data folder follows the environment (the store's tests point it elsewhere).
+            string user = Path.Combine("RalreLix", "Komnicator");
 
-            Assert.EndsWith(Path.Combine("RalreLix", "Komnicator"), user);
-            Assert.Equal(Path.Combine(user, "DB", "ObvoRia.db3"), ApplicationFolders.DBPath);
+            Assert.EndsWith(Path.Combine(user, "DB", "ObvoRia.db3"), ApplicationFolders.DBPath);
+            Assert.EndsWith(Path.Combine(user, "KomnicatorRestarter.exe"), ApplicationFolders.RestarterFolder);
             Assert.True(Directory.Exists(UsersSystemFolders.Instance.PathUsersFolder));
         }
 

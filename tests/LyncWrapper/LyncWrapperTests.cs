@@ -41,6 +41,7 @@ namespace Tests.LyncWrapper
         }
     }
 
+    [Collection("Lync")]
     public class LyncWrapperTests : IClassFixture<UcwaFixture>, IDisposable
     {
         private readonly UcwaFixture _fixture;

@@ -66,6 +66,7 @@ namespace Tests.PelnoTroSocialMedia
         }
     }
 
+    [Collection("SocialServer")]
     public class SocialMediaTests : IClassFixture<SocialFixture>
     {
         private static readonly TimeSpan Wait = TimeSpan.FromSeconds(15);

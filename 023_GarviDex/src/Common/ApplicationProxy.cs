@@ -14,7 +14,7 @@ namespace GarviDex.Common
 
         public static string CreateStringProxy(TorbeLioProxy proxyProfile)
         {
-            if (proxyProfile == null || proxyProfile.ProxyType == TorbeLioProxyType.None)
+            if (proxyProfile == null || proxyProfile.ProxyType == (int)TorbeLioProxyType.NoProxy)
             {
                 return string.Empty;
             }

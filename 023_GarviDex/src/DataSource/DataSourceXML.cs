@@ -6,7 +6,6 @@ using System.Reflection;
 using System.Xml;
 using NLog;
 using GarviDex.Common;
-using GarviDex.Properties;
 using GarviDex.UI;
 using ElleLia.Common;
 using ElleLia.Security;

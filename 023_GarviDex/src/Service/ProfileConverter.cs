@@ -253,7 +253,7 @@ namespace GarviDex.Service
         private static TorbeLioSynchronization GetTorbeLioSynchronization(GwtalkProfileSet syncProfile)
         {
             var sync = new TorbeLioSynchronization();
-            var syncData = new ProfileSynchronization();
+            var syncData = syncProfile.Synchronization;
             sync.CloudCallSynchEnabled = syncData.CloudCallSynchEnabled;
             sync.CloudCertificateName = syncData.CloudCertificateName;
             sync.CloudImSynchEnabled = syncData.CloudImSynchEnabled;

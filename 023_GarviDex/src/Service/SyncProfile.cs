@@ -191,7 +191,7 @@ namespace GarviDex.Service
         /// </summary>
         /// <param name="profile">Профиль</param>
         /// <returns></returns>
-        public bool SendProfile(SKyComProfileManager profile)
+        public bool SendProfile(TorbeLioManager profile)
         {
             var result = false;
             try {
@@ -210,12 +210,12 @@ namespace GarviDex.Service
         /// Метод получения профиля
         /// </summary>
         /// <returns></returns>
-        public SKyComProfileManager GetProfile()
+        public TorbeLioManager GetProfile()
         {
-            SKyComProfileManager result = null;
+            TorbeLioManager result = null;
             try {
                 var srvProfile = this._client.GetProfile();
-                result = ProfileConverter.GetSKyComProfileManager(srvProfile);
+                result = ProfileConverter.GetTorbeLioManager(srvProfile);
                 result.USN = this._client.GetProfileInfo().USN;
             }
             catch (Exception ex) {
@@ -305,6 +305,19 @@ namespace GarviDex.Service
 
     public partial class SyncProfile
     {
+        /// <summary>
+        /// Opens a session to the profile service at the address in the settings, signed in as login
+        /// </summary>
+        public SyncProfile(string login, string password)
+        {
+            this._binding = new WSHttpBinding(SecurityMode.TransportWithMessageCredential);
+            this._binding.Security.Message.ClientCredentialType = MessageCredentialType.UserName;
+            this._endPoint = new EndpointAddress(Properties.Settings.Default.ProfileServiceUrl);
+            this._client = new ProfileServiceClient(this._binding, this._endPoint);
+            this._client.ClientCredentials.UserName.UserName = login;
+            this._client.ClientCredentials.UserName.Password = password;
+        }
+
         private readonly ProfileServiceClient _client;
         private readonly EndpointAddress _endPoint;
         private readonly WSHttpBinding _binding;

@@ -5,7 +5,7 @@ namespace GarviDex.UI
 {
     interface ISettingsTab
     {
-        void Init(SKyComProfileManager profileManager);
+        void Init(TorbeLioManager profileManager);
         void Save();
         UCErrorControlMessage ReturnControlErrorInput();
         void SetFocusOnErrorInputControl(Control control);

@@ -10,7 +10,7 @@ namespace GarviDex.Objects
     /// </summary>
     [Serializable()]
     [DataSourceObject(DBPrimaryKeyFieldName = "Name", DBPrimaryTableName = "SKyComProfileSkype")]
-    public class SKyComProfileSkype : SkyComProfileAccount
+    public class TorbeLioSkype : TorbeLioAccount
     {
         /// <summary>
         /// UserID профиля.
@@ -45,13 +45,13 @@ namespace GarviDex.Objects
         public Boolean Enabled;
 
         /// <summary>
-        /// Определяет объект <see cref="SKyComProfileSkype"/> как равный текущему объекту.
+        /// Определяет объект <see cref="TorbeLioSkype"/> как равный текущему объекту.
         /// </summary>
         /// <param name="obj">Объект <see cref="Object"/>, с которым сравнивается текущий объект.</param>
         /// <returns>Истина, если указанный объект равен текущему объекту. В противном случе, ложь.</returns>
         public override bool Equals(object obj) {
 			Boolean isEqual = false;
-			SKyComProfileSkype profile = obj as SKyComProfileSkype;
+			TorbeLioSkype profile = obj as TorbeLioSkype;
 			if(profile != null) {
 				isEqual = profile.UserID.Equals(this.UserID, StringComparison.CurrentCultureIgnoreCase);
 			}

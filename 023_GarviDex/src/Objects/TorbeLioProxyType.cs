@@ -6,7 +6,7 @@ namespace GarviDex.Objects
     /// <summary>
     /// Type of Proxy
     /// </summary>
-    public enum SKyComProfileProxyType
+    public enum TorbeLioProxyType
     {
         /// <summary>
         /// No proxy

@@ -8,7 +8,7 @@ namespace GarviDex.Objects {
 	/// </summary>
 	[Serializable()]
 	[DataSourceObject(DBPrimaryKeyFieldName = "Name", DBPrimaryTableName = "SKyComProfileSkype")]
-	public class SKyComProfileSynchronization {
+	public class TorbeLioSynchronization {
         /// <summary>
 		/// Интервал синхронизации профиля в облачном сервере.
 		/// </summary>

@@ -1,0 +1,77 @@
+using System;
+using CommunicationProviders.EventsHandling;
+using CommunicationProviders.Interfaces;
+using ElleLia.Enums;
+
+namespace CommunicationProviders.Providers.Skype
+{
+    public class SkypeCall : IAbstractCall
+    {
+        private readonly SkypeClient.Client _client;
+
+        internal SkypeCall(SkypeClient.Client client, SkypeClient.Call call, EnuCallTypes callType)
+        {
+            _client = client;
+            Call = call;
+            CallType = callType;
+            State = EnuCallStates.Free;
+        }
+
+        internal SkypeClient.Call Call { get; private set; }
+
+        public EnuCallStates State { get; private set; }
+
+        public string RemoteParty
+        {
+            get { return Call.Partner; }
+        }
+
+        public EnuCallTypes CallType { get; private set; }
+
+        public object CallClass
+        {
+            get { return Call; }
+        }
+
+        public EnuProtocols Protocol
+        {
+            get { return EnuProtocols.SkypeVoice; }
+        }
+
+        public event EventHandler<CallStateChangedEventArgs> CallStateChanged = delegate { };
+
+        public void HungUp()
+        {
+            _client.FinishCall(Call);
+        }
+
+        internal void Update()
+        {
+            EnuCallStates state;
+            switch (Call.Status)
+            {
+                case SkypeClient.CallStatus.Routing:
+                case SkypeClient.CallStatus.Ringing:
+                    state = CallType == EnuCallTypes.Incoming ? EnuCallStates.Incoming : EnuCallStates.Dialing;
+                    break;
+                case SkypeClient.CallStatus.InProgress:
+                    state = EnuCallStates.Connected;
+                    break;
+                case SkypeClient.CallStatus.OnHold:
+                    state = EnuCallStates.LocalHold;
+                    break;
+                case SkypeClient.CallStatus.Refused:
+                    state = EnuCallStates.Error;
+                    break;
+                default:
+                    state = EnuCallStates.Finished;
+                    break;
+            }
+            if (state != State)
+            {
+                State = state;
+                CallStateChanged(this, new CallStateChangedEventArgs(this, state));
+            }
+        }
+    }
+}

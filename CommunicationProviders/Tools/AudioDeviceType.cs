@@ -1,0 +1,11 @@
+namespace CommunicationProviders.Tools
+{
+    public enum AudioDeviceType
+    {
+        Speaker,
+        Microphone,
+        AudioOutput,
+        AudioInput,
+        Ringer
+    }
+}

@@ -1,0 +1,305 @@
+// Stand-in for the SIP/phone engine's ActiveX control (a COM device-and-network host that can't be
+// had here). It is found by the control's ProgId, keeps accounts and calls in memory, and raises the
+// control's events (phone started, account ready, incoming call, call status, call disconnected)
+// through the wrapper's own event sink. It registers with no server and carries no media: a remote
+// party is played by the caller through Ring and RemoteAnswer.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices;
+using AxVellaNix;
+using VellaNix;
+
+namespace PhoneEngine
+{
+    [ProgId("VellaNix.Phone")]
+    public class StandInPhone : AxPhone
+    {
+        private readonly AxPhoneEventMulticaster _events;
+        private readonly AccountList _accounts;
+        private readonly CallList _calls;
+
+        public StandInPhone()
+        {
+            _events = new AxPhoneEventMulticaster(this);
+            _accounts = new AccountList(this);
+            _calls = new CallList(this);
+        }
+
+        public bool Started { get; private set; }
+
+        public string Recording { get; private set; }
+
+        public List<EDTMFTone> Tones { get; } = new List<EDTMFTone>();
+
+        public override IAccountList Accounts { get { return _accounts; } }
+
+        public override ICallList Calls { get { return _calls; } }
+
+        public override void Start()
+        {
+            Started = true;
+            _events.OnPhoneStarted();
+        }
+
+        /// <summary>Starts in the background: the started event comes after the call returns.</summary>
+        public override void AsynStart()
+        {
+            System.Threading.ThreadPool.QueueUserWorkItem(state => Start());
+        }
+
+        public override void Stop()
+        {
+            Stop(13);
+        }
+
+        public override void Stop(int time)
+        {
+            Started = false;
+        }
+
+        public override void StartDTMF(EDTMFTone tone, bool playOnSpeaker)
+        {
+            Tones.Add(tone);
+        }
+
+        public override void StopDTMF(EDTMFTone tone)
+        {
+        }
+
+        public override void StartRecording(string path)
+        {
+            StartRecording(path, 0, 0, 0);
+        }
+
+        public override void StartRecording(string path, short width, short height, short frameRate)
+        {
+            Recording = path;
+        }
+
+        public override void StopRecording()
+        {
+            Recording = null;
+        }
+
+        /// <summary>A remote party calls the account.</summary>
+        public ICall Ring(IAccount account, string from)
+        {
+            var call = new Call(this) { Account = account, RemoteAddress = from, RemoteDisplayName = from };
+            _calls.Items.Add(call);
+            call.SetStatus(ECallStatus.ECS_Incoming);
+            _events.OnIncomingCall(call, null);
+            return call;
+        }
+
+        /// <summary>The remote party picks up an outgoing call.</summary>
+        public void RemoteAnswer(ICall call)
+        {
+            ((Call)call).SetStatus(ECallStatus.ECS_Connected);
+        }
+
+        internal void AccountChanged(Account account, EAccountStatus status)
+        {
+            account.Status = status;
+            _events.OnAccountStatus(account, status, 200, "OK");
+        }
+
+        internal void CallChanged(Call call, ECallStatus status)
+        {
+            _events.OnCallStatus(call, status);
+            if (status == ECallStatus.ECS_Disconnected)
+            {
+                _calls.Items.Remove(call);
+                _events.OnCallDisconnected(call, EDisconnectReason.EDR_HungupLocally, null);
+            }
+        }
+
+        internal bool IsReady(IAccount account)
+        {
+            return account != null && account.Status == EAccountStatus.EAS_Ready;
+        }
+    }
+
+    public class Account : IAccount
+    {
+        private readonly StandInPhone _phone;
+        private bool _enabled;
+
+        internal Account(StandInPhone phone)
+        {
+            _phone = phone;
+            Status = EAccountStatus.EAS_Disabled;
+        }
+
+        public EProtocolType Type { get; set; }
+        public string Username { get; set; }
+        public string Domain { get; set; }
+        public string Password { get; set; }
+        public string DisplayName { get; set; }
+        public EAccountStatus Status { get; internal set; }
+        public IBuddyManager BuddyManager { get { return null; } }
+
+        /// <summary>Enabling registers the account (the credentials are taken as given); disabling unregisters it.</summary>
+        public bool Enabled
+        {
+            get { return _enabled; }
+            set
+            {
+                _enabled = value;
+                if (value)
+                {
+                    _phone.AccountChanged(this, EAccountStatus.EAS_Registering);
+                    _phone.AccountChanged(this, string.IsNullOrEmpty(Domain) ? EAccountStatus.EAS_InvalidSettings : EAccountStatus.EAS_Ready);
+                }
+                else
+                {
+                    _phone.AccountChanged(this, EAccountStatus.EAS_Unregistering);
+                    _phone.AccountChanged(this, EAccountStatus.EAS_Disabled);
+                }
+            }
+        }
+    }
+
+    public class Call : ICall
+    {
+        private readonly StandInPhone _phone;
+
+        internal Call(StandInPhone phone)
+        {
+            _phone = phone;
+        }
+
+        public IAccount Account { get; internal set; }
+        public string RemoteAddress { get; internal set; }
+        public string RemoteDisplayName { get; internal set; }
+        public ECallStatus Status { get; private set; }
+        public bool LocalHold { get; private set; }
+        public bool RemoteHold { get { return false; } }
+        public bool Transfering { get; private set; }
+        public EConnectivityMode AudioMode { get; private set; }
+        public EConnectivityMode VideoMode { get; private set; }
+        public INameValue UserData { get { return null; } }
+
+        internal void SetStatus(ECallStatus status)
+        {
+            Status = status;
+            _phone.CallChanged(this, status);
+        }
+
+        public void Dial(IAccount account, string address, EConnectivityMode audioMode, EConnectivityMode videoMode)
+        {
+            Account = account;
+            RemoteAddress = address;
+            AudioMode = audioMode;
+            VideoMode = videoMode;
+            SetStatus(_phone.IsReady(account) ? ECallStatus.ECS_Dialing : ECallStatus.ECS_AccountNotReady);
+            if (Status == ECallStatus.ECS_Dialing)
+            {
+                SetStatus(ECallStatus.ECS_Ringback);
+            }
+        }
+
+        public void Hangup()
+        {
+            SetStatus(ECallStatus.ECS_Disconnected);
+        }
+
+        public void Answer(EConnectivityMode audioMode, EConnectivityMode videoMode)
+        {
+            AudioMode = audioMode;
+            SetStatus(ECallStatus.ECS_Connected);
+        }
+
+        public void Reject(int sipResponseCode)
+        {
+            SetStatus(ECallStatus.ECS_Disconnected);
+        }
+
+        public void Redirect(string address)
+        {
+            RemoteAddress = address;
+            SetStatus(ECallStatus.ECS_RedirectSucceeded);
+        }
+
+        public void BasicTransfer(string address)
+        {
+            SetStatus(ECallStatus.ECS_TransferSucceeded);
+            SetStatus(ECallStatus.ECS_Disconnected);
+        }
+
+        /// <summary>Joins this call's party with the other call's party; both calls leave this phone.</summary>
+        public void AttendedTransfer(ICall call)
+        {
+            Transfering = true;
+            var other = (Call)call;
+            SetStatus(ECallStatus.ECS_TransferSucceeded);
+            other.SetStatus(ECallStatus.ECS_Disconnected);
+            SetStatus(ECallStatus.ECS_Disconnected);
+        }
+
+        public void SendRingback()
+        {
+        }
+
+        public void Hold(bool enabled)
+        {
+            LocalHold = enabled;
+            SetStatus(enabled ? ECallStatus.ECS_OnHold : ECallStatus.ECS_OffHold);
+        }
+
+        public void ChangeAudioMode(EConnectivityMode value) { AudioMode = value; }
+        public void ChangeVideoMode(EConnectivityMode value) { VideoMode = value; }
+        public void PauseAudio(bool value) { }
+        public void PauseVideo(bool value) { }
+    }
+
+    internal class AccountList : IAccountList
+    {
+        private readonly StandInPhone _phone;
+        internal readonly List<IAccount> Items = new List<IAccount>();
+
+        internal AccountList(StandInPhone phone) { _phone = phone; }
+
+        public IEnumerator GetEnumerator() { return Items.ToList().GetEnumerator(); }
+        // The engine's lists count from 1.
+        public IAccount this[int index] { get { return Items[index - 1]; } }
+        public int Count { get { return Items.Count; } }
+
+        public IAccount Add()
+        {
+            var account = new Account(_phone);
+            Items.Add(account);
+            return account;
+        }
+
+        public void Delete(IAccount account)
+        {
+            Items.Remove(account);
+        }
+    }
+
+    internal class CallList : ICallList
+    {
+        private readonly StandInPhone _phone;
+        internal readonly List<ICall> Items = new List<ICall>();
+
+        internal CallList(StandInPhone phone) { _phone = phone; }
+
+        public IEnumerator GetEnumerator() { return Items.ToList().GetEnumerator(); }
+        public ICall this[int index] { get { return Items[index - 1]; } }
+        public int Count { get { return Items.Count; } }
+
+        public ICall Add()
+        {
+            var call = new Call(_phone);
+            Items.Add(call);
+            return call;
+        }
+
+        public void Delete(ICall call)
+        {
+            Items.Remove(call);
+        }
+    }
+}
