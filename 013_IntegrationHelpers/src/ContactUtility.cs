@@ -50,7 +50,7 @@ namespace IntegrationHelpers
       string buddyDomain = string.Empty;
       string address = buddyValue;
 
-      if (!buddyValue.Contains("@") || XmppDomainNames.IsGoogle(accountDomain))
+      if (!buddyValue.Contains("@") || ElleLia.Common.XmppDomainNames.IsGoogle(accountDomain))
       {
         return true;
       }

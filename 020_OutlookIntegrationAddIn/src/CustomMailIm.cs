@@ -14,7 +14,7 @@ namespace OutlookIntegrationAddIn
     using Factory = Microsoft.Office.Tools.Outlook.Factory;
 
     [System.ComponentModel.ToolboxItem(false)]
-    internal class CustomMailIm : Microsoft.Office.Tools.Outlook.FormRegionBase
+    internal partial class CustomMailIm : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         private System.ComponentModel.IContainer components;
 

@@ -14,7 +14,7 @@ namespace OutlookIntegrationAddIn
     using Factory = Microsoft.Office.Tools.Outlook.Factory;
 
     [System.ComponentModel.ToolboxItem(false)]
-    internal class CustomMailIncomeSip : Microsoft.Office.Tools.Outlook.FormRegionBase
+    internal partial class CustomMailIncomeSip : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         /// <summary>
         /// Dispose releases this container only when it is non-null and only on an explicit dispose

@@ -15,7 +15,7 @@ namespace OutlookIntegrationAddIn
     using Factory = Microsoft.Office.Tools.Outlook.Factory;
 
     [System.ComponentModel.ToolboxItem(false)]
-    internal class CustomMailIncomeSkype : Microsoft.Office.Tools.Outlook.FormRegionBase
+    internal partial class CustomMailIncomeSkype : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         /// <summary>
         /// Holds designer components. Dispose releases it only when it is non-null and only when

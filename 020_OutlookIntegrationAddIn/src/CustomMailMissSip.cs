@@ -14,7 +14,7 @@ namespace OutlookIntegrationAddIn
     using Factory = Microsoft.Office.Tools.Outlook.Factory;
 
     [System.ComponentModel.ToolboxItem(false)]
-    internal class CustomMailMissSip : Microsoft.Office.Tools.Outlook.FormRegionBase
+    internal partial class CustomMailMissSip : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         private System.ComponentModel.IContainer components;
 

@@ -15,7 +15,7 @@ namespace OutlookIntegrationAddIn
     using Factory = Microsoft.Office.Tools.Outlook.Factory;
 
     [System.ComponentModel.ToolboxItem(false)]
-    internal class CustomMailMissSkype : Microsoft.Office.Tools.Outlook.FormRegionBase
+    internal partial class CustomMailMissSkype : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         /// <summary>
         /// The designer component container. It may be null, in which case Dispose skips it.

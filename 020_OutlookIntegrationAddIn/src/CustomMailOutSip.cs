@@ -15,7 +15,7 @@ namespace OutlookIntegrationAddIn
     using Factory = Microsoft.Office.Tools.Outlook.Factory;
 
     [System.ComponentModel.ToolboxItem(false)]
-    internal class CustomMailOutSip : Microsoft.Office.Tools.Outlook.FormRegionBase
+    internal partial class CustomMailOutSip : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         private System.ComponentModel.IContainer components;
 

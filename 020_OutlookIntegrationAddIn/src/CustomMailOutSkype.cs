@@ -14,7 +14,7 @@ namespace OutlookIntegrationAddIn
     using Factory = Microsoft.Office.Tools.Outlook.Factory;
 
     [System.ComponentModel.ToolboxItem(false)]
-    internal class CustomMailOutSkype : Microsoft.Office.Tools.Outlook.FormRegionBase
+    internal partial class CustomMailOutSkype : Microsoft.Office.Tools.Outlook.FormRegionBase
     {
         /// <summary>
         /// Released by Dispose only when it is non-null and disposing is true.

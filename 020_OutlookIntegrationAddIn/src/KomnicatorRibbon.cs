@@ -7,7 +7,7 @@ namespace OutlookIntegrationAddIn
     using Microsoft.Office.Tools.Ribbon;
     using System.ComponentModel;
 
-    public class KomnicatorRibbon : Microsoft.Office.Tools.Ribbon.RibbonBase
+    public partial class KomnicatorRibbon : Microsoft.Office.Tools.Ribbon.RibbonBase
     {
         private System.ComponentModel.IContainer components;
         internal RibbonTab tab1;

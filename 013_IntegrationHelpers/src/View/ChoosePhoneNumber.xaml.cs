@@ -6,6 +6,7 @@
  */
 using System.Windows;
 using Locale;
+using Localization = Locale.Localization;
 
 namespace IntegrationHelpers.View
 {
