@@ -5,15 +5,14 @@ namespace egkUGlTX0DmktRqHEE
 {
     /// <summary>
     /// Licence provider of the licensed controls (NumericTextBox, DateSelector, GroupBoxEx,
-    /// DatagridViewCheckBoxHeaderCell). It may only grant what the product's own licence state
-    /// (SkyLock.LicenseManager) grants. No part holds that state yet, so it grants nothing:
-    /// LicenseManager.Validate of these controls fails with a LicenseException.
+    /// DatagridViewCheckBoxHeaderCell). It grants what the product's own licence state
+    /// (SkyLock.LicenseManager) grants, through the application's licence provider, and no more.
     /// </summary>
     internal class LicenseCtrlProvider : LicenseProvider
     {
         public override License GetLicense(LicenseContext context, Type type, object instance, bool allowExceptions)
         {
-            return null;
+            return new Licensing.AppLicenseProvider().GetLicense(context, type, instance, allowExceptions);
         }
     }
 }

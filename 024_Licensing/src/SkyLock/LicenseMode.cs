@@ -8,5 +8,10 @@ namespace SkyLock
 		    SubcriptionTrialExpired=3,
 		    Ordinary=4,
 		    Custom=5,
+		    StaticFreeware=6,
+		    DynamicFreeware=7,
+		    StaticLicense=8,
+		    DynamicLicense=9,
+		    CounterPathLicence=10,
 		}
 }
