@@ -66,6 +66,25 @@ namespace SalesForceAPI
             _logger = LogManager.GetCurrentClassLogger();
         }
 
+        /// <summary>
+        /// Creates the connection and the activity-history saver, forwards the saver's events and
+        /// starts the background threads
+        /// </summary>
+        public SalesForceControllerImpl()
+        {
+            _sfConnection = new SalesForceAPI.SalesForce.SforceService();
+            _resetEvent = new AutoResetEvent(false);
+            _activityHistorySaver = new SalesForceActivityHistorySaver(_sfConnection);
+            this.ConnectEvent += _activityHistorySaver.OnSalesForceConnect;
+            _activityHistorySaver.OnCallSynchronizationCompleted += this.SendCallSynchCompleted;
+            _activityHistorySaver.CallSynchronized += this.SendCallSynchronized;
+            _activityHistorySaver.OnSmsSynchronizationCompleted += this.SendSmsSynchCompleted;
+            _activityHistorySaver.SmsSynchronized += this.SendSmsSynchronized;
+            _activityHistorySaver.OnImHistorySynchronizationCompleted += this.SendImSynchCompleted;
+            _activityHistorySaver.ImHistorySynchronized += this.SendImSynchronized;
+            InitThreads();
+        }
+
         #endregion
 
         #region ExternalContactProvider
@@ -549,11 +568,11 @@ namespace SalesForceAPI
             externalContactDictionary.Add(FieldsForImport.RFieldLastName, sfContact.LastName);
             externalContactDictionary.Add(FieldsForImport.RFieldDisplayName, sfContact.Name);
             externalContactDictionary.Add(BuddyType.Email.ToString(), sfContact.Email);
-            externalContactDictionary.Add(BuddyType.BusinessPhone.ToString(), sfContact.Phone);
+            externalContactDictionary.Add(BuddyType.OfficePhone.ToString(), sfContact.Phone);
             externalContactDictionary.Add(BuddyType.MobilePhone.ToString(), sfContact.MobilePhone);
             externalContactDictionary.Add(BuddyType.HomePhone.ToString(), sfContact.HomePhone);
             externalContactDictionary.Add(BuddyType.Fax.ToString(), sfContact.Fax);
-            externalContactDictionary.Add(BuddyType.Sip.ToString(), string.Empty);
+            externalContactDictionary.Add(BuddyType.SIP.ToString(), string.Empty);
             externalContactDictionary.Add(FieldsForImport.RFieldProviderId, sfContact.Id);
             externalContactDictionary.Add(FieldsForImport.RFieldCompany, string.Empty);
             externalContactDictionary.Add(FieldsForImport.RFieldTitle, sfContact.Title);
@@ -667,11 +686,11 @@ namespace SalesForceAPI
             externalContactDictionary.Add(FieldsForImport.RFieldLastName, sfLead.LastName);
             externalContactDictionary.Add(FieldsForImport.RFieldDisplayName, sfLead.Name);
             externalContactDictionary.Add(BuddyType.Email.ToString(), sfLead.Email);
-            externalContactDictionary.Add(BuddyType.BusinessPhone.ToString(), sfLead.Phone);
+            externalContactDictionary.Add(BuddyType.OfficePhone.ToString(), sfLead.Phone);
             externalContactDictionary.Add(BuddyType.MobilePhone.ToString(), sfLead.MobilePhone);
             externalContactDictionary.Add(BuddyType.HomePhone.ToString(), string.Empty);
             externalContactDictionary.Add(BuddyType.Fax.ToString(), sfLead.Fax);
-            externalContactDictionary.Add(BuddyType.Sip.ToString(), string.Empty);
+            externalContactDictionary.Add(BuddyType.SIP.ToString(), string.Empty);
             externalContactDictionary.Add(FieldsForImport.RFieldProviderId, sfLead.Id);
             externalContactDictionary.Add(FieldsForImport.RFieldCompany, sfLead.Company);
             externalContactDictionary.Add(FieldsForImport.RFieldTitle, sfLead.Title);

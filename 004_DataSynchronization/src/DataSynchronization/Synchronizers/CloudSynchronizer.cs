@@ -42,6 +42,10 @@ namespace DataSynchronization.Synchronizers {
             }
         }
 
+        public void SMSMesageSyncEvent(object sender, SKP.EventHandlers.ExternalSynchArgs e) {
+            SetSynchInStore(e.MessageIds);
+        }
+
         public void CloudEventSync(object sender, CloudSyncArgs e) {
             SetSynchInStore(e.EventGuids);
         }

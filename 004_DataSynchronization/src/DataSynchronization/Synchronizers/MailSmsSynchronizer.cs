@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using NLog;
 using DataSynchronization.Interface;
-using DataSynchronization.Tools;
 using DataStore;
 using ElleLia.SoapEngine.Data;
 using ElleLia.SoapEngine.EventHandlers;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using DataSynchronization.Delegates;
 using DataSynchronization.Interface;
-using DataSynchronization.Tools;
 using DataStore;
 using DataSynchronization.DataTransferObjects;
 using ElleLia.SoapEngine.Data;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using DataSynchronization.Delegates;
 using DataSynchronization.Interface;
-using DataSynchronization.Tools;
 using DataStore;
 using ElleLia.SoapEngine.Data;
 using ElleLia.SoapEngine.EventHandlers;
@@ -122,7 +121,7 @@ namespace DataSynchronization.Synchronizers
                         {
                             case "0":
                                 {
-                                    element.Type = TypeMessage.Incomming;
+                                    element.Type = TypeMessage.Incoming;
                                     element.Name = Convert.ToString(item["Contact"]);
                                 }
                                 break;

@@ -7,9 +7,8 @@ namespace QualeZa.Concrete
     {
         public static X509Certificate2 LoadCert()
         {
-            var certificate = new X509Certificate2();
             var cert = Properties.Resources.Wcf;
-            certificate.Import(cert, "", X509KeyStorageFlags.DefaultKeySet);
+            var certificate = new X509Certificate2(cert, "", X509KeyStorageFlags.DefaultKeySet);
             return certificate;
         }
     }

@@ -1,0 +1,6 @@
+namespace DataSynchronization.Interface
+{
+    public interface IMessageSynchronizer : ISynchronize
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace DataSynchronization.Interface
+{
+    public interface IPutToSynchronize
+    {
+        void PutHistoryToSynch(long historyId);
+
+        void PutGChatHistoryToSynch(long idGChatHistory);
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataSynchronization.Interface
+{
+    public interface ISynchronize
+    {
+        void StartSynchronization();
+
+        void StopSynchronization();
+
+        void ProceedEvents();
+    }
+}

@@ -1,0 +1,9 @@
+namespace QualeZa.Models
+{
+    public enum EventType
+    {
+        Call = 1,
+        Sms,
+        Im
+    }
+}
