@@ -12,9 +12,7 @@ namespace VellaNix
         EBLS_Added = 1,
         EBLS_Updated = 2,
         EBLS_Deleted = 3,
-        // The names the GUI uses.
-        BLSTATUS_INITIAL = EBLS_InitialLoad,
-        BLSTATUS_UPDATED = EBLS_Updated,
+        // Statuses the GUI names that the engine's list lacks.
         BLSTATUS_READY = 4,
         BLSTATUS_REFRESHED = 5,
     }
@@ -138,16 +136,7 @@ namespace VellaNix
         EAS_Credentials = 15,
         EAS_SipError = 16,
         EAS_SdkError = 17,
-        // The names the GUI uses for these statuses, on the nearest status above; the two that have
-        // none get their own values.
-        ASTATUS_DISCONNECTED = EAS_Disabled,
-        ASTATUS_DISCONNECTING = EAS_ShuttingDown,
-        ASTATUS_REGISTERING = EAS_Registering,
-        ASTATUS_UNREGISTERING = EAS_Unregistering,
-        ASTATUS_READY = EAS_Ready,
-        ASTATUS_CFG_ERROR = EAS_InvalidSettings,
-        ASTATUS_REMOTE_SERVICE_UNAVAILABLE = EAS_ServerNotAvailable,
-        ASTATUS_NW_RESOURCES_UNAVAILALBE = EAS_ConnectionError,
+        // Statuses the GUI names that the engine's list lacks.
         ASTATUS_INVITING = 18,
         ASTATUS_MEDIA_RESOURCES_UNAVAILABLE = 19,
     }
@@ -190,9 +179,6 @@ namespace VellaNix
     {
         EPT_SIP = 0,
         EPT_XMPP = 1,
-        // The names the GUI uses.
-        kEProtocolSip = EPT_SIP,
-        PR_XMPP = EPT_XMPP,
     }
 
     [Guid("6100E06F-37BE-401C-8246-DC83155D62D7")]
@@ -203,8 +189,6 @@ namespace VellaNix
         ESS_Active = 2,
         ESS_Failing = 3,
         ESS_Terminated = 4,
-        // The name the GUI uses.
-        SUBSTATUS_ACCEPTED = ESS_Active,
     }
 
     [Guid("CCA3C045-686E-4306-8278-350AC045ED68")]
@@ -294,8 +278,7 @@ namespace VellaNix
         ENS_Disabled = 1,
         ENS_Enabled = 2,
         ENS_Changed = 3,
-        // The names the GUI uses.
-        NSTATUS_DISCONNECTED = ENS_Disabled,
+        // A status the GUI names that the engine's list lacks.
         NSTATUS_CONNECTING = 4,
     }
 

@@ -24,6 +24,10 @@ public static class ResourceMap
 
     {
         /// <summary>
+        /// HTML of the typing indicator at the end of a conversation history; {0} is the path of the typing gif.
+        /// </summary>
+        public const string WriteMessageIndicator = "<div><img src=\"{0}\" alt=\"...\" /></div>";
+        /// <summary>
         /// Returns a Bitmap.
         /// </summary>
         public static readonly Bitmap REarthGig;

@@ -51,6 +51,18 @@ namespace IntegrationHelpers
     /// <summary>
     /// Logs and returns false instead of throwing when the executable is missing or cannot start.
     /// </summary>
+    /// <summary>
+    /// Hex SHA-256 of the text's UTF-8 bytes (the hub's subscription takes it beside the e-mail).
+    /// </summary>
+    public static string CalculateHash(string text)
+    {
+      using (var sha = System.Security.Cryptography.SHA256.Create())
+      {
+        var hash = sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(text ?? string.Empty));
+        return BitConverter.ToString(hash).Replace("-", string.Empty).ToLowerInvariant();
+      }
+    }
+
     public static bool RunKomnicator(string args)
     {
       var success = true;

@@ -17,5 +17,9 @@ namespace LibPurpleObject
         SUB_FROM = 0x0008,
         SUB_BOTH = 0x000C,
         SUB_REMOVE = 0x0010,
+        /// <summary>
+        /// Not known to the account.
+        /// </summary>
+        Unknown = -1,
     };
 }

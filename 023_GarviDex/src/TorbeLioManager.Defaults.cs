@@ -26,6 +26,7 @@ namespace GarviDex
             IM = new TorbeLioIM();
             DialLogic = new TorbeLioDialLogic();
             Proxy = new TorbeLioProxy();
+            SignalR = new TorbeLioSignalR();
             MessagingWindow = new TorbeLioMessagingWindow();
             MessagingWindowFonts = new TorbeLioMessagingFonts();
             GwList = new List<TorbeLioGW>();

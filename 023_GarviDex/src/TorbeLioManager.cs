@@ -110,6 +110,9 @@ namespace GarviDex
         [DataSourceField(DBFieldName = "Proxy", DirectoryFieldName = "Proxy", DBIsIdentityField = false, ItemType = typeof(TorbeLioProxy))]
         public TorbeLioProxy Proxy;
 
+        [DataSourceField(DBFieldName = "SignalR", DirectoryFieldName = "SignalR", DBIsIdentityField = false, ItemType = typeof(TorbeLioSignalR))]
+        public TorbeLioSignalR SignalR;
+
         [DataSourceList(DirectoryItemName = "item", DirectoryListName = "IMList", ItemType = typeof(TorbeLioIM),
             ListType = typeof(List<TorbeLioIM>))]
         public List<TorbeLioIM> ImList;
@@ -281,6 +284,22 @@ namespace GarviDex
         }
         
 
+        /// <summary>
+        /// True when an enabled Google token of the profile is the timeline account's
+        /// </summary>
+        public bool IsAccountExist(CommunicationProviders.Providers.GooglePlus.GPTimelineAccount account)
+        {
+            return GoogleTokens.Any(t => t.Enabled && string.Equals(t.UserID, account.ID, StringComparison.CurrentCultureIgnoreCase));
+        }
+
+        /// <summary>
+        /// True when an enabled LinkedIn token of the profile is the timeline account's
+        /// </summary>
+        public bool IsAccountExist(CommunicationProviders.Providers.LinkedIn.LinkedInTimelineAccount account)
+        {
+            return LinkedInTokens.Any(t => t.Enabled && string.Equals(t.UserID, account.ID, StringComparison.CurrentCultureIgnoreCase));
+        }
+
         public bool NeedCreateNewProfile
         {
             get { return (GWTalkAcc == null) || (string.IsNullOrEmpty(GWTalkAcc.UserID)); }
@@ -353,6 +372,22 @@ namespace GarviDex
             return result;
         }
 
+
+        /// <summary>
+        /// The Google+ timeline account: the first Google token, or an empty, disabled one
+        /// </summary>
+        public TorbeLioGoogleSocialMedia GPlusAccount
+        {
+            get { return GoogleTokens.FirstOrDefault() ?? new TorbeLioGoogleSocialMedia(); }
+        }
+
+        /// <summary>
+        /// The LinkedIn timeline account: the first LinkedIn token, or an empty, disabled one
+        /// </summary>
+        public TorbeLioLinkedIn LinkedIn
+        {
+            get { return LinkedInTokens.FirstOrDefault() ?? new TorbeLioLinkedIn(); }
+        }
 
         public TorbeLioFB GetFacebook()
         {

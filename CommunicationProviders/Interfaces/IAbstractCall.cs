@@ -7,7 +7,7 @@ namespace CommunicationProviders.Interfaces
     /// <summary>A call of any protocol; CallClass is the protocol's own call object.</summary>
     public interface IAbstractCall
     {
-        string RemoteParty { get; }
+        RemoteContact RemoteParty { get; }
         EnuCallTypes CallType { get; }
         object CallClass { get; }
         EnuProtocols Protocol { get; }

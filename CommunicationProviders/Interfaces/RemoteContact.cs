@@ -1,16 +1,22 @@
 namespace CommunicationProviders.Interfaces
 {
-    /// <summary>Whom a call goes to.</summary>
+    /// <summary>Whom a call goes to or comes from; Id is the contact's id, -1 while unresolved.</summary>
     public class RemoteContact
     {
         public RemoteContact(string address, string displayName)
         {
-            Address = address;
+            RemoteAddress = address;
             DisplayName = displayName;
+            Id = -1;
+            NeedPhoneSelect = true;
         }
 
-        public string Address { get; private set; }
+        public long Id { get; set; }
 
-        public string DisplayName { get; private set; }
+        public string RemoteAddress { get; set; }
+
+        public string DisplayName { get; set; }
+
+        public bool NeedPhoneSelect { get; set; }
     }
 }

@@ -55,7 +55,7 @@ namespace Tests.CommunicationProviders2
 
             _provider.CallTo(new RemoteContact("555", "Bob"));
             var call = (SipCall)created;
-            Assert.Equal("sip:555@pbx.test", call.RemoteParty);
+            Assert.Equal("sip:555@pbx.test", call.RemoteParty.RemoteAddress);
             _phone.RemoteAnswer(call.Call);
             Assert.Same(call, LinesManager.Instance.GetCall(LinesManager.Instance.ActiveLine));
 

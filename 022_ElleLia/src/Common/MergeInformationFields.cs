@@ -18,6 +18,8 @@ namespace ElleLia.Common
         public static string RCountry = "Country";
         public static string RBirthDay = "BirthDay";
         public static string RAvatar = "Avatar";
+        public static string Source = "Source";
+        public static string Destination = "Destination";
 
         public static readonly HashSet<string> MergeCheckFields = new HashSet<string>
         {

@@ -12,6 +12,7 @@ namespace ElleLia.Enums
         BUSY,       // Занят
         DND,        // Не беспокоить
         NOTAVAILABLE, // Not available
-        INVISIBLE   // Невидимка
+        INVISIBLE,  // Невидимка
+        Undefined   // not known yet
     }
 }

@@ -46,6 +46,7 @@ namespace ElleLia.Enums
         /// <summary>
         /// Logged in
         /// </summary>
-        LoggedIn
+        LoggedIn,
+        ErrorProvider
     }
 }

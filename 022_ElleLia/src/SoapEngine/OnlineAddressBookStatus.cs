@@ -4,6 +4,9 @@ namespace ElleLia.SoapEngine
     {
         Offline,
         Online,
-        Updating
+        Updating,
+        Error,
+        Deleting,
+        Exists
     }
 }

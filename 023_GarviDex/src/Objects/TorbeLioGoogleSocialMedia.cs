@@ -32,6 +32,13 @@ namespace GarviDex.Objects
         {
             get { return this.UserName; }
         }      
+        /// <summary>
+        /// The Google account's address: its user id
+        /// </summary>
+        public string Email
+        {
+            get { return this.UserID; }
+        }
         #endregion
     }
 }

@@ -72,6 +72,14 @@ namespace GarviDex.Objects
             set { PasswordDecrypt = CryptWorks.RijndaelEncrypt(value, "Im"); }
         }
 
+        /// <summary>
+        /// This account when it is a Google Talk account, else null
+        /// </summary>
+        public TorbeLioAccount GoogleTalk
+        {
+            get { return ElleLia.Common.XmppDomainNames.IsGoogleTalk(Host) ? this : null; }
+        }
+
         #endregion
 
         #region Methods

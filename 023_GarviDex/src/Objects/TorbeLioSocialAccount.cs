@@ -30,6 +30,12 @@ namespace GarviDex.Objects
 
         [DataSourceFieldAttribute(DBFieldName = "Enabled", DirectoryFieldName = "Enabled", DBIsIdentityField = false)]
         public bool Enabled;
+
+        [DataSourceFieldAttribute(DBFieldName = "Password", DirectoryFieldName = "Password", DBIsIdentityField = false)]
+        public string Password;
+
+        [DataSourceFieldAttribute(DBFieldName = "RefreshToken", DirectoryFieldName = "RefreshToken", DBIsIdentityField = false)]
+        public string RefreshToken;
         #endregion
         #region Func
         public abstract string GetIcon();

@@ -30,5 +30,15 @@ namespace GarviDex.Properties
         {
             get { return (string)this["ProfileServiceUrl"]; }
         }
+
+        /// <summary>
+        /// Address of the hub server of the Google+ timeline
+        /// </summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("http://127.0.0.1:8088/signalr")]
+        public string AriaServerAddress
+        {
+            get { return (string)this["AriaServerAddress"]; }
+        }
     }
 }

@@ -303,10 +303,15 @@ namespace CommunicationProviders.Providers.CounterPath
                 CallStatusChanged(this, "No free line");
                 return;
             }
-            CallStart(-1, line, remoteContact.Address);
+            CallStart(-1, line, remoteContact.RemoteAddress, remoteContact);
         }
 
         public void CallStart(long historyRecordId, byte line, string address)
+        {
+            CallStart(historyRecordId, line, address, new RemoteContact(address, string.Empty));
+        }
+
+        private void CallStart(long historyRecordId, byte line, string address, RemoteContact remoteParty)
         {
             var account = CurrentSipAccount;
             if (account == null || string.IsNullOrEmpty(address))
@@ -322,8 +327,9 @@ namespace CommunicationProviders.Providers.CounterPath
             {
                 address = "sip:" + address;
             }
+            remoteParty.RemoteAddress = address;
             LinesManager.Instance.HoldActiveExcept(line);
-            var call = new SipCall(_phone.Calls.Add(), line, historyRecordId, EnuCallTypes.Outgoing);
+            var call = new SipCall(_phone.Calls.Add(), line, historyRecordId, EnuCallTypes.Outgoing, remoteParty);
             CallList[line] = call;
             LinesManager.Instance.ActiveLine = line;
             CreatingCall(this, call);
@@ -338,7 +344,7 @@ namespace CommunicationProviders.Providers.CounterPath
                 e.call.Reject(486);
                 return;
             }
-            var call = new SipCall(e.call, line, -1, EnuCallTypes.Incoming);
+            var call = new SipCall(e.call, line, -1, EnuCallTypes.Incoming, new RemoteContact(e.call.RemoteAddress, string.Empty));
             CallList[line] = call;
             call.SetState(e.call.Status);
             OnIncomingCall(this, call);

@@ -9,9 +9,10 @@ namespace CommunicationProviders.Providers.CounterPath
     /// <summary>A call of the engine on one of the lines.</summary>
     public class SipCall : IAbstractCall
     {
-        public SipCall(ICall call, byte line, long historyId, EnuCallTypes callType)
+        public SipCall(ICall call, byte line, long historyId, EnuCallTypes callType, RemoteContact remoteParty)
         {
             Call = call;
+            RemoteParty = remoteParty;
             Line = line;
             HistoryId = historyId;
             CallType = callType;
@@ -26,10 +27,7 @@ namespace CommunicationProviders.Providers.CounterPath
 
         public EnuCallStates State { get; private set; }
 
-        public string RemoteParty
-        {
-            get { return Call.RemoteAddress; }
-        }
+        public RemoteContact RemoteParty { get; private set; }
 
         public EnuCallTypes CallType { get; private set; }
 

@@ -10,6 +10,44 @@ namespace CommunicationProviders.Providers.LibPurple
     {
         private readonly Dictionary<string, LibpurpleBuddy> _buddies =
             new Dictionary<string, LibpurpleBuddy>(StringComparer.OrdinalIgnoreCase);
+        private readonly LibPurpleAccount _account;
+
+        internal BuddyManager(LibPurpleAccount account)
+        {
+            _account = account;
+        }
+
+        public LibpurpleBuddy FindBuddy(string name)
+        {
+            lock (_buddies)
+            {
+                LibpurpleBuddy buddy;
+                return _buddies.TryGetValue(name, out buddy) ? buddy : null;
+            }
+        }
+
+        /// <summary>Sends a buddy of the local list to the server's list, with an authorization request.</summary>
+        public void SendAddBuddy(LibpurpleBuddy buddy)
+        {
+            var account = _account.GetLibPurpleAccount;
+            if (account != null)
+            {
+                PurpleCore.GetPurpleCoreUiOps.GetPurpleBuddyPovider.SendAddBuddy(account, buddy.Handle());
+            }
+        }
+
+        /// <summary>Adds a buddy to the account's local list in the group and sends him to the server.</summary>
+        public void AddBuddy(string name, string alias, string group)
+        {
+            var account = _account.GetLibPurpleAccount;
+            if (account == null)
+            {
+                return;
+            }
+            var provider = PurpleCore.GetPurpleCoreUiOps.GetPurpleBuddyPovider;
+            provider.AddBuddy(account, name, alias, group);
+            provider.SendAddBuddy(account, provider.FindBuddy(account, name).Handle());
+        }
 
         public List<LibpurpleBuddy> GetListBuddy()
         {

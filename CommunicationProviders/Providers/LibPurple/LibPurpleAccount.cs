@@ -24,7 +24,7 @@ namespace CommunicationProviders.Providers.LibPurple
             : base(EnuProtocols.LibPurple, authName, password, domain, port, displayName)
         {
             LibPurpleProtocol = protocol;
-            BuddyManager = new BuddyManager();
+            BuddyManager = new BuddyManager(this);
         }
 
         public EnumLibPurpleProtocol LibPurpleProtocol { get; private set; }
@@ -66,6 +66,11 @@ namespace CommunicationProviders.Providers.LibPurple
         public bool IsConnected
         {
             get { return _account != null && _account.IsConnected; }
+        }
+
+        public bool Connected
+        {
+            get { return IsConnected; }
         }
 
         public bool IsConnecting

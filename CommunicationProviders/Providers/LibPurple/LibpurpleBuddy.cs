@@ -43,5 +43,10 @@ namespace CommunicationProviders.Providers.LibPurple
         {
             get { return _buddy.Subscription; }
         }
+
+        internal System.IntPtr Handle()
+        {
+            return _buddy.Handle();
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using ElleLia.Enums;
 using ElleLia.Providers;
 using LyncWrapper.Enums;
@@ -33,6 +34,11 @@ namespace CommunicationProviders.Providers.Lync
         public LyncAccountType AccountType { get; private set; }
 
         public LyncWrapper.Account.Account Account { get; private set; }
+
+        public string ExternalDomain
+        {
+            get { return Account.ExternalDomain; }
+        }
 
         public bool Connected
         {
@@ -105,9 +111,10 @@ namespace CommunicationProviders.Providers.Lync
             get { return BuddyType.Lync; }
         }
 
-        public string ContactInfo
+        /// <summary>The contact's fields, keyed as a contact import reads them.</summary>
+        public Dictionary<string, string> ContactInfo
         {
-            get { return string.Format("{0};{1}", Alias, Name); }
+            get { return new Dictionary<string, string> { { "Display_Name", Alias } }; }
         }
 
         internal static EnuBuddyStatus ToStatus(Availability availability)

@@ -57,10 +57,7 @@ namespace CommunicationProviders.Providers.Lync
 
         public override void Shutdown()
         {
-            foreach (var account in _accounts)
-            {
-                account.Disable();
-            }
+            DisableAllAccounts();
             Status = EnuProviderStatus.Shutdown;
         }
 
@@ -84,10 +81,39 @@ namespace CommunicationProviders.Providers.Lync
                 account.Disable();
                 _accounts.Remove(account);
             }
-            account = new LyncAccount(type, LyncWorker.CreateAccount(signIn.UserId, signIn.Password, signIn.Server,
-                signIn.ExternalDomain ?? string.Empty, type == LyncAccountType.LyncOnline));
+            return CreateAccount(signIn.UserId, signIn.Password, signIn.Server, signIn.ExternalDomain, type == LyncAccountType.LyncOnline);
+        }
+
+        public LyncAccount CreateAccount(string userId, string password, string host, string externalDomain, bool isLyncOnline)
+        {
+            var account = new LyncAccount(isLyncOnline ? LyncAccountType.LyncOnline : LyncAccountType.Lync,
+                LyncWorker.CreateAccount(userId, password, host, externalDomain ?? string.Empty, isLyncOnline));
             _accounts.Add(account);
             return account;
+        }
+
+        public LyncAccount GetAccountById(string userId)
+        {
+            return _accounts.FirstOrDefault(a => string.Equals(a.AuthName, userId, StringComparison.OrdinalIgnoreCase));
+        }
+
+        public List<LyncAccount> GetListAccounts()
+        {
+            return _accounts.ToList();
+        }
+
+        public void DisableAllAccounts()
+        {
+            foreach (var account in _accounts)
+            {
+                account.Disable();
+            }
+        }
+
+        public void DeleteAccount(LyncAccount account)
+        {
+            account.Disable();
+            _accounts.Remove(account);
         }
 
         public LyncAccount GetLyncAccountByType(LyncAccountType type)

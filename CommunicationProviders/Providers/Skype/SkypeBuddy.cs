@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using ElleLia.Enums;
 using ElleLia.Providers;
 
@@ -40,9 +41,9 @@ namespace CommunicationProviders.Providers.Skype
             get { return null; }
         }
 
-        public DateTime Birthday
+        public DateTime? Birthday
         {
-            get { return _contact.User.Birthday; }
+            get { return _contact.User.Birthday == default(DateTime) ? (DateTime?)null : _contact.User.Birthday; }
         }
 
         public string Location
@@ -71,10 +72,16 @@ namespace CommunicationProviders.Providers.Skype
             get { return _contact.IsAuthorized; }
         }
 
-        /// <summary>The name and the buddy, as a contact import reads them.</summary>
-        public string ContactInfo
+        /// <summary>The contact's fields, keyed as a contact import reads them.</summary>
+        public Dictionary<string, string> ContactInfo
         {
-            get { return string.Format("{0};{1};{2}", Alias, Name, Location); }
+            get { return new Dictionary<string, string> { { "Display_Name", Alias }, { "Home_Address", Location } }; }
+        }
+
+        /// <summary>Both ways once the buddy is authorized, else none.</summary>
+        public LibPurpleObject.BuddySubscriptionType Subscription
+        {
+            get { return IsAuthorized ? LibPurpleObject.BuddySubscriptionType.SUB_BOTH : LibPurpleObject.BuddySubscriptionType.SUB_NONE; }
         }
 
         public string RequestMessage

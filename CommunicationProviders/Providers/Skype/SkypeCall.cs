@@ -13,6 +13,7 @@ namespace CommunicationProviders.Providers.Skype
         {
             _client = client;
             Call = call;
+            RemoteParty = new RemoteContact(call.Partner, string.Empty);
             CallType = callType;
             State = EnuCallStates.Free;
         }
@@ -21,10 +22,7 @@ namespace CommunicationProviders.Providers.Skype
 
         public EnuCallStates State { get; private set; }
 
-        public string RemoteParty
-        {
-            get { return Call.Partner; }
-        }
+        public RemoteContact RemoteParty { get; private set; }
 
         public EnuCallTypes CallType { get; private set; }
 

@@ -242,7 +242,7 @@ namespace CommunicationProviders.Providers.Skype
 
         public void CallTo(RemoteContact remoteContact)
         {
-            var clientCall = Client.PlaceCall(remoteContact.Address);
+            var clientCall = Client.PlaceCall(remoteContact.RemoteAddress);
             SkypeCall call;
             if (CallList.TryGetValue(clientCall, out call))
             {
