@@ -179,9 +179,12 @@ namespace ContactListControls
             return item;
         }
 
+        public event EventHandler ContextMenuOpening;
+
         protected override void OnCellContextMenuStripNeeded(DataGridViewCellContextMenuStripNeededEventArgs e)
         {
             base.OnCellContextMenuStripNeeded(e);
+            ContextMenuOpening?.Invoke(this, EventArgs.Empty);
             var item = GetItem(e.RowIndex);
             if (item == null)
             {

@@ -17,6 +17,10 @@ namespace DataStore.SearchFilter
         PostalAddressBusiness = 0x800,
         PostalAddressOther = 0x1000,
         PostalCountry = 0x2000,
-        BasicIm = 0x4000
+        BasicIm = 0x4000,
+        OnlyContacts = 0x8000,
+        OnlyBusinessContacts = 0x10000,
+        None = 0x0,
+        SearchFilterDefault = BasicDisplayName | BasicPhoneNambers
     }
 }
