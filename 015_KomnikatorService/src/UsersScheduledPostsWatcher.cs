@@ -168,7 +168,7 @@ namespace KomnikatorService
                 // The handler is attached before the check starts so that its result event is not
                 // missed.
                 GwtalkProfile.Instance.KomnicatorAccountChecked += Instance_KomnicatorAccountChecked;
-                GwtalkProfile.Instance.CheckKomnicatorAccount();
+                GwtalkProfile.Instance.CheckValidKomnicatorAccount();
             }
             catch (Exception ex)
             {
@@ -178,7 +178,7 @@ namespace KomnikatorService
 
         private void Instance_KomnicatorAccountChecked(object sender, KomnicatorCheckerArgs e)
         {
-            if (e.State == EnuSignInResult.Succeeded)
+            if (e.State == EnuSignInResult.OK)
             {
                 _factoryAccounts = AccountStatusCommandFactory.Instance;
             }

@@ -1,13 +1,12 @@
 using DataStore.Operations;
 using GUI.Import;
 using GWConnect2;
-using GWConnect2.Nodes.GroupWise;
 using Locale;
+using Localization = Locale.Localization;
 using NLog;
 using ElleLia.Abstract;
 using ElleLia.Common;
 using ElleLia.EventArguments;
-using ElleLia.Objects;
 using ElleLia.SoapEngine;
 using ElleLia.SoapEngine.EventArguments;
 using GarviDex;
@@ -104,9 +103,9 @@ namespace GUI.Accounts
 
             var gwAccountMail = GWManager.Instance.AccountInfo.EMail;
             var gwAccountName = GWManager.Instance.AccountInfo.Name;
-            if (SKyComProfileManager.GetUserEmailFromGWCollback != null)
+            if (TorbeLioManager.GetUserEmailFromGWCollback != null)
             {
-                SKyComProfileManager.GetUserEmailFromGWCollback(gwAccountMail ?? string.Empty, gwAccountName ?? string.Empty);
+                TorbeLioManager.GetUserEmailFromGWCollback(gwAccountMail ?? string.Empty, gwAccountName ?? string.Empty);
             }
 
             OnStatusChanged(this, new ElleLia.Common.EventArgs<string>(e.LoginResult));
@@ -243,7 +242,7 @@ namespace GUI.Accounts
 
         public async Task SetOnlineAddressBooksAsync(IList<AddressBookInfo> newOnlineAddressBookList)
         {
-            await Task.Run(() => this.OnlineBookOperations.UpdateOnlineAddressBookList(newOnlineAddressBookList, CategoryType.Online));
+            await Task.Run(() => this.OnlineBookOperations.UpdateOnlineAddressBookList(newOnlineAddressBookList, CategoryType.gwonlineab));
             await Task.Run(() => this.SaveOnlineAddressBookAsync(newOnlineAddressBookList));
         }
 

@@ -159,7 +159,7 @@ namespace GUI.Accounts
             var libpurple = account as LibPurpleAccount;
             switch (libpurple.LibPurpleProtocol)
             {
-                case EnumLibPurpleProtocol.Xmpp:
+                case EnumLibPurpleProtocol.XMPP:
                     if (PurpleProvider.AccountIsGoogleTalk(libpurple))
                     {
                         const string googleTalk = GoogleTalkName;
@@ -200,7 +200,7 @@ namespace GUI.Accounts
             var libPurpleAccount = account as LibPurpleAccount;
             switch (libPurpleAccount.LibPurpleProtocol)
             {
-                case EnumLibPurpleProtocol.Xmpp:
+                case EnumLibPurpleProtocol.XMPP:
                     string protocol;
                     if (PurpleProvider.AccountIsGoogleTalk(libPurpleAccount))
                     {
@@ -306,7 +306,7 @@ namespace GUI.Accounts
                             RLogger.Log(LogLevel.Error, e);
                         }
                      }
-                    if (account.LibPurpleProtocol == EnumLibPurpleProtocol.Xmpp)
+                    if (account.LibPurpleProtocol == EnumLibPurpleProtocol.XMPP)
                     {
                         try
                         {
@@ -377,7 +377,7 @@ namespace GUI.Accounts
             else
             {
                 _storage.UpdatePresence(buddy.Name, BuddyType.XMPP, BuddyTypeConverter.ToInt64FromEnuBuddyStatus(buddy.Presence), accountId, account.CanNotify);
-                if (account.IsConnected && buddy.Subscription == LibPurpleObject.BuddySubscriptionType.From)
+                if (account.IsConnected && buddy.Subscription == LibPurpleObject.BuddySubscriptionType.SUB_FROM)
                 {
                                            AddLibpurpleBuddy(buddy.Name, buddy.Alias, account, string.Empty);
                 }
@@ -397,9 +397,9 @@ namespace GUI.Accounts
             LibpurpleBuddy readyBuddy = account.BuddyManager.FindBuddy(newbuddyId);
             if(readyBuddy != null && !string.IsNullOrEmpty(readyBuddy.Name))
             {
-                if (readyBuddy.Subscription != LibPurpleObject.BuddySubscriptionType.Pending)
+                if (readyBuddy.Subscription != LibPurpleObject.BuddySubscriptionType.SUB_PENDING)
                 {
-                    if (readyBuddy.Presence != EnuBuddyStatus.Offline)
+                    if (readyBuddy.Presence != EnuBuddyStatus.OFFLINE)
                     {
                         LibpurpleAccount_BuddyChange(account, BuddyState.Created, readyBuddy);
                     }
@@ -429,7 +429,7 @@ namespace GUI.Accounts
                 case EnumLibPurpleProtocol.Novell:
                     NovellStatusHack(account, false);
                     break;
-                case EnumLibPurpleProtocol.Xmpp:
+                case EnumLibPurpleProtocol.XMPP:
                     string ownBuddyId = account.AuthName + "@" + account.Domain;
                     bool hasPresence = HasPresenceFor(ownBuddyId, BuddyType.XMPP);
                     if (hasPresence)
@@ -452,8 +452,8 @@ namespace GUI.Accounts
             switch (account.LibPurpleProtocol)
             {
                 case EnumLibPurpleProtocol.Novell:
-                    return BuddyType.Novell;
-                case EnumLibPurpleProtocol.Xmpp:
+                    return BuddyType.NOVELL;
+                case EnumLibPurpleProtocol.XMPP:
                     return BuddyType.XMPP;
                 case EnumLibPurpleProtocol.AIM:
                     return BuddyType.AIM;
@@ -469,15 +469,15 @@ namespace GUI.Accounts
         {
             var accountId = new AccountId(account.AuthName, account.Domain, account.Port);
             string novellid = GetNovelBuddyId(account.AuthName);
-            var hasPresence = HasPresenceFor(novellid, BuddyType.Novell);
+            var hasPresence = HasPresenceFor(novellid, BuddyType.NOVELL);
             if (!hasPresence)
             {
                 novellid = _storage.GetFullNovellBuddyName(novellid);
             }
-            hasPresence = HasPresenceFor(novellid, BuddyType.Novell);
+            hasPresence = HasPresenceFor(novellid, BuddyType.NOVELL);
             if (hasPresence)
             {
-                EnuBuddyStatus status = offline ? EnuBuddyStatus.Offline : account.Status;
+                EnuBuddyStatus status = offline ? EnuBuddyStatus.OFFLINE : account.Status;
                 var presenceState = new PresenceState(novellid,
                                                 (long)GetBuddyType(account),
                                                 BuddyTypeConverter.ToInt64FromEnuBuddyStatus(status),
@@ -565,7 +565,7 @@ namespace GUI.Accounts
             _storage.UpdatePresence(presenceState, buddyAlias, protocol, true, canNotify);
             using (var aMgr = new AvatarManager())
             {
-                aMgr.StoreBuddyAvatar(buddy.Name, BuddyType.AOL, buddy.Avatar);
+                aMgr.StoreBuddyAvatar(buddy.Name, BuddyType.AIM, buddy.Avatar);
             }
         }
 
@@ -576,7 +576,7 @@ namespace GUI.Accounts
             string buddyAlias = !string.IsNullOrEmpty(buddy.Alias) ? buddy.Alias : buddy.Name;
 
             var presenceState = new PresenceState(buddy.Name,
-                                                  (long) BuddyType.AOL,
+                                                  (long) BuddyType.AIM,
                                                   BuddyTypeConverter.ToInt64FromEnuBuddyStatus(buddy.Presence),
                                                   accountId);
 
@@ -584,7 +584,7 @@ namespace GUI.Accounts
 
             using (var aMgr = new AvatarManager())
             {
-                aMgr.StoreBuddyAvatar(buddy.Name, BuddyType.AOL, buddy.Avatar);
+                aMgr.StoreBuddyAvatar(buddy.Name, BuddyType.AIM, buddy.Avatar);
             }
         }
 
@@ -652,7 +652,7 @@ namespace GUI.Accounts
             }
             try
             {
-                if (currentPresence == EnuBuddyStatus.Offline || account.IsDisconnected)
+                if (currentPresence == EnuBuddyStatus.OFFLINE || account.IsDisconnected)
                 {
                     SendOfflinePresence(account.BuddyManager, GetBuddyType(account), account);
                 }
@@ -665,8 +665,8 @@ namespace GUI.Accounts
                         case EnumLibPurpleProtocol.Novell:
                             UpdateChatPresence(EnumLibPurpleProtocol.Novell, account.GetLibPurpleAccount.AccountInfo.UserName, currentPresence);
                             break;
-                        case EnumLibPurpleProtocol.Xmpp:
-                            UpdateChatPresence(EnumLibPurpleProtocol.Xmpp, account.GetLibPurpleAccount.AccountInfo.UserName, currentPresence);
+                        case EnumLibPurpleProtocol.XMPP:
+                            UpdateChatPresence(EnumLibPurpleProtocol.XMPP, account.GetLibPurpleAccount.AccountInfo.UserName, currentPresence);
                             break;
                         case EnumLibPurpleProtocol.AIM:
                             UpdateChatPresence(EnumLibPurpleProtocol.AIM, account.GetLibPurpleAccount.AccountInfo.UserName, currentPresence);
@@ -695,7 +695,7 @@ namespace GUI.Accounts
             string protocol;
             switch (libpurple.LibPurpleProtocol)
             {
-                case EnumLibPurpleProtocol.Xmpp:
+                case EnumLibPurpleProtocol.XMPP:
                     if (PurpleProvider.AccountIsGoogleTalk(libpurple))
                     {
                         MainViewModel.Instance.GPlusPresence.SetStatus(newStatus);
@@ -786,15 +786,15 @@ namespace GUI.Accounts
         private void SendOfflinePresence(IEnumerable<string> buddies, BuddyType type, AccountId accountId,
             string accountName)
         {
-            _storage.PresenceMap.UpdateBuddiesPresences(buddies, (long)type, (long)EnuBuddyStatus.Offline,
+            _storage.PresenceMap.UpdateBuddiesPresences(buddies, (long)type, (long)EnuBuddyStatus.OFFLINE,
                                                         accountId);
-            var accountPresenceState = new PresenceState(accountName, (long)type, (long)EnuBuddyStatus.Offline, accountId);
+            var accountPresenceState = new PresenceState(accountName, (long)type, (long)EnuBuddyStatus.OFFLINE, accountId);
             this._storage.UpdatePresence(accountPresenceState, string.Empty, string.Empty, false, false);
         }
 
         private static IEnumerable<string> GetBuddiesFromBuddyManager(BuddyManager buddyManager, LibPurpleAccount account, BuddyType type)
         {
-            if (type == BuddyType.AIM || type == BuddyType.Novell)
+            if (type == BuddyType.AIM || type == BuddyType.NOVELL)
             {
                 return
                     buddyManager.GetListBuddy().Select(item => item.Name).ToList();
@@ -828,7 +828,7 @@ namespace GUI.Accounts
 
         public void ReconnectIM()
         {
-            _libpurple.DisableaccountByProtocol(EnumLibPurpleProtocol.Xmpp);
+            _libpurple.DisableaccountByProtocol(EnumLibPurpleProtocol.XMPP);
             _xmppStatusCommands.RemoveOldAccountsCommand.Execute();
             _xmppStatusCommands.ReconnectCommand.Execute();
         }
@@ -895,7 +895,7 @@ namespace GUI.Accounts
             foreach (var libPurpleAccount in libPurpleAccounts)
             {
                 AccountId accountId = GetAccounId(libPurpleAccount);
-                this._storage.PresenceMap.UpdateBuddiesPresences(buddies, (long)LibPurpleChat.GetTypeFromLibpurple(protocol), (long)EnuBuddyStatus.Offline,
+                this._storage.PresenceMap.UpdateBuddiesPresences(buddies, (long)LibPurpleChat.GetTypeFromLibpurple(protocol), (long)EnuBuddyStatus.OFFLINE,
                                                         accountId);
             }
         }

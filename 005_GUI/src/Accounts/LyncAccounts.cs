@@ -4,19 +4,18 @@ using NLog;
 using CommunicationProviders;
 using CommunicationProviders.EventsHandling;
 using CommunicationProviders.Providers.Lync;
-using CommunicationProviders.Providers.Lync.Args;
-using CommunicationProviders.Providers.Lync.Handlers;
+using LyncWrapper.Args;
 using DataStore.Operations;
 using DataStore.Presences;
 using GUI.Accounts.StatusFactories;
 using GUI.WPF.ViewModel;
 using Locale;
+using Localization = Locale.Localization;
 using ElleLia;
 using ElleLia.Abstract;
 using ElleLia.Common;
 using ElleLia.Enums;
 using ElleLia.Providers;
-using ElleLia.Providers.Lync;
 
 namespace GUI.Accounts {
   public class LyncAccounts {
@@ -125,11 +124,11 @@ namespace GUI.Accounts {
       var name = string.IsNullOrEmpty(args.Buddy.Alias) ? args.Buddy.Name : args.Buddy.Alias;
       var contactIsPresent = false;
 
-      if (_storage.PresenceMap.IsBuddyInMap(buddy.Name, BuddyType.BT_Lync)) {
+      if (_storage.PresenceMap.IsBuddyInMap(buddy.Name, BuddyType.Lync)) {
         contactIsPresent = true;
         var presenceState = new PresenceState(
           buddy.Name,
-          (long)BuddyType.BT_Lync,
+          (long)BuddyType.Lync,
           BuddyTypeConverter.ToInt64FromEnuBuddyStatus(buddy.Presence),
           new AccountId());
 
@@ -137,11 +136,11 @@ namespace GUI.Accounts {
           presenceState, name, GroupInfo.Items.ContactListLync, true, account.CanNotify);
       }
       if (_storage.PresenceMap.IsBuddyInMap(
-        buddy.Name, BuddyType.BT_LyncChat)) {
+        buddy.Name, BuddyType.LyncGroup)) {
         contactIsPresent = true;
         var presenceState = new PresenceState(
           buddy.Name,
-          (long)BuddyType.BT_LyncChat,
+          (long)BuddyType.LyncGroup,
           BuddyTypeConverter.ToInt64FromEnuBuddyStatus(buddy.Presence),
           new AccountId());
 
@@ -172,15 +171,15 @@ namespace GUI.Accounts {
           string.Format("{0} has an error: {1}", account.AuthName, args.Error));
       }
       else {
-        if (args.Status == ConnectionsStatusAccount.OffLine) {
+        if (args.Status == ConnectionsStatusAccount.Disconnected) {
           MainViewModel.Instance.VisualLogger.Log(
             string.Format("{0}: {1}", account.AuthName, Localization.GetString("Disconnected")));
-          MainViewModel.Instance.LyncPresence.SetStatus(EnuBuddyStatus.Invisible);
+          MainViewModel.Instance.LyncPresence.SetStatus(EnuBuddyStatus.INVISIBLE);
         }
-        else if (args.Status == ConnectionsStatusAccount.OnLine) {
+        else if (args.Status == ConnectionsStatusAccount.Connected) {
           MainViewModel.Instance.VisualLogger.Log(
             string.Format("{0}: {1}", account.AuthName, Localization.GetString("Connected")));
-          MainViewModel.Instance.LyncPresence.SetStatus(EnuBuddyStatus.BS_Available);
+          MainViewModel.Instance.LyncPresence.SetStatus(EnuBuddyStatus.ONLINE);
         }
       }
     }
@@ -194,7 +193,7 @@ namespace GUI.Accounts {
     internal void ShutDown() {
       var provider = ProviderFactory.LyncProvider;
 
-      if (provider != null && provider.Status != EnuProviderStatus.OnLine) {
+      if (provider != null && provider.Status != EnuProviderStatus.Connected) {
         provider.Shutdown();
       }
     }

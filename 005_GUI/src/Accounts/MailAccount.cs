@@ -93,10 +93,10 @@ namespace GUI.Accounts {
     public abstract void SaveOnlineAddressBookList(IEnumerable<AddressBookInfo> newOnlineAddressBookList);
 
     public void ChangeAccountStatus(EnuBuddyStatus bsNewStatus) {
-      if (bsNewStatus == EnuBuddyStatus.Invisible) {
+      if (bsNewStatus == EnuBuddyStatus.INVISIBLE) {
         SetOnline();
       }
-      else if (bsNewStatus == EnuBuddyStatus.BS_Available) {
+      else if (bsNewStatus == EnuBuddyStatus.ONLINE) {
         SetOffline();
       }
       else {

@@ -6,6 +6,7 @@ using DataStore.Operations;
 using GUI.Import;
 using GUI.Infrastructure;
 using Locale;
+using Localization = Locale.Localization;
 using MsExchangeDriver;
 using ElleLia.Abstract;
 using ElleLia.Common;
@@ -90,13 +91,13 @@ namespace GUI.Accounts
             OnlineBookStatus status;
             switch (ExchangeManager.Instance.OnlineBooks[e.AddressBookId].Status)
             {
-                case OnlineAddressBookStatus.Off:
+                case OnlineAddressBookStatus.Offline:
                     status = OnlineBookStatus.Off;
                     break;
-                case OnlineAddressBookStatus.Loading:
+                case OnlineAddressBookStatus.Updating:
                     status = OnlineBookStatus.Loading;
                     break;
-                case OnlineAddressBookStatus.Synchronized:
+                case OnlineAddressBookStatus.Online:
                     status = OnlineBookStatus.Synchronized;
                     break;
                 default:
@@ -194,7 +195,7 @@ namespace GUI.Accounts
 
         public async System.Threading.Tasks.Task SetOnlineAddressBooksAsync(IList<AddressBookInfo> newOnlineAddressBookList)
         {
-            await System.Threading.Tasks.Task.Run(() => OnlineBookOperations.UpdateOnlineAddressBookList(newOnlineAddressBookList, CategoryType.Email));
+            await System.Threading.Tasks.Task.Run(() => OnlineBookOperations.UpdateOnlineAddressBookList(newOnlineAddressBookList, CategoryType.exchangeonlineab));
 
             await System.Threading.Tasks.Task.Run(() => SaveOnlineAddressBookAsync(newOnlineAddressBookList));
         }

@@ -75,12 +75,12 @@ namespace GUI.Accounts
                 {
                     switch (bsNewStatus)
                     {
-                        case EnuBuddyStatus.Online:
+                        case EnuBuddyStatus.ONLINE:
                             Login();
                             break;
-                        case EnuBuddyStatus.Away:
+                        case EnuBuddyStatus.AWAY:
                             throw new InvalidOperationException();
-                        case EnuBuddyStatus.Offline:
+                        case EnuBuddyStatus.OFFLINE:
                             Logout();
                             break;
                         default:
@@ -171,10 +171,10 @@ namespace GUI.Accounts
         {
             switch (imStatus)
             {
-                case EnuBuddyStatus.Online:
+                case EnuBuddyStatus.ONLINE:
                     Login();
                     break;
-                case EnuBuddyStatus.Offline:
+                case EnuBuddyStatus.OFFLINE:
                     Logout();
                     break;
             }

@@ -118,7 +118,7 @@ namespace GUI.Accounts
 
 		private void SipGod_OnNetworkStatus(object sender, _IPhoneEvents_OnNetworkStatusEvent e)
 		{
-			if (e.status == ENetworkStatus.NSTATUS_DISCONNECTED)
+			if (e.status == ENetworkStatus.ENS_Disabled)
 			{
 				Reconnect();
 			}
@@ -160,7 +160,7 @@ namespace GUI.Accounts
 
 		private ContactResolve SipAddressNameResolve(string address)
 		{
-			return GetResolvedNameByAddress(address, BuddyType.Sip);
+			return GetResolvedNameByAddress(address, BuddyType.SIP);
 		}
 
 		private ContactResolve GetResolvedNameByAddress(string address, BuddyType buddyType)
@@ -171,7 +171,7 @@ namespace GUI.Accounts
 				address = address.Trim();
 				switch (buddyType)
 				{
-					case BuddyType.Sip:
+					case BuddyType.SIP:
 						res = new ContactResolve(_storage.ContactResolver.ResolveNameByPhoneNumber(address));
 						break;
 				}
@@ -295,7 +295,7 @@ namespace GUI.Accounts
 
 			if (call.RemoteParty.Id != -1)
 			{
-				if (call.CallType == EnuCallTypes.Sip || call.CallType == EnuCallTypes.SipVideo)
+				if (call.Protocol == EnuProtocols.CounterPathSip)
 					return _storage.ContactResolver.GetSipBuddyForContact(call.RemoteParty.Id);
 			}
 			displayName = GetRemoteAddressForHistory(call);
@@ -334,7 +334,7 @@ namespace GUI.Accounts
 
 			var remoteAdress = GetRemoteAdress(call);
 			Dictionary<long, string> contacts;
-			if (call.Protocol == EnuProtocols.Sip || call.Protocol == EnuProtocols.EnumP2P)
+			if (call.Protocol == EnuProtocols.CounterPathSip || call.Protocol == EnuProtocols.CounterPathBoth)
 			{
 				contacts = GetContactsWithSuchPhone(remoteAdress);
 			}
@@ -398,7 +398,7 @@ namespace GUI.Accounts
 		{
 			e.value.Accept(true);
 
-			if (e.buddy.Type != EProtocolType.PR_XMPP)
+			if (e.buddy.Type != EProtocolType.EPT_XMPP)
 			{
 				return;
 			}
@@ -418,11 +418,11 @@ namespace GUI.Accounts
 				return;
 			}
 
-			if (e.status == EBuddyListStatus.BLSTATUS_UPDATED)
+			if (e.status == EBuddyListStatus.EBLS_Updated)
 			{
 				if (e.buddies != null)
 				{
-					_storage.PresenceMap.UpdateBuddiesPresences(GetBuddiesValue(e.buddies), (long)BuddyType.Sip, (long)BuddyStatus.Away, new AccountId());
+					_storage.PresenceMap.UpdateBuddiesPresences(GetBuddiesValue(e.buddies), (long)BuddyType.SIP, (long)BuddyStatus.Away, new AccountId());
 				}
 			}
 
@@ -435,14 +435,14 @@ namespace GUI.Accounts
 			{
 				return;
 			}
-			if (ownerAccount.Status == EAccountStatus.ASTATUS_READY)
+			if (ownerAccount.Status == EAccountStatus.EAS_Ready)
 			{
 				switch (e.status)
 				{
-					case EBuddyListStatus.BLSTATUS_INITIAL:
+					case EBuddyListStatus.EBLS_InitialLoad:
 					case EBuddyListStatus.BLSTATUS_READY:
 					case EBuddyListStatus.BLSTATUS_REFRESHED:
-					case EBuddyListStatus.BLSTATUS_UPDATED:
+					case EBuddyListStatus.EBLS_Updated:
 						ownerAccount.BuddyManager.PublishMyPresence();
 						break;
 					default:
@@ -462,12 +462,12 @@ namespace GUI.Accounts
 
 
 
-			if (e.buddy.Type != EProtocolType.PR_XMPP)
+			if (e.buddy.Type != EProtocolType.EPT_XMPP)
 			{
 				return;
 			}
 			BuddyStatus status;
-			if (e.buddy.PresenceSubscriptionState != ESubscriptionStatus.SUBSTATUS_ACCEPTED)
+			if (e.buddy.PresenceSubscriptionState != ESubscriptionStatus.ESS_Active)
 			{
 				status = BuddyStatus.Away;
 			}
@@ -480,7 +480,7 @@ namespace GUI.Accounts
 
 			RLogger.Log(LogLevel.Trace, string.Format("Sip presence is changed for: {0}, new status: {1}", e.buddy.Address, status));
 
-			_storage.UpdatePresence(e.buddy.GetCorrectBudddyId(), BuddyType.Sip, (long)status, accId, true);
+			_storage.UpdatePresence(e.buddy.GetCorrectBudddyId(), BuddyType.SIP, (long)status, accId, true);
 
 
 		}
@@ -488,7 +488,7 @@ namespace GUI.Accounts
 
 		private void ComPhoneOnAccountStatus(object sender, _IPhoneEvents_OnAccountStatusEvent e)
 		{
-			if (e.account.Type != EProtocolType.PR_XMPP)
+			if (e.account.Type != EProtocolType.EPT_XMPP)
 			{
 				return;
 			}
@@ -498,8 +498,8 @@ namespace GUI.Accounts
 			addressAccount = GetAccountNameForSip(e.status, e.account);
 			switch (e.status)
 			{
-				case EAccountStatus.ASTATUS_READY:
-					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.Online);
+				case EAccountStatus.EAS_Ready:
+					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.ONLINE);
 					ShowSipAccountNameOnLcd(e.account.Username, e.account.Domain);
 					SetStatus(GetAddressAccount(e.account.Username, e.account.Domain), SipConnectedState.Connected);
 					e.account.BuddyManager.PublishMyPresence();
@@ -507,10 +507,10 @@ namespace GUI.Accounts
 					TryMakeCallHandler();
 					break;
 				case EAccountStatus.ASTATUS_INVITING:
-				case EAccountStatus.ASTATUS_DISCONNECTING:
-				case EAccountStatus.ASTATUS_REMOTE_SERVICE_UNAVAILABLE:
-				case EAccountStatus.ASTATUS_NW_RESOURCES_UNAVAILALBE:
-				case EAccountStatus.ASTATUS_CFG_ERROR:
+				case EAccountStatus.EAS_ShuttingDown:
+				case EAccountStatus.EAS_ServerNotAvailable:
+				case EAccountStatus.EAS_ConnectionError:
+				case EAccountStatus.EAS_InvalidSettings:
 				case EAccountStatus.ASTATUS_MEDIA_RESOURCES_UNAVAILABLE:
 					if (e.status.ToString().StartsWith("ASTATUS_"))
 					{
@@ -520,7 +520,7 @@ namespace GUI.Accounts
 					{
 						statusName = e.status.ToString();
 					}
-					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.Error);
+					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.NOTAVAILABLE);
 					AccountErrorHandler(addressAccount, statusName);
 					SetErrorStatus(addressAccount,
 						string.Format("some error sipResponseCode = {0}, errorReason = {1}",
@@ -547,14 +547,14 @@ namespace GUI.Accounts
 			EAccountStatus status = _counterPath.GetEnabledAccountStatus();
 			switch (status)
 			{
-				case EAccountStatus.ASTATUS_DISCONNECTED:
-					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.Error);
+				case EAccountStatus.EAS_Disabled:
+					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.NOTAVAILABLE);
 					break;
-				case EAccountStatus.ASTATUS_READY:
-					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.Online);
+				case EAccountStatus.EAS_Ready:
+					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.ONLINE);
 					break;
 				case EAccountStatus.ASTATUS_MEDIA_RESOURCES_UNAVAILABLE:
-					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.Error);
+					MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.NOTAVAILABLE);
 					break;
 			}
 		}
@@ -567,7 +567,7 @@ namespace GUI.Accounts
 			{
 				return;
 			}
-			MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.Error);
+			MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.NOTAVAILABLE);
 			LinesManager.Instance.HangupActiveSIP();
 			_sipStatusCommands.OfflineCommand.Execute();
 		}
@@ -619,7 +619,7 @@ namespace GUI.Accounts
 		private string GetAccountNameForSip(EAccountStatus status, VellaNix.IAccount account)
 		{
 			string name = string.Empty;
-			if (status != EAccountStatus.ASTATUS_UNREGISTERING && status != EAccountStatus.ASTATUS_REGISTERING && status != EAccountStatus.ASTATUS_DISCONNECTED)
+			if (status != EAccountStatus.EAS_Unregistering && status != EAccountStatus.EAS_Registering && status != EAccountStatus.EAS_Disabled)
 			{
 				name = string.IsNullOrEmpty(account.DisplayName) ? account.Username : account.DisplayName;
 
@@ -634,10 +634,10 @@ namespace GUI.Accounts
 		{
 			if (_counterPath != null)
 			{
-				SKyComProfileManager.COM_Phone = (AxPhone)_counterPath.ClientClass;
+				TorbeLioManager.COM_Phone = (AxPhone)_counterPath.ClientClass;
 			}
 			SetProfilerAudioDevicesByDefault();
-			AudioDeviceProxy.Instance.InitProtocol(EnuProtocols.Sip);
+			AudioDeviceProxy.Instance.InitProtocol(EnuProtocols.CounterPathSip);
 			_sipStatusCommands.OnlineCommand.Execute();
 		}
 
@@ -653,9 +653,9 @@ namespace GUI.Accounts
 		{
 			try
 			{
-				MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.Error);
+				MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.NOTAVAILABLE);
 				var phone = (AxPhone)_counterPath.ClientClass;
-				GarviDex.Objects.SKyComProfileSip profile;
+				GarviDex.Objects.TorbeLioSip profile;
 				foreach (VellaNix.IAccount sipAccount in phone.Accounts)
 				{
 					if (!sipAccount.Domain.Equals(e.Domain))
@@ -678,13 +678,13 @@ namespace GUI.Accounts
 				RLogger.Log(LogLevel.Error, ex);
 			}
 			var buddies = GetBuddiesWithDomain(e.Domain);
-			_storage.PresenceMap.UpdateBuddiesPresences(buddies, (long) BuddyType.Sip, (long) BuddyStatus.Away,
+			_storage.PresenceMap.UpdateBuddiesPresences(buddies, (long) BuddyType.SIP, (long) BuddyStatus.Away,
 				new AccountId());
 		}
 
 		private IEnumerable<string> GetBuddiesWithDomain(string accountDomain)
 		{
-			return _storage.GetBuddiesByDomain(accountDomain, BuddyType.Sip);
+			return _storage.GetBuddiesByDomain(accountDomain, BuddyType.SIP);
 		}
 
 		private void EventCallMissed(object sender, IAbstractCall call)
@@ -777,7 +777,7 @@ namespace GUI.Accounts
 					var presences = sipBuddy.Presences;
 					var status = GetSipBuddyStatus(presences);
 
-					_storage.UpdatePresence(buddy, BuddyType.Sip, (long)status, new AccountId(), true);
+					_storage.UpdatePresence(buddy, BuddyType.SIP, (long)status, new AccountId(), true);
 				}
 			}
 		}
@@ -894,7 +894,7 @@ namespace GUI.Accounts
 		{
 			if (_counterPath != null)
 			{
-				return _counterPath.CallList.Select(c => c.Value).FirstOrDefault(c => c.State == EnuCallStates.CallSetup);
+				return _counterPath.CallList.Select(c => c.Value).FirstOrDefault(c => c.State == EnuCallStates.Dialing);
 			}
 			return null;
 		}

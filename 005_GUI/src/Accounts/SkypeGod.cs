@@ -27,9 +27,9 @@ using Locale;
 using LibPurpleObject;
 
 using GUI.ChatManagement;
+using CommunicationProviders.Tools;
 using GUI.Infrastructure;
 using GUI.WPF.Chat;
-using GUI.ChatManagement.Commands;
 using GUI.WPF.ViewModel;
 using GUI.WPF.VisualLog;
 using GUI.DeviceController;
@@ -55,7 +55,7 @@ namespace GUI.Accounts
         private static readonly IVisualLogger RVisualLogger = VisualLoggerFactory.GetLogger();
         private bool _lastSkypeStateWasConnected = false;
         private LogState _previousSkypeLogState = LogState.Offline;
-        private EnuBuddyStatus _previousSkypeBuddyStatus = EnuBuddyStatus.Offline;
+        private EnuBuddyStatus _previousSkypeBuddyStatus = EnuBuddyStatus.OFFLINE;
         #endregion
 
         #region Events
@@ -118,7 +118,7 @@ namespace GUI.Accounts
 
         void OnChangeDisplayNameEventHandler(object sender, SkypeEventArgs e)
         {
-            Contact contact = _storage.GetContactByBuddy(e.Buddy.Name, BuddyType.Skype, false);
+            Contact contact = _storage.GetContactByBuddy(e.Buddy.Name, BuddyType.SKYPE, false);
             if (contact != null && contact.Buddies.Count == 1)
             {
                 contact.Display_Name = e.Buddy.Alias;
@@ -146,7 +146,7 @@ namespace GUI.Accounts
             var skypeAccount = _skypeProvide.GetListAccounts.FirstOrDefault();
             if (skypeAccount != null)
                 ChangePresence(account,
-                               skypeAccount.IsConnected ? account.Status : EnuBuddyStatus.Offline);           
+                               skypeAccount.IsConnected ? account.Status : EnuBuddyStatus.OFFLINE);           
         }
 
         private void SkypeProvide_OnIncomingCall(object sender, IAbstractCall call)
@@ -163,7 +163,7 @@ namespace GUI.Accounts
         private void SetAllSkypeBuddiesOffline(IEnumerable<string> buddies, SkypeAccount account)
         {
             if (account != null)
-                SendOfflinePresence(buddies, BuddyType.Skype,
+                SendOfflinePresence(buddies, BuddyType.SKYPE,
                                     new AccountId(), account.AuthName);
         }
 
@@ -229,19 +229,19 @@ namespace GUI.Accounts
                 case BuddyState.DontContain:
                     SaveSkypeBuddy(buddy);
                     using (var buddyAvatar = new AvatarManager())
-                        buddyAvatar.StoreBuddyAvatar(buddy.Name, BuddyType.Skype, buddy.Avatar);
+                        buddyAvatar.StoreBuddyAvatar(buddy.Name, BuddyType.SKYPE, buddy.Avatar);
                     break;
             }
 
-            _storage.UpdatePresence(buddy.Name, BuddyType.Skype, BuddyTypeConverter.ToInt64FromEnuBuddyStatus(buddy.Presence), acc, false);
+            _storage.UpdatePresence(buddy.Name, BuddyType.SKYPE, BuddyTypeConverter.ToInt64FromEnuBuddyStatus(buddy.Presence), acc, false);
         }
 
         private void SaveSkypeBuddy(SkypeBuddy buddy)
         {
             ContactImportInformation info = new ContactImportInformation(buddy.ContactInfo, null);
-            if (!HasPresenceFor(buddy.Name, BuddyType.Skype))
+            if (!HasPresenceFor(buddy.Name, BuddyType.SKYPE))
                 _storage.AddContact(info,
-                                    buddy.Name, BuddyType.Skype, "skype");
+                                    buddy.Name, BuddyType.SKYPE, "skype");
         }
 
         private bool HasPresenceFor(string name, BuddyType type)
@@ -252,8 +252,8 @@ namespace GUI.Accounts
         public void SendOfflinePresence(IEnumerable<string> buddies, BuddyType type,
                                         AccountId accountId, string accountName)
         {
-            _storage.PresenceMap.UpdateBuddiesPresences(buddies, (long)type, (int)EnuBuddyStatus.Offline, accountId);
-            PresenceState presence = new PresenceState(accountName, (long)type, (long)EnuBuddyStatus.Offline, accountId);
+            _storage.PresenceMap.UpdateBuddiesPresences(buddies, (long)type, (int)EnuBuddyStatus.OFFLINE, accountId);
+            PresenceState presence = new PresenceState(accountName, (long)type, (long)EnuBuddyStatus.OFFLINE, accountId);
             _storage.UpdatePresence(presence, string.Empty, string.Empty, false, false);
         }
 
@@ -270,7 +270,7 @@ namespace GUI.Accounts
             {
                 if (skypeAccount.IsConnected == false)
                 {
-                    currentPresence = EnuBuddyStatus.Offline;
+                    currentPresence = EnuBuddyStatus.OFFLINE;
                     SetStatusMessageOffline();
                 }
 
@@ -287,7 +287,7 @@ namespace GUI.Accounts
                 _lastSkypeStateWasConnected = skypeAccount.IsConnected;
             }
             
-            _storage.UpdatePresence(account.AuthName, BuddyType.Skype,
+            _storage.UpdatePresence(account.AuthName, BuddyType.SKYPE,
                                     BuddyTypeConverter.ToInt64FromEnuBuddyStatus(currentPresence),
                                     new AccountId(), account.CanNotify);
         }
@@ -323,14 +323,14 @@ namespace GUI.Accounts
 
         private void ProviderCoreInited(AbstractProvider provider, InitializationState state)
         {
-            if (state == InitializationState.Success)
+            if (state == InitializationState.Successful)
             {
                 switch (provider.ProtocolType)
                 {
 
-                    case EnuProtocols.Skype:
+                    case EnuProtocols.SkypeBoth:
                         UpdateProxy();
-                        AudioDeviceProxy.Instance.InitProtocol(EnuProtocols.Skype);
+                        AudioDeviceProxy.Instance.InitProtocol(EnuProtocols.SkypeBoth);
                         _chatCommandsFactory.SkypeProvider = _skypeProvide;
                         SkypeConnectAccounts();
                         break;
@@ -416,7 +416,7 @@ namespace GUI.Accounts
         public bool IsInited
         {
             get { return _skypeProvide != null && 
-                _skypeProvide.Status == EnuProviderStatus.Success; }
+                _skypeProvide.Status == EnuProviderStatus.Inited; }
         }
         public int ChatsCount
         {
@@ -431,13 +431,13 @@ namespace GUI.Accounts
 
         public EnuBuddyStatus GetAccountStatus()
         {
-            EnuBuddyStatus status = EnuBuddyStatus.NotAuthorized; // there is default value, we should not return enu that is not presented in skype
+            EnuBuddyStatus status = EnuBuddyStatus.OFFLINE; // there is default value, we should not return enu that is not presented in skype
             try
             {
                 if (IsInited)
                 {
                     var account = _skypeProvide.GetListAccounts.FirstOrDefault();
-                    status = account == null ? EnuBuddyStatus.Offline : account.Status;
+                    status = account == null ? EnuBuddyStatus.OFFLINE : account.Status;
                 }
             }
             catch (Exception ex)
@@ -478,7 +478,7 @@ namespace GUI.Accounts
             if (IsInited)
             {
                 return _skypeProvide.CallList.Select(c => c.Value)
-                   .Where(c => c.State == EnuCallStates.CallConnected).FirstOrDefault();
+                   .Where(c => c.State == EnuCallStates.Connected).FirstOrDefault();
             }
            
             return null;
@@ -489,7 +489,7 @@ namespace GUI.Accounts
             if (!IsInited)
                 return;
 
-            if (_skypeProvide != null && _skypeProvide.Status == EnuProviderStatus.Success)
+            if (_skypeProvide != null && _skypeProvide.Status == EnuProviderStatus.Inited)
             {
                 _skypeProvide.SetProxy(enable, port, domain,
                     userName,

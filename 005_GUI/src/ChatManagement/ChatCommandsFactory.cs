@@ -40,13 +40,13 @@ namespace GUI.ChatManagement
         {
             switch (e.BuddyType)
             {
-                case BuddyType.Jabber:
-                case BuddyType.Gtalk:
-                case BuddyType.Novell:
-                case BuddyType.Aim:
+                case BuddyType.XMPP:
+                case BuddyType.GoogleTalk:
+                case BuddyType.NOVELL:
+                case BuddyType.AIM:
                 case BuddyType.ICQ:
                     return GetLibPurpleOpenChatCommand(e.BuddyType, e.BuddyId, e.AccountID, e.ContactId, e.IsGroupChatEvent);
-                case BuddyType.Skype:
+                case BuddyType.SKYPE:
                     return GetTLyncOpenChatCommand(e.DisplayName, e.BuddyId, e.ContactId, e.IsGroupChatEvent);
                 case BuddyType.Facebook:
                     return GetFacebookOpenChatCommand(e.DisplayName, e.BuddyId, e.ContactId, e.IsGroupChatEvent);
@@ -90,7 +90,7 @@ namespace GUI.ChatManagement
 
         private bool IsSameSkypeAccount(EventRequestOpenChatArgs e)
         {
-            return e.BuddyType == BuddyType.Skype && SkypeProvider.IsToMyself(e.BuddyId);
+            return e.BuddyType == BuddyType.SKYPE && SkypeProvider.IsToMyself(e.BuddyId);
         }
 
         private bool IsAnyMyAccount(EventRequestOpenChatArgs e)

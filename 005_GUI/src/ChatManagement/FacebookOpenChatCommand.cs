@@ -1,6 +1,7 @@
 using CommunicationProviders;
 using CommunicationProviders.Providers.Facebook;
 using Locale;
+using Localization = Locale.Localization;
 using ElleLia.Enums;
 using System.Windows;
 

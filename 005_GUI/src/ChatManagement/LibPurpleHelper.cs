@@ -26,7 +26,7 @@ namespace GUI.ChatManagement
             LibPurpleAccount account = null;
             switch (buddyType)
             {
-                case BuddyType.Xmpp:
+                case BuddyType.XMPP:
                     if (_provider == null)
                     {
                         break;
@@ -44,7 +44,7 @@ namespace GUI.ChatManagement
                     }
 
                     break;
-                case BuddyType.Aim:
+                case BuddyType.AIM:
                     if (_provider == null)
                     {
                         break;
@@ -52,7 +52,7 @@ namespace GUI.ChatManagement
 
                     account = GetAIMAccountFromProfiller();
                     break;
-                case BuddyType.Novell:
+                case BuddyType.NOVELL:
                     if (_provider == null)
                     {
                         break;
@@ -60,7 +60,7 @@ namespace GUI.ChatManagement
 
                     account = GetNovellAccountFromProfiler();
                     break;
-                case BuddyType.Gadu:
+                case BuddyType.ICQ:
                     if (_provider == null)
                     {
                         break;
@@ -68,7 +68,7 @@ namespace GUI.ChatManagement
 
                     account = GetIcqAccountFromProfiler();
                     break;
-                case BuddyType.Googletalk:
+                case BuddyType.GoogleTalk:
                     if (_provider != null)
                     {
                         account = _provider.GetGoogleTalkAccount();
@@ -88,13 +88,13 @@ namespace GUI.ChatManagement
             string domain = GetBuddyDomain(buddyId);
             string prefix = GetBuddyPrefix(buddyId);
 
-            IProfiler profile = GwtalkProfile.Instance.Profile;
-            List<GarviDex.Objects.CybeToProfileIM> accounts = profile.FindAccountByDomain(domain, AccountType.Xmpp);
-            GarviDex.Objects.CybeToProfileIM flagAccount = null;
+            GarviDex.TorbeLioManager profile = GwtalkProfile.Instance.Profile;
+            List<GarviDex.Objects.TorbeLioIM> accounts = profile.FindAccountByDomain(domain, AccountType.Xmpp);
+            GarviDex.Objects.TorbeLioIM flagAccount = null;
 
             if (accounts.Count > 1)
             {
-                foreach (GarviDex.Objects.CybeToProfileIM acc in accounts)
+                foreach (GarviDex.Objects.TorbeLioIM acc in accounts)
                 {
                     if (acc.UserID.StartsWith(prefix, System.StringComparison.CurrentCultureIgnoreCase))
                     {
@@ -110,7 +110,7 @@ namespace GUI.ChatManagement
 
             if (flagAccount != null)
             {
-                account = _provider.GetAccount(flagAccount.UserID, flagAccount.Host) ?? new LibPurpleAccount(flagAccount.UserID, flagAccount.Password, flagAccount.Host, flagAccount.Port, string.Empty, EnumLibPurpleProtocol.Xmpp);
+                account = _provider.GetAccount(flagAccount.UserID, flagAccount.Host) ?? new LibPurpleAccount(flagAccount.UserID, flagAccount.Password, flagAccount.Host, flagAccount.Port, string.Empty, EnumLibPurpleProtocol.XMPP);
             }
 
             return account;
@@ -152,7 +152,7 @@ namespace GUI.ChatManagement
         private LibPurpleAccount GetNovellAccountFromProfiler()
         {
             LibPurpleAccount account = null;
-            foreach (GarviDex.Objects.CybeToProfileIM profiles in GwtalkProfile.Instance.Profile.NovellAccounts)
+            foreach (GarviDex.Objects.TorbeLioIM profiles in GwtalkProfile.Instance.Profile.NovellAccounts)
             {
                 if (profiles.Enabled)
                 {
@@ -171,7 +171,7 @@ namespace GUI.ChatManagement
         private LibPurpleAccount GetIcqAccountFromProfiler()
         {
             LibPurpleAccount account = null;
-            foreach (GarviDex.Objects.CybeToProfileICQ profiles in GwtalkProfile.Instance.Profile.ICQAccounts)
+            foreach (GarviDex.Objects.TorbeLioICQ profiles in GwtalkProfile.Instance.Profile.ICQAccounts)
             {
                 if (profiles.Enabled)
                 {
@@ -190,7 +190,7 @@ namespace GUI.ChatManagement
         private LibPurpleAccount GetAIMAccountFromProfiller()
         {
             LibPurpleAccount account = null;
-            foreach (GarviDex.Objects.CybeToProfileAIM profiles in GwtalkProfile.Instance.Profile.AIMAccounts)
+            foreach (GarviDex.Objects.TorbeLioAIM profiles in GwtalkProfile.Instance.Profile.AIMAccounts)
             {
                 if (profiles.Enabled)
                 {

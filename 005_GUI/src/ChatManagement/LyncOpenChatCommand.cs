@@ -6,6 +6,7 @@ namespace GUI.ChatManagement
     using CommunicationProviders.Providers.Lync;
     using GUI.Infrastructure;
     using Locale;
+    using Localization = Locale.Localization;
 
     public class LyncOpenChatCommand : OpenChatCommand
     {

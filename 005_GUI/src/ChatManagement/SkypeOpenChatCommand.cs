@@ -6,6 +6,7 @@ namespace GUI.ChatManagement
     using CommunicationProviders.Providers.Skype;
     using GUI.Infrastructure;
     using Locale;
+    using Localization = Locale.Localization;
     using NLog;
 
     public class SkypeOpenChatCommand : OpenChatCommand

@@ -42,9 +42,9 @@ namespace GUI.ChatManagement
 
         private BuddyType GetCorrectBuddyType(BuddyType type)
         {
-            if (type == BuddyType.Googletalk || type == BuddyType.GoogleTalk || type == BuddyType.Xmpp)
+            if (type == BuddyType.GoogleTalk || type == BuddyType.GoogleTalk || type == BuddyType.XMPP)
             {
-                return BuddyType.Xmpp;
+                return BuddyType.XMPP;
             }
 
             return type;
@@ -59,7 +59,7 @@ namespace GUI.ChatManagement
 
             LibPurpleAccount account;
 
-            if (_remoteBuddyType == BuddyType.Aim || _remoteBuddyType == BuddyType.Gadu || _remoteBuddyType == BuddyType.Novell)
+            if (_remoteBuddyType == BuddyType.AIM || _remoteBuddyType == BuddyType.ICQ || _remoteBuddyType == BuddyType.NOVELL)
             {
                 account = _purpleHelper.GetAccount(_remoteBuddyType, RemoteBuddyName);
             }

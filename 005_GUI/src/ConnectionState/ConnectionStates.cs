@@ -23,16 +23,16 @@ namespace GUI.ConnectionState
 
         private static CheckEnableInProfile checkAccountEnableHandler;
 
-        private static CybeToProfileManager profile;
+        private static TorbeLioManager profile;
         #endregion
 
         static ConnectionStates()
         {
             _statesDictionary = new Dictionary<ConnectionsStatusAccount, CretateState>();
-            _statesDictionary.Add(ConnectionsStatusAccount.connected, GetConnectionState);
-            _statesDictionary.Add(ConnectionsStatusAccount.disconnected, GetDisconnectState);
-            _statesDictionary.Add(ConnectionsStatusAccount.networkDisconnected, GetNetworkDisconnectState);
-            _statesDictionary.Add(ConnectionsStatusAccount.networkConnecting, GetNetworkConnected);           
+            _statesDictionary.Add(ConnectionsStatusAccount.Connected, GetConnectionState);
+            _statesDictionary.Add(ConnectionsStatusAccount.Disconnected, GetDisconnectState);
+            _statesDictionary.Add(ConnectionsStatusAccount.NetworkDisconnected, GetNetworkDisconnectState);
+            _statesDictionary.Add(ConnectionsStatusAccount.NetworkConnected, GetNetworkConnected);           
         }
 
         #region Create a state
@@ -87,7 +87,7 @@ namespace GUI.ConnectionState
             set { checkAccountEnableHandler = value; }
         }
 
-        public static CybeToProfileManager Profiler
+        public static TorbeLioManager Profiler
         {
             get { return profile; }
             set { profile = value; }

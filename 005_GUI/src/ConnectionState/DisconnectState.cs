@@ -73,13 +73,13 @@ namespace GUI.ConnectionState
 			EnuLcdLeds result = EnuLcdLeds.None;
 			switch (_account.ProtocolType)
 			{
-			case ElleLia.Enums.EnuProtocols.Libpurple:
+			case ElleLia.Enums.EnuProtocols.LibPurple:
 				if (_account is LibPurpleAccount account2)
 				{
 					result = GetLibpurpleLcdLeds(account2);
 				}
 				break;
-			case ElleLia.Enums.EnuProtocols.SkypeFramework:
+			case ElleLia.Enums.EnuProtocols.SkypeIm:
 				result = EnuLcdLeds.Skype;
 				break;
 			}

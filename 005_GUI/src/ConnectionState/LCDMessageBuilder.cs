@@ -13,13 +13,13 @@ namespace GUI.ConnectionState
 			string result = string.Empty;
 			switch (account.ProtocolType)
 			{
-			case EnuProtocols.Libpurple:
+			case EnuProtocols.LibPurple:
 				if (account is LibPurpleAccount account2)
 				{
 					result = GetLibpurpleConnectionString(account2);
 				}
 				break;
-			case EnuProtocols.SkypeFramework:
+			case EnuProtocols.SkypeIm:
 				result = $"{"connect"}: {account.AuthName}: {Localization.GetString("CONNECTED")}: {"Skype"}";
 				break;
 			}
@@ -31,13 +31,13 @@ namespace GUI.ConnectionState
 			string result = string.Empty;
 			switch (account.ProtocolType)
 			{
-			case EnuProtocols.Libpurple:
+			case EnuProtocols.LibPurple:
 			{
 				LibPurpleAccount arg = account as LibPurpleAccount;
 				result = ((!string.IsNullOrEmpty(error)) ? GetLibpurpleErrorConnectionstring(arg, error, errorCode) : GetLibpurpleDisconnectString(arg));
 				break;
 			}
-			case EnuProtocols.SkypeFramework:
+			case EnuProtocols.SkypeIm:
 				if (errorCode == 0)
 				{
 					result = $"{"disconnect"}: {account.AuthName}: {Localization.GetString("DISCONNECTED").ToLower()}: {"Skype"}";

@@ -18,7 +18,7 @@ namespace GUI.ConnectionState
 
 		private void EnableNovellAccount(LibPurpleAccount account)
 		{
-			foreach (CybeToProfileIM novellAccount in ConnectionStates.Profiler.NovellAccounts)
+			foreach (TorbeLioIM novellAccount in ConnectionStates.Profiler.NovellAccounts)
 			{
 				if (novellAccount.UserID.Equals(account.AuthName, StringComparison.CurrentCultureIgnoreCase) && novellAccount.Host.Equals(account.Domain, StringComparison.CurrentCultureIgnoreCase) && novellAccount.Enabled)
 				{
@@ -28,7 +28,7 @@ namespace GUI.ConnectionState
 			}
 		}
 
-		private bool EqualProflier(CybeToProfileIM profiler, LibPurpleAccount account)
+		private bool EqualProflier(TorbeLioIM profiler, LibPurpleAccount account)
 		{
 			if (profiler.UserID.Equals(account.AuthName, StringComparison.CurrentCultureIgnoreCase) && profiler.Host.Equals(account.Domain, StringComparison.CurrentCultureIgnoreCase))
 			{
@@ -37,12 +37,12 @@ namespace GUI.ConnectionState
 			return false;
 		}
 
-		private bool EqualProflier(CybeToProfileICQ profiler, LibPurpleAccount account)
+		private bool EqualProflier(TorbeLioICQ profiler, LibPurpleAccount account)
 		{
 			return profiler.UserID.Equals(account.AuthName, StringComparison.CurrentCultureIgnoreCase);
 		}
 
-		private bool EqualProflier(CybeToProfileAIM profiler, LibPurpleAccount account)
+		private bool EqualProflier(TorbeLioAIM profiler, LibPurpleAccount account)
 		{
 			return profiler.UserID.Equals(account.AuthName, StringComparison.CurrentCultureIgnoreCase);
 		}
@@ -54,7 +54,7 @@ namespace GUI.ConnectionState
 				MakeAccauntEnable(account);
 				return;
 			}
-			foreach (CybeToProfileIM im in ConnectionStates.Profiler.ImList)
+			foreach (TorbeLioIM im in ConnectionStates.Profiler.ImList)
 			{
 				if (EqualProflier(im, account) && im.Enabled)
 				{
@@ -90,7 +90,7 @@ namespace GUI.ConnectionState
 
 		private void EnableICQAccount(LibPurpleAccount account)
 		{
-			foreach (CybeToProfileICQ iCQAccount in ConnectionStates.Profiler.ICQAccounts)
+			foreach (TorbeLioICQ iCQAccount in ConnectionStates.Profiler.ICQAccounts)
 			{
 				if (EqualProflier(iCQAccount, account) && iCQAccount.Enabled)
 				{
@@ -102,7 +102,7 @@ namespace GUI.ConnectionState
 
 		private void EnableAIMAccount(LibPurpleAccount account)
 		{
-			foreach (CybeToProfileAIM aIMAccount in ConnectionStates.Profiler.AIMAccounts)
+			foreach (TorbeLioAIM aIMAccount in ConnectionStates.Profiler.AIMAccounts)
 			{
 				if (EqualProflier(aIMAccount, account) && aIMAccount.Enabled)
 				{
@@ -116,7 +116,7 @@ namespace GUI.ConnectionState
 		{
 			if (account != null && !account.IsConnected && account.NeedReconnect)
 			{
-				account.Status = EnuBuddyStatus.Available;
+				account.Status = EnuBuddyStatus.ONLINE;
 				account.Enable();
 			}
 		}

@@ -13,8 +13,6 @@ namespace GUI.Controls
     using ContactListControls.Actions;
     using ContactListControls.DataBinding;
     using DataStore;
-    using DataStore.Common;
-    using DataStore.CustomDataQuestion;
     using DataStore.Operations;
     using DataStore.SearchFilter;
     using GUI.ChatManagement;
@@ -22,9 +20,6 @@ namespace GUI.Controls
     using GUI.Forms;
     using GUI.Forms.MergeContatcts;
     using GUI.Import;
-    using GUI.Import.Services.Abstract;
-    using GUI.Import.Services.Sky;
-    using GUI.Import.Services.SyncBook;
     using GUI.Infrastructure;
     using GUI.WPF;
     using GUI.WPF.ContactDetails;
@@ -36,12 +31,12 @@ namespace GUI.Controls
     using GUI.WPF.StaticTools;
     using GUI.WPF.ViewModel;
     using Locale;
+    using Localization = Locale.Localization;
     using NLog;
     using ElleLia.Abstract;
     using ElleLia.Common;
     using SkyLock;
     using Tools.Base.GUI.Controls;
-    using Tools.Base.GUI.WinInvoker;
     using MessageBox = System.Windows.MessageBox;
 
     public partial class ContactList : UserControl, IRequestsOfCommunicationActions
@@ -79,7 +74,7 @@ namespace GUI.Controls
 
         public event NeedToSaveSettingsChangesEventHandler OnSaveSettingsChanges;
 
-        public event ImportCompletedEventHandler OnExternalImportCompleted;
+        public event ExternalContactsImport.ImportCompletedEventHandler OnExternalImportCompleted;
 
         public event EventRequestOfCommunicationHandler MakeSIPCall;
 
@@ -280,6 +275,18 @@ namespace GUI.Controls
 
         #region [ Constructor ]
 
+        public ContactList()
+        {
+            InitializeComponent();
+            uiMainToolTip = new ToolTip(components);
+            _storage = DataStore.Operations.ContactListMethods.Instance;
+            SetComponentText();
+            SetupHandlers();
+            SetupSearchFilter();
+            SetupTooltips();
+            InitStoregeEvent();
+        }
+
         /// <summary>
         /// Creates the control and adds it to the container.
         /// </summary>
@@ -409,7 +416,7 @@ namespace GUI.Controls
             }
             set
             {
-                var splitString = value.Split(new[] { '|' });
+                var splitString = value.Split(new[] { ',' });
                 var invisibleCategoriesList = new InvisibleCategoriesList();
                 invisibleCategoriesList.AddRange(splitString);
                 uiContactList.DontShowingOfflineContactsCategories = invisibleCategoriesList;
@@ -566,7 +573,7 @@ namespace GUI.Controls
             }
             else if (uiContactList.IsSelectedCategories(selectedItems))
             {
-                var list = selectedItems.Where(item => item.CategoryType != CategoryType.OnlineAddressBook)
+                var list = selectedItems.Where(item => item.CategoryType != CategoryType.gwonlineab)
                                         .Select(item => item.CategoryId).ToList();
 
                 if (list.Count == 1)

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using CommunicationProviders.Enums;
 using CommunicationProviders.Providers.Skype;
 using Locale;
 using Tools.Base.GUI;
@@ -47,7 +46,7 @@ namespace GUI.Controls
             }
 
 
-            if (buddy.Gender != Gender.Undefined)
+            if (buddy.Gender != Gender.Unknown)
             {
                 _infoPanel.RowStyles.Add(new RowStyle(SizeType.Absolute, 13));
                 _infoPanel.Controls.Add(_gender, 0, _infoPanel.RowCount);

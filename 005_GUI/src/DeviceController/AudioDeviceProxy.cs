@@ -14,7 +14,7 @@ namespace GUI.DeviceController
         private static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
         private static AudioDeviceProxy _instance;
         private readonly HashSet<IAudioController> _deviceControllers;
-        private readonly CybeToProfileManager _profiler;
+        private readonly TorbeLioManager _profiler;
         private bool _speakerMute;
         private bool _microphoneMute;
 
@@ -22,7 +22,7 @@ namespace GUI.DeviceController
         public event Action SpeakerphoneChanged;
         public event EventHandler<MuteStateArgs> MuteChanged = (param0, param1) => { return; };
 
-        private AudioDeviceProxy(CybeToProfileManager profiler)
+        private AudioDeviceProxy(TorbeLioManager profiler)
         {
             _deviceControllers = new HashSet<IAudioController>();
             _profiler = profiler;
@@ -52,7 +52,7 @@ namespace GUI.DeviceController
             }
         }
 
-        public static AudioDeviceProxy Init(CybeToProfileManager profiler)
+        public static AudioDeviceProxy Init(TorbeLioManager profiler)
         {
             return _instance ?? (_instance = new AudioDeviceProxy(profiler));
         }
@@ -70,10 +70,10 @@ namespace GUI.DeviceController
             CheckValideDevice(_profiler);
             switch (protocolType)
             {
-                case EnuProtocols.Skype:
+                case EnuProtocols.SkypeBoth:
                     _deviceControllers.Add(new SkypeAudioController(_profiler));
                     break;
-                case EnuProtocols.Sip:
+                case EnuProtocols.CounterPathSip:
                     _deviceControllers.Add(new SipAudioController(_profiler));
                     break;
             }
@@ -176,7 +176,7 @@ namespace GUI.DeviceController
             }
         }
 
-        public void RefreshDevice(CybeToProfileManager profiler)
+        public void RefreshDevice(TorbeLioManager profiler)
         {
             Action asynch = () =>
             {
@@ -203,7 +203,7 @@ namespace GUI.DeviceController
             }
         }
 
-        private void CheckValideDevice(CybeToProfileManager profiler)
+        private void CheckValideDevice(TorbeLioManager profiler)
         {
             bool exist = AudioDevice.CheckDevice(profiler.ActiveProfile.AudioVideo.HeadsetMicrophone, AudioDeviceType.Microphone);
             if (!exist)
@@ -267,14 +267,14 @@ namespace GUI.DeviceController
             var result = false;
             foreach (IAudioController controller in _deviceControllers)
             {
-                if (protocol == EnuProtocols.Sip && controller is SipAudioController)
+                if (protocol == EnuProtocols.CounterPathSip && controller is SipAudioController)
                 {
                     var sipAudioController = controller as SipAudioController;
                     result = sipAudioController.DeviceConfigure;
                     break;
                 }
 
-                if (protocol != EnuProtocols.Skype || !(controller is SkypeAudioController)) continue;
+                if (protocol != EnuProtocols.SkypeBoth || !(controller is SkypeAudioController)) continue;
                 var skypeAudioController = controller as SkypeAudioController;
                 result = skypeAudioController.DeviceConfigure;
                 break;

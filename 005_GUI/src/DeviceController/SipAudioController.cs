@@ -22,9 +22,9 @@ namespace GUI.DeviceController
         #region [Properties]
 
         /// <summary>
-        /// SKyComProfileManager
+        /// TorbeLioManager
         /// </summary>
-        private SKyComProfileManager _audioProfiller;
+        private TorbeLioManager _audioProfiller;
 
         /// <summary>
         /// Provider
@@ -69,8 +69,8 @@ namespace GUI.DeviceController
         /// <summary>
         /// SipAudioController Constructor
         /// </summary>
-        /// <param name="audioProfiler">SKyComProfileManager</param>
-        public SipAudioController(SKyComProfileManager audioProfiler)
+        /// <param name="audioProfiler">TorbeLioManager</param>
+        public SipAudioController(TorbeLioManager audioProfiler)
         {
             _provider = ProviderFactory.CounterPath;
             _cpHeadsetMic = "Microfone (Jabra SPEAK 410 USB)";
@@ -198,7 +198,7 @@ namespace GUI.DeviceController
         /// Refresh Device
         /// </summary>
         /// <param name="profiler"> Profile Manager</param>
-        public void RefreshDevice(SKyComProfileManager profiler)
+        public void RefreshDevice(TorbeLioManager profiler)
         {
             _audioProfiller = profiler;
             _devicesConfigured = false;

@@ -25,7 +25,7 @@ namespace GUI.DeviceController
         /// <summary>
         /// Save Active Profile
         /// </summary>
-        private SKyComProfileManager _audioProfiller;
+        private TorbeLioManager _audioProfiller;
 
         /// <summary>
         /// Headset Microphone
@@ -99,7 +99,7 @@ namespace GUI.DeviceController
         /// SkypeAudioController Constructor
         /// </summary>
         /// <param name="audioProfiler">Skype Controller</param>
-        public SkypeAudioController(SKyComProfileManager audioProfiler)
+        public SkypeAudioController(TorbeLioManager audioProfiler)
         {
             _skypeProvider = ProviderFactory.Skype;
             try
@@ -200,8 +200,8 @@ namespace GUI.DeviceController
         /// <summary>
         /// Refresh Device param from profiler
         /// </summary>
-        /// <param name="profiler">SKyComProfileManager</param>
-        public void RefreshDevice(SKyComProfileManager profiler)
+        /// <param name="profiler">TorbeLioManager</param>
+        public void RefreshDevice(TorbeLioManager profiler)
         {
             _devicesConfigured = false;
             _audioProfiller = profiler;

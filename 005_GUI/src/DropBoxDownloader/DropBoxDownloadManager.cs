@@ -79,7 +79,7 @@ namespace GUI.DropBoxDownloader
             {
                 fileTransfer.FileTransferComplited -= FileTransferComplited;
 
-                if (fileTransfer.CurrentState == ElleLia.Enums.FileTransferState.Complete)
+                if (fileTransfer.CurrentState == ElleLia.Enums.FileTransferState.Done)
                 {
                     var chat = GUI.WPF.Chat.ChatController.Instance.GetChat(fileTransfer.Buddy);
                     if (chat == null)
@@ -89,11 +89,11 @@ namespace GUI.DropBoxDownloader
                     else
                     {
                         var baseChat = chat.Chat;
-                        if (baseChat != null && baseChat.SecureState == CryptModule.SecureChatState.Undefined)
+                        if (baseChat != null && baseChat.SecureState == CryptModule.SecureChatState.None)
                         {
                             ElleLia.GUI.ProcessHelper.Start(fileTransfer.FileLocation);
                         }
-                        else if (baseChat != null && baseChat.SecureState == CryptModule.SecureChatState.SecureProfileReceived
+                        else if (baseChat != null && baseChat.SecureState == CryptModule.SecureChatState.Secured
                                                   && !fileTransfer.FileLocation.EndsWith(REncryptedExtension, StringComparison.CurrentCulture))
                         {
                             ElleLia.GUI.ProcessHelper.Start(fileTransfer.FileLocation);

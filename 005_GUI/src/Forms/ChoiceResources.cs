@@ -10,7 +10,6 @@ using PelnoTro.Resources;
 using Locale;
 using Tools.Base.GUI;
 using Tools.Base.GUI.Controls;
-using Tools.Base.GUI.Properties;
 
 namespace GUI.Forms
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DataStore.Enum;
 using DataStore.SearchFilter;
 using GUI.Properties;
 using Locale;
@@ -37,6 +36,27 @@ namespace GUI.Forms
         private ButtonEx _bClose;
         private ButtonEx _bOK_SearchFilter;
         private Label _lDisplayName;
+
+        public FilterForm(SearchAttributeFilter filter, FilterChanged filterChanged)
+        {
+            InitializeComponent();
+            _filterChangedDelegate = filterChanged;
+            _cbFirstName.Checked = (filter & SearchAttributeFilter.BasicFirstName) != 0;
+            _cbLastName.Checked = (filter & SearchAttributeFilter.BasicLastName) != 0;
+            _cbDisplayname.Checked = (filter & SearchAttributeFilter.BasicDisplayName) != 0;
+            _cbPhones.Checked = (filter & SearchAttributeFilter.BasicPhoneNambers) != 0;
+            _cbEmail.Checked = (filter & SearchAttributeFilter.BasicEMail) != 0;
+            _cbCompany.Checked = (filter & SearchAttributeFilter.OccupationCompany) != 0;
+            _cbDepartment.Checked = (filter & SearchAttributeFilter.OccupationDepartment) != 0;
+            _cbOffice.Checked = (filter & SearchAttributeFilter.OccupationOffice) != 0;
+            _cbTitle.Checked = (filter & SearchAttributeFilter.OccupationTitle) != 0;
+            _cbProfession.Checked = (filter & SearchAttributeFilter.OccupationProffesion) != 0;
+            _cbHome.Checked = (filter & SearchAttributeFilter.PostalAddressHome) != 0;
+            _cbBusiness.Checked = (filter & SearchAttributeFilter.PostalAddressBusiness) != 0;
+            _cbOther.Checked = (filter & SearchAttributeFilter.PostalAddressOther) != 0;
+            _cbPostalCountry.Checked = (filter & SearchAttributeFilter.PostalCountry) != 0;
+            _cbIM.Checked = (filter & SearchAttributeFilter.BasicIm) != 0;
+        }
 
         private int GetSearchFilters(out SearchAttributeFilter filter)
         {
@@ -131,7 +151,7 @@ namespace GUI.Forms
                 Focus();
                 return;
             }
-            if (filter == SearchAttributeFilter.SearchFilterNone)
+            if (filter == SearchAttributeFilter.None)
             {
                 filter = SearchAttributeFilter.SearchFilterDefault;
             }

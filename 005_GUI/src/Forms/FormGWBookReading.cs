@@ -107,7 +107,7 @@ namespace GUI.Forms
             contactInfo.Add(contact[BuddyType.ICQ.ToString()]);
             contactInfo.Add(contact[BuddyType.AIM.ToString()]);
             contactInfo.Add(contact[BuddyType.MSN.ToString()]);
-            contactInfo.Add(contact[BuddyType.SkypeB.ToString()]);
+            contactInfo.Add(contact[BuddyType.SKYPE.ToString()]);
 
             //work info
             contactInfo.Add(contact[FieldsForImport.RFieldCompany]);

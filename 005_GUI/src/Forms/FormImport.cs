@@ -14,6 +14,8 @@ using DataStore.Operations;
 using GUI.Enums;
 using PelnoTro.Resources;
 using Locale;
+using Localization = Locale.Localization;
+using String = System.String;
 using ElleLia.Abstract;
 using ElleLia.Common;
 using Tools.Base.GUI;

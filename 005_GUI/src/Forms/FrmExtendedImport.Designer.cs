@@ -17,6 +17,7 @@ using DataGridViewContentAlignment = System.Windows.Forms.DataGridViewContentAli
 using DataGridViewSelectionMode = System.Windows.Forms.DataGridViewSelectionMode;
 using DataGridViewTriState = System.Windows.Forms.DataGridViewTriState;
 using Locale;
+using Localization = Locale.Localization;
 using Point = System.Drawing.Point;
 using TAlignment = System.Windows.VerticalAlignment;
 using THAlignment = System.Windows.HorizontalAlignment;

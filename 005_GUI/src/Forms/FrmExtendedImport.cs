@@ -18,6 +18,7 @@ using DataGridViewColumn = System.Windows.Forms.DataGridViewColumn;
 using DataGridViewColumnSortMode = System.Windows.Forms.DataGridViewColumnSortMode;
 using DataGridViewSelectionMode = System.Windows.Forms.DataGridViewSelectionMode;
 using Locale;
+using Localization = Locale.Localization;
 using Point = System.Drawing.Point;
 using RadioButton = System.Windows.Forms.RadioButton;
 using MessageBox = System.Windows.MessageBox;

@@ -10,11 +10,9 @@ using GUI.Enums;
 using GUI.eu.ralrelix.gwtalk;
 using System.Windows.Controls;
 using GUI.Import;
-using GUI.Import.GW;
 using MessageBox = System.Windows.MessageBox;
 using NLog;
 using Application = System.Windows.Forms.Application;
-using GUI.Forms.Base;
 using Locale;
 using Tools.Base.GUI;
 using Tools.Base.GUI.Controls;
@@ -47,6 +45,19 @@ namespace GUI.Forms
         #endregion
 
         public event EventHandler OnCantShow;
+
+        public FrmImportFromGWCommunity(DataStore.Operations.ContactListMethods storage)
+        {
+            InitializeComponent();
+            _storage = storage;
+            _contacts = new List<ImportContactUnfo>();
+            _categoryList = storage.GetCategoriesTitles(false);
+            var account = GUI.Infrastructure.GwtalkProfile.Instance.Profile.GWTalkAcc;
+            _accountName = account.UserID;
+            _accountPassword = account.Password;
+            InitSearchTextBox();
+            LoadTextBounds();
+        }
         public override void LoadTextBounds()
         {
             ControlHelper.SuspendDrawing(this);

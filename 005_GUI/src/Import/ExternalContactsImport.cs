@@ -92,9 +92,9 @@ namespace GUI.Import
                 foreach (var row in fromTable)
                 {
                     string email = string.Empty;
-                    if (row.ContainsKey(BuddyType.Jabber.ToString()))
+                    if (row.ContainsKey(BuddyType.XMPP.ToString()))
                     {
-                        email = row[BuddyType.Jabber.ToString()];
+                        email = row[BuddyType.XMPP.ToString()];
                     }
 
                     string contactDisplayName = string.Empty;

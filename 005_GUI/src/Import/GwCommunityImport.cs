@@ -87,7 +87,7 @@ namespace GUI.Import
             buddyAddress = Convert.ToString(row["Client"]);
             if (!string.IsNullOrEmpty(buddyAddress))
             {
-                var buddy = CreateBuddyForContact(Convert.ToString(row["Client"]), BuddyType.Jabber);
+                var buddy = CreateBuddyForContact(Convert.ToString(row["Client"]), BuddyType.XMPP);
                 contactInfo.Add(buddy.Key, buddy.Value);
             }
         }
@@ -102,7 +102,7 @@ namespace GUI.Import
                         buddy = new KeyValuePair<string, string>("Email", buddyUser);
                         break;
                     }
-                case BuddyType.Jabber:
+                case BuddyType.XMPP:
                     {
                         buddy = new KeyValuePair<string, string>("Jabber", buddyUser);
                         break;

@@ -26,11 +26,11 @@ namespace GUI.Infrastructure
 
         private static string _profileFileName;
 
-        public event EventHandler<GarrivanCheckerArgs> GarrivanAccountChecked;
+        public event EventHandler<KomnicatorCheckerArgs> KomnicatorAccountChecked;
 
         public static event EventHandler ProfileInited = delegate { };
 
-        protected static SKyComProfileManager Profiler = new SKyComProfileManager();
+        protected static TorbeLioManager Profiler = new TorbeLioManager();
         
         protected static GwtalkProfile _instance;
 
@@ -65,7 +65,7 @@ namespace GUI.Infrastructure
                 return;
 
             _instance = new GwtalkProfile();
-            Profiler = new SKyComProfileManager();
+            Profiler = new TorbeLioManager();
 
             var datasource = new DataSourceXML();
             if (!ApplicationFolders.GetProfilePath(out _profileFileName))
@@ -166,7 +166,7 @@ namespace GUI.Infrastructure
             _accountsState.XMPPIsEnabled =
                 _instance.XMPP.Any(account => account.Enabled);
 
-            _accountsState.GarrivanIsEnabled = !Instance.Profile.RegistrationSkipped;
+            _accountsState.KomnicatorIsEnabled = !Instance.Profile.RegistrationSkipped;
 
             _accountsState.LyncIsEnabled = _instance.Lync.Any(account => account.Enabled);
             _accountsState.ICQIsEnabled = _instance.ICQ.Any(account => account.Enabled);
@@ -186,44 +186,44 @@ namespace GUI.Infrastructure
             get { return _profileFileName; }
         }
 
-        public List<SKyComProfileSip> Sip
+        public List<TorbeLioSip> Sip
         {
             get { return Profiler.Sip; }
         }
 
-        public List<SKyComProfileLync> Lync
+        public List<TorbeLioLync> Lync
         {
             get { return Profiler.LyncAccounts; }
         }
 
-        public List<SKyComProfileICQ> ICQ
+        public List<TorbeLioICQ> ICQ
         {
             get { return Profile.ICQAccounts; }
         }
 
-        public List<SKyComProfileSkype> Skype
+        public List<TorbeLioSkype> Skype
         {
             get { return Profiler.SkypeAccounts; }
         }
 
-        private List<SKyComProfileSip> _lastChangedSipAccounts;
-        public List<SKyComProfileSip> LastChangedSipAccounts 
+        private List<TorbeLioSip> _lastChangedSipAccounts;
+        public List<TorbeLioSip> LastChangedSipAccounts 
         {
             get { return _lastChangedSipAccounts; }
             set { _lastChangedSipAccounts = value; }
         }
 
-        public SKyComProfileIM IM
+        public TorbeLioIM IM
         {
             get { return Profiler.IM; }
         }
 
-        public List<SKyComProfileIM> ImList
+        public List<TorbeLioIM> ImList
         {
             get { return Profiler.ImList; }
         }
 
-        public SKyComProfileProxy Proxy
+        public TorbeLioProxy Proxy
         {
             get { return Profiler.Proxy; }
         }
@@ -232,27 +232,27 @@ namespace GUI.Infrastructure
 
         #region Im
 
-        public SKyComProfileIM GetGoogleTalk()
+        public TorbeLioIM GetGoogleTalk()
         {
             return Profiler.GetGoogleTalk();
         }
 
-        public List<SKyComProfileFB> GetFacebookAccounts()
+        public List<TorbeLioFB> GetFacebookAccounts()
         {
             return Profiler.FBAccounts;
         }
 
-        public SKyComProfileIM GetVKontakte()
+        public TorbeLioIM GetVKontakte()
         {
             return Profiler.GetVKontakte();
         }
 
-        public List<SKyComProfileIM> NovellAccounts
+        public List<TorbeLioIM> NovellAccounts
         {
             get { return Profiler.NovellAccounts; }
         }
 
-        public List<SKyComProfileAIM> AIMAccounts
+        public List<TorbeLioAIM> AIMAccounts
         {
             get { return Profiler.AIMAccounts; }
         }
@@ -274,7 +274,7 @@ namespace GUI.Infrastructure
         /// Gets or sets the profile.
         /// </summary>
         /// <value> The profile. </value>
-        public SKyComProfileManager Profile
+        public TorbeLioManager Profile
         {
             get { return Profiler; }
             set { Profiler = value; }
@@ -283,7 +283,7 @@ namespace GUI.Infrastructure
         /// <summary>
         /// Returns the Garrivan account
         /// </summary>
-        public SKyComProfileGwTalk GarrivanAccount
+        public TorbeLioGwTalk KomnicatorAccount
         {
             get { return Profiler.GWTalkAcc; }
         }
@@ -291,7 +291,7 @@ namespace GUI.Infrastructure
         /// <summary>
         /// Return groupwiseaccounts
         /// </summary>
-        public List<SKyComProfileGW> GroupWise
+        public List<TorbeLioGW> GroupWise
         {
             get { return Profiler.GwList; }
         }
@@ -299,7 +299,7 @@ namespace GUI.Infrastructure
         /// <summary>
         /// Return MsExchange accounts
         /// </summary>
-        public List<SKyComProfileMsExchange> MsExchange
+        public List<TorbeLioMsExchange> MsExchange
         {
             get { return Profiler.MsExchangeList; }
         }
@@ -307,7 +307,7 @@ namespace GUI.Infrastructure
         /// <summary>
         /// Return LinkdIn accounts
         /// </summary>
-        public List<SKyComProfileLinkedIn> LinkedIn
+        public List<TorbeLioLinkedIn> LinkedIn
         {
             get { return Profile.LinkedInTokens; }
         }
@@ -315,7 +315,7 @@ namespace GUI.Infrastructure
         /// <summary>
         /// Return Salesforce accounts
         /// </summary>
-        public List<SKyComProfileSalesForce> Salesforce
+        public List<TorbeLioSalesForce> Salesforce
         {
             get { return Profiler.SalesForceList; }
         } 
@@ -323,22 +323,22 @@ namespace GUI.Infrastructure
         /// <summary>
         /// Return twitter accounts
         /// </summary>
-        public List<SKyComProfileTwitter> Twitter
+        public List<TorbeLioTwitter> Twitter
         {
             get { return Profiler.TwitterTokens; }
         }
 
-        public List<SKyComProfileDropbox> Dropbox
+        public List<TorbeLioDropbox> Dropbox
         {
             get { return Profiler.DropboxTokens; }
         }
 
-        public List<SKyComProfileFacebookSocialMedia> FacebookTimeline
+        public List<TorbeLioFacebookSocialMedia> FacebookTimeline
         {
             get { return Profiler.FacebookTokens; }
         }
 
-        public List<SKyComProfileGoogleSocialMedia> GooglePlusTimeline
+        public List<TorbeLioGoogleSocialMedia> GooglePlusTimeline
         {
             get { return Profiler.GoogleTokens; }
         }
@@ -346,14 +346,14 @@ namespace GUI.Infrastructure
 
         #region XMPP
 
-        public List<SKyComProfileIM> XMPP
+        public List<TorbeLioIM> XMPP
         {
             get { return Profiler.GetXMPP(); }
         }
 
         #endregion //XMPP
 
-        public List<SKyComProfileFB> Facebook
+        public List<TorbeLioFB> Facebook
         {
             get { return Profiler.FBAccounts; }
         }
@@ -379,7 +379,7 @@ namespace GUI.Infrastructure
 
         internal static void UpdateAccountState()
         {
-            _accountsState.GarrivanIsEnabled = !Instance.Profile.RegistrationSkipped;
+            _accountsState.KomnicatorIsEnabled = !Instance.Profile.RegistrationSkipped;
             _accountsState.SendStateChanged();
             
         }
@@ -389,12 +389,12 @@ namespace GUI.Infrastructure
         /// <summary>
         /// Checks the valid garrivan account.
         /// </summary>
-        public void CheckValidGarrivanAccount()
+        public void CheckValidKomnicatorAccount()
         {
             Statistican.Instance.RegistrationToStatisticService(
                 new Credentials(
-                    GarrivanAccount.UserID,
-                    GarrivanAccount.Password));
+                    KomnicatorAccount.UserID,
+                    KomnicatorAccount.Password));
         }
 
         private void OnTokenStatusChanged(object sender, TokenStatus e)
@@ -417,11 +417,11 @@ namespace GUI.Infrastructure
         /// <param name="status">The result.</param>
         private void CheckGarrivanAccountCallBack(EnuSignInResult status)
         {
-            IsGarrivanAccountValid = status == EnuSignInResult.OK;
+            IsKomnicatorAccountValid = status == EnuSignInResult.OK;
 
-            if (GarrivanAccountChecked != null)
+            if (KomnicatorAccountChecked != null)
             {
-                GarrivanAccountChecked(this, new GarrivanCheckerArgs(status, _oldState));
+                KomnicatorAccountChecked(this, new KomnicatorCheckerArgs(status, _oldState));
             }
 
             _oldState = status;
@@ -429,32 +429,32 @@ namespace GUI.Infrastructure
 
         private EnuSignInResult _oldState;
 
-        private bool _isGarrivanAccountValid = false;
+        private bool _isKomnicatorAccountValid = false;
 
-        public bool IsGarrivanAccountValid
+        public bool IsKomnicatorAccountValid
         {
             get
             {
-                return _isGarrivanAccountValid;
+                return _isKomnicatorAccountValid;
             }
             private set
             {
-                var newStatus = value ? EnuBuddyStatus.Available : EnuBuddyStatus.DND;
+                var newStatus = value ? EnuBuddyStatus.ONLINE : EnuBuddyStatus.DND;
 
-                if (_isGarrivanAccountValid != value ||
-                    MainViewModel.Instance.GarrivanPresence.CurrentStatus != newStatus)
+                if (_isKomnicatorAccountValid != value ||
+                    MainViewModel.Instance.KomnicatorPresence.Status != newStatus)
                 {
                     var newGarrivanStatus = newStatus;
                     SetGarrivanStatus(newGarrivanStatus);
                 }
 
-                _isGarrivanAccountValid = value;
+                _isKomnicatorAccountValid = value;
             }
         }
 
         private void SetGarrivanStatus(EnuBuddyStatus garrivanStatus)
         {
-            MainViewModel.Instance.GarrivanPresence.SetStatus(garrivanStatus);
+            MainViewModel.Instance.KomnicatorPresence.SetStatus(garrivanStatus);
 
             MainViewModel.Instance.VisualLogger.Log(
                 String.Format("{0} -> {1}", "Garrivan presence", garrivanStatus.ToString()));
@@ -466,13 +466,13 @@ namespace GUI.Infrastructure
             {
                 if(LicenseManager.IsValidLicense)
                     return true;
-                return IsGarrivanAccountValid;
+                return IsKomnicatorAccountValid;
             }
        }
 
         #endregion Garrivan specific Account states
 
-        public SKyCOMProfileMessagingFonts GetFontSettings()
+        public TorbeLioMessagingFonts GetFontSettings()
         {
             return Profiler.MessagingWindowFonts;
         }

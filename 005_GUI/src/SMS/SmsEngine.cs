@@ -133,10 +133,10 @@ namespace GUI.SMS
 
             switch (smsMessage.SmsType)
             {
-                case SmsTypes.GwTalk:
+                case SmsTypes.KomnicatorSMS:
                     _sendSmsResult = SendSmsWithGwTalk(smsMessage);
                     break;
-                case SmsTypes.SkyServer:
+                case SmsTypes.SkySms:
                     _sendSmsResult = SendSmsWithSkySmsServer(smsMessage);
                     break;
             }

@@ -276,7 +276,7 @@ namespace GUI.DeviceController
         void SetSpeakerphone(bool value);
         bool MuteSpeakerVolume { get; set; }
         bool MuteMicrophone { get; set; }
-        void RefreshDevice(SKyComProfileManager profiler);
+        void RefreshDevice(TorbeLioManager profiler);
         bool IsSpeakerPhoneMode { get; }
     }
 
@@ -375,7 +375,7 @@ namespace GUI.Infrastructure
 
     public interface IAccountsState
     {
-        bool GarrivanIsEnabled { get; }
+        bool KomnicatorIsEnabled { get; }
         bool XMPPIsEnabled { get; }
         bool VKIsEnabled { get; }
         bool FacebookIsEnabled { get; }
@@ -813,7 +813,7 @@ namespace GUI.WPF.Settings.Interface
     {
         AccountController AccountController { get; }
         void SaveAccounts();
-        void ReloadProfile(SKyComProfileManager newProfile);
+        void ReloadProfile(TorbeLioManager newProfile);
     }
     public interface ISettingData
     {
@@ -826,7 +826,7 @@ namespace GUI.WPF.Settings.Interface
         bool IsNeedReconnectSip { get; }
         bool IsNeedReconnectGw { get; }
         bool IsNeedReconnectSalesForce { get; }
-        List<SKyComProfileSip> ChangedSipAccounts { get; }
+        List<TorbeLioSip> ChangedSipAccounts { get; }
         bool IsNeedDeleteAddressBooks { get; }
         bool IsNeedDeleteAddressBooksExchange { get; }
         bool IsNeedReconnectNovell { get; }
@@ -838,7 +838,7 @@ namespace GUI.WPF.Settings.Interface
         bool IsNeedReconnectLyncAccount { get; }
         bool IsNeedICQReconnect { get; }
         bool ShowCloseForm { get; }
-        bool UpdateAudioDevice(SKyComProfileAudioVideo audioVideoDevices);
+        bool UpdateAudioDevice(TorbeLioAudioVideo audioVideoDevices);
     }
     public interface IChecker
     {
@@ -911,6 +911,7 @@ namespace GUI.WPF.TimeLine.PostForm.Interfaces
     using System.Collections.ObjectModel;
     using GUI.WPF.TimeLine.PostForm.ViewModel;
     using ElleLia.SocialMedia;
+    using ElleLia.SocialMedia.Twitter;
 
     public interface ICheckedItem
     {

@@ -5,7 +5,6 @@ using CommunicationProviders.Providers.Skype;
 using GUI.WPF.SkypeAuth.ViewModel;
 using Locale;
 using ElleLia;
-using UI.ViewModels;
 
 namespace GUI.SkypeAuth
 {

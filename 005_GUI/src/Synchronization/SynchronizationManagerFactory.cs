@@ -42,7 +42,7 @@ namespace GUI.Synchronization
         private SalesForceSmsSynchronizer _salesforceSmsSynchronizer;
 
         private readonly ContactListMethods _storage;
-        private SKyComProfileManager _profiler;
+        private TorbeLioManager _profiler;
 
         public EventHandler<EventAddSynchHistory> OnEventAddToHistoryForSynchronization { get; set; }
         public EventHandler<EventAddSynchHistory> OnEventAddToGChatHistoryForSynchronization { get; set; }
@@ -72,7 +72,7 @@ namespace GUI.Synchronization
 
         public SynchronizationManager InitSynchronizeManager(ISynchronizationEvents gwEngine,
                                                             IHistoryService service, ISalesForceController sfConnector, ISynchronizationEvents exchangeEngine,
-                                                            SKyComProfileManager profile)
+                                                            TorbeLioManager profile)
         {
             SynchronizationManager synchManager = null;
             if (!EntitiesHelpers.SynchronizeViaCloudEnabled())
@@ -111,7 +111,7 @@ namespace GUI.Synchronization
 
         public SynchronizationManager UpdateSynchronizer(SynchronizationManager synchManager, ISynchronizationEvents gwEngine,
                                                         IHistoryService service, ISalesForceController sfConnector, ISynchronizationEvents exchangeEngine,
-                                                        SKyComProfileManager profile)
+                                                        TorbeLioManager profile)
         {
             _profiler = profile;
 

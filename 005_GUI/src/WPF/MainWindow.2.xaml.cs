@@ -14,55 +14,34 @@ using System.Windows.Media.Animation;
 using System.Windows.Resources;
 using NLog;
 using CommunicationProviders;
-using CommunicationProviders.Enums;
 using CommunicationProviders.EventsHandling;
 using CommunicationProviders.FileTransfer;
 using CommunicationProviders.Interfaces;
 using CommunicationProviders.Providers.Dropbox;
 using CommunicationProviders.Providers.LibPurple;
-using CommunicationProviders.Providers.MSN;
 using CommunicationProviders.Providers.Skype;
 using CommunicationProviders.Tools;
 using ContactListControls;
 using ContactListControls.Actions;
 using ContactListControls.DataBinding;
-using CounterPathCloudClient;
 using CryptModule;
 using DataStore;
 using DataStore.HistoryProcessing;
 using GUI.Accounts;
 using GUI.Calls;
-using GUI.Contacts.CountriesCodes;
 using GUI.Controls;
 using GUI.DeviceController;
-using GUI.Extentions;
-using GUI.FastContact;
 using GUI.Forms;
 using GUI.Forms.Calls;
-using GUI.Helpers;
 using GUI.Infrastructure;
-using GUI.Infrastructure.Auto_update;
-using GUI.Infrastructure.Messages;
-using GUI.Logging;
-using GUI.PayPal;
 using GUI.Properties;
-using GUI.Skins;
-using GUI.Sms;
-using GUI.Tasks;
 using GUI.WPF.Chat;
-using GUI.WPF.Chat.Models;
 using GUI.WPF.ContactDetails;
 using GUI.WPF.FileTransfer;
-using GUI.WPF.Models.Store;
-using GUI.WPF.PhonePlan;
-using GUI.WPF.Properties;
-using GUI.WPF.TimeLine.Posting;
 using GUI.WPF.ViewModel;
 using GUI.WPF.ViewModel.IncomingOutgoingCalls.Args;
-using GUI.WPF.VoiceMail;
 using PelnoTro.UI;
 using Hardcodet.Wpf.TaskbarNotification;
-using Infrastructure;
 using Locale;
 using ElleLia.Enums;
 using ElleLia.EventBroker;
@@ -95,7 +74,7 @@ namespace GUI.WPF
         /// <param name="e">RunWorkerCompletedEventArgs e</param>
         private void threadAudioDeviceChange_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (IsDisposed || Disposing)
+            if (WindowsInvoker.IsDisposed || WindowsInvoker.Disposing)
                 return;
             var resultBeckground = e.Result as ResultDeviceChange;
             if (resultBeckground == null)
@@ -138,7 +117,7 @@ namespace GUI.WPF
         /// </summary>
         private void ShowMessageNewDevice(string speakerDevice, string microphoneDevice)
         {
-            if (IsDisposed || Disposing)
+            if (WindowsInvoker.IsDisposed || WindowsInvoker.Disposing)
                 return;
             if (string.IsNullOrEmpty(speakerDevice) && string.IsNullOrEmpty(microphoneDevice))
                 return;
@@ -205,7 +184,7 @@ namespace GUI.WPF
         /// <param name="e"> DoWorkEventArgs e</param>
         private void ThreadAudioDeviceChange_DoWork(object sender, DoWorkEventArgs e)
         {
-            if (IsDisposed || Disposing)
+            if (WindowsInvoker.IsDisposed || WindowsInvoker.Disposing)
                 return;
             var result = new ResultDeviceChange();
             if (IsDevicesAmountChanged())
@@ -429,7 +408,7 @@ namespace GUI.WPF
         /// </summary>
         private void SipCallCommad_SelectionSipAccount(object sender, GUI.Calls.SelectionSipAccountArgs e)
         {
-            if (IsDisposed || Disposing)
+            if (WindowsInvoker.IsDisposed || WindowsInvoker.Disposing)
                 return;
             Action action;
             
@@ -507,7 +486,7 @@ namespace GUI.WPF
             {
                 if (_showBalloonError)
                 {
-                    tbMain.ShowBalloonTip(title, message, icon);
+                    NotifyIcon.ShowBalloonTip(title, message, icon);
                 }
             }));
         }
@@ -537,7 +516,7 @@ namespace GUI.WPF
         /// <param name="newFileTransfer"></param>
         private void AddFileTransferToHistory(IFileTransfer newFileTransfer)
         {
-            if (IsDisposed || Disposing)
+            if (WindowsInvoker.IsDisposed || WindowsInvoker.Disposing)
                 return;
             var buddy = _storage.GetContactList().FirstOrDefault(c => c.BuddyType == newFileTransfer.BuddyType && c.BuddyCredentials.ContainsValue(newFileTransfer.Buddy));
             string filelocation = newFileTransfer.FileLocation;

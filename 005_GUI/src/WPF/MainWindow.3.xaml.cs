@@ -10,39 +10,27 @@ using System.Windows.Forms;
 using System.Windows.Interop;
 using System.Windows.Media.Effects;
 using System.Windows.Threading;
-using Communicator.UI;
 using ContactListControls.Actions;
-using ContactListControls.WPF;
-using gwcroot;
 using GUI.Accounts;
 using GUI.Calls;
 using GUI.ChatManagement;
 using GUI.Controls;
 using GUI.Controls.Chat;
-using GUI.EmbededIoC;
 using GUI.Infrastructure;
-using GUI.MailCommon;
 using GUI.OnlineBookUpdater;
 using GUI.Synchronization;
-using GUI.Views.ForwardCall;
 using GUI.WPF.CallHistory.View;
 using GUI.WPF.Chat;
 using GUI.WPF.CommunicationCheck.ViewModel;
 using GUI.WPF.CommunicationCheck.View;
 using GUI.WPF.Controls.CallPanel;
 using GUI.WPF.Controls.MainMenu;
-using GUI.WPF.Controls.StatusControls;
-using GUI.WPF.Docking;
 using GUI.WPF.SocialMedia;
 using GUI.WPF.SkypeAuth.ViewModel;
 using GUI.WPF.SkypeAuth.View;
 using GUI.WPF.StaticTools;
 using GUI.WPF.ViewModel;
-using GUI.Views;
-using GUI.WPF.SocialMedia.Twitter;
-using GUI.SalesForce;
 using PelnoTro.SocialMedia.Twitter;
-using PelnoTro.SocialMedia.SalesForce;
 using LibPurpleObject;
 using NLog;
 using ElleLia.Common;
@@ -51,31 +39,20 @@ using ElleLia;
 using ElleLia.Enums;
 using ElleLia.Providers;
 using CommunicationProviders;
-using CommunicationProviders.Enums;
 using CommunicationProviders.EventsHandling;
 using CommunicationProviders.Providers.CounterPath;
 using CommunicationProviders.Providers.Facebook;
 using CommunicationProviders.Providers.LibPurple;
 using CommunicationProviders.Providers.Lync;
 using CommunicationProviders.Providers.Skype;
-using GUI.Accounts.ResourcesManager;
-using Interop.VellaNix;
-using SkyComProfile;
 using DataStore;
 using DataStore.Operations;
 using Hardcodet.Wpf.TaskbarNotification;
 using ElleLia.SocialMedia.Twitter;
-using GUI.Behavior;
-using GUI.Plugin;
 using SkyLock;
-using GUI.WPF.Notes;
-using ElleLia.Providers.Twitter;
-using GUI.UI.QualeZa;
 using CommunicationProviders.Interfaces;
 using DataStore.Operations.NameResolving;
 using NLog;
-using ElleLia.SocialMedia.SalesForce;
-using MsExchangeDriver.EWS;
 
 namespace GUI.WPF
 {
@@ -203,7 +180,7 @@ namespace GUI.WPF
         private void FacebookPyOnConnectionStatusChanged(object sender, FbStatusConnectionChangedArgs e)
         {
             FacebookAccount account = sender as FacebookAccount;
-            EnuBuddyStatus status = e.ConnectionStatus ? EnuBuddyStatus.Online : EnuBuddyStatus.Offline;
+            EnuBuddyStatus status = e.ConnectionStatus ? EnuBuddyStatus.ONLINE : EnuBuddyStatus.OFFLINE;
             MainViewModel.Instance.FacebookPresence.SetStatus(status);
             string message = string.Empty;
             if (account != null && !string.IsNullOrEmpty(e.ErrorConnection))
@@ -237,7 +214,7 @@ namespace GUI.WPF
 
         private void TwitterManagerOnConnectionStatusChanged(object sender, TwitterStatusEventArgs e)
         {
-            EnuBuddyStatus status = TwitterManager.Instance.Connected ? EnuBuddyStatus.Online : EnuBuddyStatus.Offline;
+            EnuBuddyStatus status = TwitterManager.Instance.Connected ? EnuBuddyStatus.ONLINE : EnuBuddyStatus.OFFLINE;
             MainViewModel.Instance.TwitterPresence.SetStatus(status);
             MainViewModel.Instance.VisualLogger.Log(e.StatusMessage);
             RLogger.Log(LogLevel.Info, e.StatusMessage);
@@ -713,8 +690,8 @@ namespace GUI.WPF
             Action action = () =>
                 {
                     MainViewModel.Instance.SalesForcePresence.SetStatus(MainViewModel.Instance.SalesForceGod.IsConnected
-                                                                            ? EnuBuddyStatus.Online
-                                                                            : EnuBuddyStatus.Offline);
+                                                                            ? EnuBuddyStatus.ONLINE
+                                                                            : EnuBuddyStatus.OFFLINE);
                 };
             Dispatcher.Invoke(action);
         }
@@ -724,8 +701,8 @@ namespace GUI.WPF
             Action action = () =>
                 {
                     MainViewModel.Instance.GroupWisePresence.SetStatus(MainViewModel.Instance.GroupWiseGod.IsConnected
-                                                                            ? EnuBuddyStatus.Online
-                                                                            : EnuBuddyStatus.Offline);
+                                                                            ? EnuBuddyStatus.ONLINE
+                                                                            : EnuBuddyStatus.OFFLINE);
                 };
             Dispatcher.Invoke(action);
         }

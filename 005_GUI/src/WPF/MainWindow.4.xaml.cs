@@ -20,71 +20,34 @@ using GUI.DeviceController;
 using GUI.Enums;
 using GUI.Infrastructure;
 using GUI.Infrastructure.Args;
-using GUI.Infrastructure.Remind;
-using GUI.Infrastructure.Skype.ViewModel;
 using GUI.Infrastructure.SystemStatistic;
 using GUI.OnlineBookUpdater;
 using GUI.Synchronization;
 using GUI.WPF.Chat;
 using GUI.WPF.CommunicationCheck.ViewModel;
-using GUI.WPF.Contacts.Model;
-using GUI.WPF.Contacts.View;
-using GUI.WPF.Contacts.ViewModel;
-using GUI.WPF.ContactsManager.Model;
-using GUI.WPF.ContactsManager.View;
-using GUI.WPF.ContactsManager.ViewModel;
-using GUI.WPF.ContactsManager.ViewModel.TreeViewAdv;
 using GUI.WPF.FileTransfer;
-using GUI.WPF.HotKey.ViewModel;
-using GUI.WPF.Server;
 using GUI.WPF.SocialMedia;
-using GUI.WPF.SocialMedia.Model;
-using GUI.WPF.UIDevices.View;
-using GUI.WPF.UIDevices.ViewModel;
 using GUI.WPF.ViewModel;
 using GWConnect2;
-using PelnoTro.UI.Contacts;
-using PelnoTro.UI.Device;
-using PelnoTro.UI.Infrastructure;
-using PelnoTro.UI.SkypeIntegration;
-using PelnoTro.UI.SkypeIntegration.GUI;
-using PelnoTro.UI.ViewModel;
 using LibPurpleObject;
 using Locale;
-using MsExchangeDriver;
 using NLog;
 using ElleLia;
 using ElleLia.Enums;
-using ElleLia.Enums.Exchange;
 using SkyLock;
 using GUI.Infrastructure.SystemStatistic;
 using MessageBox = System.Windows.MessageBox;
-using Screeninfo;
 using GUI.WPF.License.View;
 using GUI.WPF.ViewModel;
-using SalesForceAPI.Controllers;
-using CommunicationProviders.Exceptions;
-using ContactList.Enums;
 using System.Diagnostics;
-using CommunicationProviders.Objects;
-using CommunicationProviders.Core.EmailTemlate.Common;
 using GUI.Controls.EventArgs;
 using PelnoTro.UI.ChatTemplateControl.EventArgs;
-using GUI.WPF.Settings.Data;
 using QualeZa.Concrete;
 
 using GUI.WPF.Settings.Infrastructure;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Taskbar;
-using NAudio.SoundFontFile;
-using SalesForceAPI.Controllers.Abstract;
-using SalesForceAPI.DataBase;
-using SalesForceAPI.Objects;
 using ElleLia.Common;
 using ElleLia.EventBroker;
 using ElleLia.EventBroker.Arguments;
-using ElleLia.Objects;
-using GUI.WPF.ToolTips.ViewModel;
 using QualeZa.Abstract;
 using QualeZa.Args;
 using TaskBar;
@@ -95,7 +58,7 @@ namespace GUI.WPF {
 		void OnMsExchangeStatusChanged (object sender, ElleLia.Common.EventArgs<string> e)
 		{
 			Action action = () => {
-				MainViewModel.Instance.MsExchangePresence.SetStatus (MainViewModel.Instance.MsExchangeGod.IsConnected ? EnuBuddyStatus.enOnline : EnuBuddyStatus.enOffline);
+				MainViewModel.Instance.MsExchangePresence.SetStatus (MainViewModel.Instance.MsExchangeGod.IsConnected ? EnuBuddyStatus.ONLINE : EnuBuddyStatus.OFFLINE);
 			};
 			this.Dispatcher.Invoke (action);
 		}
@@ -106,7 +69,7 @@ namespace GUI.WPF {
 				if (e != null) {
 					LoadOnlineBookToContactList (e.OnlineBookId, e.OnlineBookStatus);
 				}
-				MainViewModel.Instance.GroupWiseGod.SetStatus (MainViewModel.Instance.GroupWiseGod.IsConnected ? EnuBuddyStatus.enOnline : EnuBuddyStatus.enOffline);
+				MainViewModel.Instance.GroupWiseGod.SetStatus (MainViewModel.Instance.GroupWiseGod.IsConnected ? EnuBuddyStatus.ONLINE : EnuBuddyStatus.OFFLINE);
 			};
 			this.Dispatcher.Invoke (action);
 		}
@@ -274,7 +237,7 @@ namespace GUI.WPF {
 
 		private void OnSetOnlineCommand (object sender, System.EventArgs e)
 		{
-			ChangeAllStatus (EnuBuddyStatus.enOnline);
+			ChangeAllStatus (EnuBuddyStatus.ONLINE);
 		}
 
 		void ChangeAllStatus (EnuBuddyStatus imStatus)
@@ -284,22 +247,22 @@ namespace GUI.WPF {
 
 		private void OnSetOfflineCommand (object sender, System.EventArgs e)
 		{
-			ChangeAllStatus (EnuBuddyStatus.enOffline);
+			ChangeAllStatus (EnuBuddyStatus.OFFLINE);
 		}
 
 		private void OnSetInvisibleCommand (object sender, System.EventArgs e)
 		{
-			ChangeAllStatus (EnuBuddyStatus.enInvisible);
+			ChangeAllStatus (EnuBuddyStatus.INVISIBLE);
 		}
 
 		private void OnSetDisturbCommand (object sender, System.EventArgs e)
 		{
-			ChangeAllStatus (EnuBuddyStatus.enDND);
+			ChangeAllStatus (EnuBuddyStatus.DND);
 		}
 
 		private void OnSetAwayCommand (object sender, System.EventArgs e)
 		{
-			ChangeAllStatus (EnuBuddyStatus.enAway);
+			ChangeAllStatus (EnuBuddyStatus.AWAY);
 		}
 
 		private void OnShowSettingsCommand (object sender, System.EventArgs e)
@@ -513,12 +476,12 @@ namespace GUI.WPF {
 					MainViewModel.Instance.GroupWiseGod.SetOnline ();
 				}
 				if (settingData.IsNeedReconnectMsExchange) {
-					MainViewModel.Instance.MsExchangeGod.SetStatus (EnuBuddyStatus.enOffline);
+					MainViewModel.Instance.MsExchangeGod.SetStatus (EnuBuddyStatus.OFFLINE);
 					MainViewModel.Instance.MsExchangeGod.RecreateAccount ();
 					MainViewModel.Instance.MsExchangeGod.SetOnline ();
 				}
 				if (settingData.IsNeedReconnectSalesForce) {
-					MainViewModel.Instance.SalesForcePresence.SetStatus (EnuBuddyStatus.enOffline);
+					MainViewModel.Instance.SalesForcePresence.SetStatus (EnuBuddyStatus.OFFLINE);
 					MainViewModel.Instance.SalesForceGod.RecreateSalesForce ();
 				}
 				if (settingData.IsNeedReconnectSip && _sipGod != null) {

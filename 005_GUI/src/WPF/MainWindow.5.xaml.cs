@@ -17,7 +17,6 @@ using CommunicationProviders;
 using CommunicationProviders.Providers.Facebook;
 using CommunicationProviders.Providers.LibPurple;
 using CommunicationProviders.Providers.Skype;
-using CommunicationProviders.Providers.Twitter;
 using CommunicationProviders.Providers;
 using CommunicationProviders.Rington;
 
@@ -26,18 +25,8 @@ using DataStore.Operations;
 using DataStore.HistoryProcessing;
 
 using GUI.Accounts;
-using GUI.Accounts.Enumerations;
-using GUI.Accounts.Providers;
-using GUI.Components;
-using GUI.Controls.TabItems;
 using GUI.Enums;
 using GUI.Infrastructure;
-using GUI.Infrastructure.CommandLineArguments;
-using GUI.Infrastructure.NarrativeText;
-using GUI.Infrastructure.TrayNotifier;
-using GUI.Infrastructure.UI;
-using GUI.Infrastructure.Updater;
-using GUI.Interfaces;
 using GUI.Properties;
 using GUI.Synchronization;
 using GUI.Synchronization.EventArgs;
@@ -46,9 +35,7 @@ using GUI.WPF.Calls;
 using GUI.WPF.Calls.ViewModel;
 using GUI.WPF.ContactDetails;
 using GUI.WPF.Controls;
-using GUI.WPF.DepartmentManager;
 using GUI.WPF.FileHistory.View;
-using GUI.WPF.FileTranster;
 using GUI.WPF.SkypeAuth.View;
 using GUI.WPF.SkypeAuth.ViewModel;
 using GUI.WPF.Settings.Infrastructure;
@@ -65,22 +52,13 @@ using ElleLia.Enums;
 using ElleLia.GUI;
 using ElleLia.HistoryTypes;
 using GarviDex.Common;
-using GarviDex.Common.Objects;
 using GarviDex.Objects;
 using GarviDex.UI;
 using GUI.WPF.Chat;
-using ContactListViewControls;
 using GUI.Calls;
 using GUI.WPF.SmsHistory.ViewModel;
 using GUI.WPF.CallHistory.ViewModel;
 using GUI.WPF.FileHistory.ViewModel;
-using GUI.WPF.SocialMedia.ViewCommands;
-using GUI.WPF.SocialMedia.TimeLine;
-using GUI.WPF.SocialMedia.Twitter.View;
-using GUI.WPF.SocialMedia.Twitter.ViewModel;
-using GUI.WPF.SocialMedia.TimeLine.ViewCommands;
-using GUI.WPF.SocialMedia.TimeLine.ViewModels;
-using GUI.WPF.SocialMedia.GWTalkHelpers;
 using Distribution = ElleLia.SocialMedia.Distribution;
 
 
@@ -598,23 +576,23 @@ namespace GUI.WPF
 
         private void TrayIconOnline(object sender, RoutedEventArgs e)
         {
-            ChangeAllStatus(EnuBuddyStatus.Online);
+            ChangeAllStatus(EnuBuddyStatus.ONLINE);
         }
         private void TrayIconAway(object sender, RoutedEventArgs e)
         {
-            ChangeAllStatus(EnuBuddyStatus.Away);
+            ChangeAllStatus(EnuBuddyStatus.AWAY);
         }
         private void TrayIConDND(object sender, RoutedEventArgs e)
         {
-            ChangeAllStatus(EnuBuddyStatus.Busy);
+            ChangeAllStatus(EnuBuddyStatus.BUSY);
         }
         private void TrayIconInvisible(object sender, RoutedEventArgs e)
         {
-            ChangeAllStatus(EnuBuddyStatus.Invisible);
+            ChangeAllStatus(EnuBuddyStatus.INVISIBLE);
         }
         private void TrayIconOffline(object sender, RoutedEventArgs e)
         {
-            ChangeAllStatus(EnuBuddyStatus.Offline);
+            ChangeAllStatus(EnuBuddyStatus.OFFLINE);
         }
         private void LogIconClicked(object sender, RoutedEventArgs e)
         {

@@ -1,67 +1,28 @@
-using GUI.ACDHelper;
-using GUI.Chat;
-using GUI.Common;
-using GUI.DataStore;
 using GUI.Enums;
 using GUI.Forms;
-using GUI.ICQ;
-using GUI.Infrastructure.Commands;
-using GUI.Infrastructure.Constants;
 using GUI.Operations.HistoryOperations;
-using GUI.SigninInfo;
 using GUI.SkypeAuth;
-using GUI.VideoCapture;
-using GUI.WPF.AddGroupChat;
-using GUI.WPF.AggregatorSettings.ViewModel;
 using GUI.WPF.ChatGroupHistory;
 using GUI.WPF.ChatHistory;
-using GUI.WPF.Contacts;
 using GUI.WPF.Controls;
-using GUI.WPF.Controls.PopupPhones.DataContext;
-using GUI.WPF.GroupChat;
 using GUI.WPF.HistoryFilter.Model;
-using GUI.WPF.KomnicatorTitle.View;
 using GUI.WPF.License.View;
 using GUI.WPF.License.ViewModel;
-using GUI.WPF.MessageSettings;
-using GUI.WPF.Record;
-using GUI.WPF.Security;
 using GUI.WPF.Settings;
 using GUI.WPF.Settings.ViewModel;
-using GUI.WPF.Settings.ViewModel.UserAccounts.ViewModel.Buddy;
 using GUI.WPF.SkypeAuth;
 using GUI.WPF.SMSForm;
 using GUI.WPF.StaticTools;
 using GUI.WPF.Transfers;
-using GUI.WPFV2.Views.Invites;
-using GUI.WPFV2.Views.Organization;
-using GUI.WPFV2.Views.XEP;
 using Hardcodet.Wpf.TaskbarNotification;
 using LibPurpleObject;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using NLog;
-using Ons.Komnicator.SharedDirectoriesUI;
-using Ons.Komnicator.SharedDirectoriesUI.Contracts;
-using Ons.Komnicator.SharedDirectoriesUI.Models;
-using Ons.Komnicator.SharedDirectoriesUI.Presenters;
-using Ons.Komnicator.SharedDirectoriesUI.UI;
 using RestSharp;
-using SkyComConnectorWorkerRole.Core;
-using ElleLia.Entities;
-using ElleLia.Entities.CareerBuilder;
-using ElleLia.Entities.Indeed;
-using ElleLia.Entities.SimplyHired;
-using ElleLia.Entities.SnagAJob;
-using ElleLia.Entities.TotalJobs;
-using ElleLia.Entities.Twitter;
-using ElleLia.Providers.Salesforce;
 using ElleLia.Enums;
 using ElleLia.Providers;
 using GarviDex.Common;
 using GarviDex.Objects;
 using QualeZa.Args;
-using SocialTokenService.Core;
-using SqlStorages.Storages.EF;
 using System;
 using System.Diagnostics;
 using System.Web.Services;
@@ -80,15 +41,9 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Markup;
 using CommunicationProviders.MultiGroupChat;
 using CommunicationProviders.Providers.LibPurple;
-using GUI.ChatLogger;
 using GUI.Controls;
-using GUI.Providers;
 using GUI.WPF.Controls.MainMenu;
 using Locale;
-using Ons.KomnicatorAutoUpdate;
-using ElleLia.Providers.AIM;
-using SqlStorages;
-using PelnoTro.SocialMedia.JobPosting.Constants;
 using System;
 
 namespace GUI.WPF
@@ -205,6 +160,7 @@ namespace GUI.WPF
             trayMenu.Items.Add(new Separator());
             trayMenu.Items.Add(TrayIconShowKomnicator);
             trayMenu.Items.Add(TrayIconExit);
+            Resources["SysTrayMenu"] = trayMenu;
 
             NotifyIcon = new TaskbarIcon { ContextMenu = trayMenu };
 
@@ -257,7 +213,7 @@ namespace GUI.WPF
             DockPanel.SetDock(NotifyIcon, Dock.Top);
             layoutRoot.Children.Add(NotifyIcon);
 
-            layoutRoot.Children.Add(UIContactList);
+            layoutRoot.Children.Add(new System.Windows.Forms.Integration.WindowsFormsHost { Child = UIContactList });
 
             Content = layoutRoot;
         }

@@ -1,40 +1,17 @@
-using BypassManager;
 using CommunicationProviders;
 using CommunicationProviders.FileTransfer;
-using CommunicationProviders.Objects;
-using CommunicationProviders.Skype;
-using CommunicationProviders.Skype.SFB;
-using CommunicationProviders.Skype.Utils;
 using CommunicationProviders.Tools;
-using CommunicationProviders.Xmpp;
 using DataStore;
-using DataStore.Abstract;
-using DataStore.Constant;
-using DataStore.DataBase.EntityFramework;
-using DataStore.Entities;
 using DataStore.Operations;
 using GUI.Accounts;
-using GUI.Accounts.Constants;
-using GUI.Accounts.ConnectorLibLink;
-using GUI.Accounts.SkypeLabilitys;
 using GUI.ChatManagement;
-using GUI.ChatManagement.ChatWindows;
-using GUI.Commands;
-using GUI.Commands.FileTransfer;
 using GUI.ConnectionState;
-using GUI.ConnectionState.PlayerState;
-using GUI.Context;
-using GUI.ContextProvider;
 using GUI.Controls;
 using GUI.DeviceController;
-using GUI.Events;
 using GUI.Forms;
 using GUI.Infrastructure;
-using GUI.ProcessingInterface;
 using GUI.Properties;
-using GUI.Settings;
 using GUI.Synchronization;
-using GUI.WPF.ApplicationStatus;
 using GUI.WPF.CallHistory.View;
 using GUI.WPF.Calls;
 using GUI.WPF.ChatGroupHistory;
@@ -42,45 +19,26 @@ using GUI.WPF.Commands;
 using GUI.WPF.CommunicationCheck.View;
 using GUI.WPF.CommunicationCheck.ViewModel;
 using GUI.WPF.ContactSelector;
-using GUI.WPF.ContactSelector.ViewModels.ContactSelector;
 using GUI.WPF.Controls.MainMenu;
-using GUI.WPF.Controls.TimerControl.ViewModel;
 using GUI.WPF.FileHistory.View;
-using GUI.WPF.Meeting.View;
 using GUI.WPF.Settings.View;
-using GUI.WPF.SettingsControlsViewModel.ViewModel;
 using GUI.WPF.SkypeAuth.View;
 using GUI.WPF.SkypeAuth.ViewModel;
 using GUI.WPF.SmsHistory.View;
 using GUI.WPF.SocialMedia;
-using GUI.WPF.SocialMedia.ViewModel.DataForVisual;
-using GUI.WPF.SocialMediaSettings;
-using GUI.WPF.SocialMediaSettings.ViewModel;
 using GUI.WPF.ViewModel;
-using GUI.Wnd;
 using GWConnect2;
-using GWConnect2.Core;
-using GWTalk.Messages;
 using PelnoTro.Resources;
 using PelnoTro.Resources.Properties;
-using GWTalk.Security;
 using PelnoTro.UI;
-using PelnoTro.UI.Utils;
-using PelnoTro.UI.WPF;
 using Hardcodet.Wpf.TaskbarNotification;
 using Locale;
-using LumiSoft.Net.IAX2;
 using Microsoft.Win32;
 using NLog;
-using PowerPointLight;
 using QualeZa.Abstract;
 using ElleLia;
 using ElleLia.Enums;
-using ElleLia.Net;
 using ElleLia.NetStatus;
-using SonyBda.PrimeLink.Utilities;
-using SonyBda.PrimeLink.Utilities.Media;
-using SonyBda.PrimeLink.ViewModels;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -95,7 +53,6 @@ using System.Windows.Interop;
 using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using TaskBar;
-using TwitterClientLib.Objects;
 using Drawing = System.Drawing;
 using MessageBox = System.Windows.MessageBox;
 using Timer = System.Timers.Timer;
@@ -478,6 +435,88 @@ namespace GUI.WPF {
                 AccountStatusCommandFactory.Instance.AccountsPresenceChanger.ReconnectAll();
                 DisposeRegistrationMenuItem();
             }
+        }
+
+        private bool _contentLoaded;
+
+        private bool _showBalloonError = true;
+
+        public MainWindow() {
+            _threadAudioDeviceChange = new BackgroundWorker();
+            InitializeComponent();
+            _trayNotificator = new WpfTrayNotificator(NotifyIcon);
+            _timeLine = new GUI.WPF.SocialMedia.SocialTimeLine();
+            InitDataStorage();
+            InitProfiler();
+            InitMainMenu();
+            InitOldDevice();
+            InitTrayIcon();
+            InitContactList();
+            InitFileTransfer();
+            InitChangeLanguageAbility();
+            StartProfileSync();
+        }
+
+        /// <summary>
+        /// Runs once the messaging account is checked: chats first, because the gods take the factory.
+        /// </summary>
+        private void InitChatCommands() {
+            _chatCommandsFactory = new ChatCommandsFactory();
+            UIContactList.ChatCommandsFactory = _chatCommandsFactory;
+        }
+
+        private void InitProviders() {
+            _libPurpleGod = new LibPurpleGod(_chatCommandsFactory, AccountStatusCommandFactory.Instance);
+            _libPurpleGod.Init();
+            _lyncAccount = new LyncAccounts();
+            InitCountPath();
+            InitSkypeProvider();
+            InitGroupWiseProvider();
+            InitMsExchangeProvider();
+            InitSocialAccounts();
+            InitCallCammonad();
+            InitRingtonManager();
+        }
+
+        private void InitDefaultProxy() {
+            System.Net.WebRequest.DefaultWebProxy = CreateProxy();
+        }
+
+        private void SaveFormSettings() {
+            GUI.Properties.Settings.Default.MainWindow = WindowState == WindowState.Normal
+                ? new Rect(Left, Top, Width, Height)
+                : RestoreBounds;
+            GUI.Properties.Settings.Default.ContactsSorting = (int)UIContactList.SortingType;
+            GUI.Properties.Settings.Default.Save();
+            GwtalkProfile.Instance.Profile.CollapsedCategories = UIContactList.CollapsedCategoriesAsString;
+            GwtalkProfile.Instance.Profile.ShowOfflineContactsCategories = UIContactList.DontShowingOfflineContactsCategoriesAsString;
+            GwtalkProfile.Instance.Save();
+        }
+
+        private void RecordCallFail(string number) {
+            MessageBox.Show(this, number, Localization.GetString("God_LBRecordAudioGW"), MessageBoxButton.OK, MessageBoxImage.Warning);
+        }
+
+        private void CallMessage(CallMessageArgs e) {
+            MessageBox.Show(this, e.Message, Title, MessageBoxButton.OK, MessageBoxImage.Information);
+        }
+
+        private void TransferCallMessage(CallTransferMessageArgs e) {
+            var form = new Transfers.CallTransferForm(e.CallName) { Owner = this };
+            if (form.ShowDialog() != true) {
+                e.Cancel = true;
+                return;
+            }
+            var item = form.GetSelectedContactItem();
+            if (item == null) {
+                e.Cancel = true;
+                return;
+            }
+            e.Number = item.Number;
+        }
+
+        private void ShowRequestField(CommunicationProviders.Providers.LibPurple.LibPurpleChoiceField fields) {
+            RLogger.Log(LogLevel.Info, "Choice of a resource for a file transfer requested");
         }
 
         private void InitOldDevice() {

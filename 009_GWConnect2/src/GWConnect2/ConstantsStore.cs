@@ -82,6 +82,11 @@ namespace GWConnect2
         /// </summary>
         private readonly Dictionary<int, string> _fields;
 
+        private ConstantsStore()
+        {
+            _fields = new Dictionary<int, string> { { 1, "OfficePhone" }, { 2, "MobilePhone" }, { 3, "HomePhone" }, { 4, "Fax" }, { 5, "Pager" } };
+        }
+
         /// <summary>
         /// Свойство - указатель на экземпляр.
         /// </summary>

@@ -8,7 +8,6 @@ using System.Net;
 using System.ComponentModel.Design.Serialization;
 using ElleLia.SoapEngine.Data;
 using ElleLia.SoapEngine.Interfaces;
-using ElleLia.SoapEngine.Org;
 using ElleLia.SoapEngine.EventHandlers;
 using Tools.Common;
 using SkyLock;
@@ -260,6 +259,11 @@ namespace GWConnect2
     internal class GWTwitterMessage : AbstractGWSocialMediaSynch
     {
         private ElleLia.SocialMedia.DataTransferObjects.TwitterPostDTO _post;
+
+        public GWTwitterMessage(GwEngineSoap gwEngine, IFoldersSettings folderSettings)
+            : base(gwEngine, ConstantsStore.GWC3POTwitterType, folderSettings)
+        {
+        }
 
         protected override string CreateEmailAddressString()
         {

@@ -3,24 +3,16 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Web.Services.Protocols;
-using GWConnect2.Base;
 using GWConnect2.EventArguments;
-using GWConnect2.Localization;
-using GWConnect2.Logger;
 using GWConnect2.Properties;
-using GWConnect2.TFAbstract;
-using GWConnect2.Updater;
 using GWConnect2.WebReference;
 using ElleLia.Abstract;
 using ElleLia.EventArguments;
-using ElleLia.Functionals;
-using ElleLia.SkyLock;
 using ElleLia.SoapEngine;
 using ElleLia.SoapEngine.Data;
 using ElleLia.SoapEngine.EventArguments;
 using ElleLia.SoapEngine.EventHandlers;
 using ElleLia.SoapEngine.Interfaces;
-using Logger = GWConnect2.Logger.Logger;
 using ElleLia.SocialMedia.EventArguments;
 
 namespace GWConnect2
@@ -47,6 +39,32 @@ namespace GWConnect2
         static GWController()
         {
             LicenseManager.Validate(typeof(GWController));
+        }
+
+        public GWController(GWAccountParameters account)
+        {
+            ConnectMode = ConnectMode.SOAP;
+            _folderSettingController = new FolderSettingController();
+            _gwEngine = new GwEngineSoap(account);
+            _gwEngine.ConnectChangedEvent += GWEngineConnectChangedEvent;
+            _gwEngine.GroupwiseCheckCompleted += GWEnginePingGroupwiseCompleted;
+            _gwEngine.GetAddressBookNameListCompletedEvent += GWEngineGetABNameListCompletedEvent;
+            _gwEngine.OnlineABStatusChangedEvent += GWEngineOnlineABStatusChangedEvent;
+            _gwEngine.FolderListLoadedEvent += GWEngineFolderListLoaded;
+            _gwEngine.OnOnlineContactsSaveToStorage += GwOnlineContactsSaveToStorage;
+            _gwMessages = new GWMessageses(_gwEngine, _folderSettingController);
+            _gwMessages.MessageSyncEvent += GWMessagesMessageSyncEvent;
+            _gwMessages.AllMessageSynchCompleted += GWAllCallSynchCompleted;
+            _gwSMSMesage = new GwSmsMessage(_gwEngine, _folderSettingController);
+            _gwSMSMesage.SmsMessageSyncEvent += _gwSMSMesageSyncEvent;
+            _gwSMSMesage.AllMessageSynchCompleted += GwAllSMSSynchCompletedEvent;
+            _gwImMessage = new GwImMessage(_gwEngine, _folderSettingController);
+            _gwImMessage.ImMessageSyncEvent += GwImMessageSyncEvent;
+            _gwImMessage.AllMessageSynchCompleted += GWAllImSynchCompleted;
+            _gwGChatMessage = new GWGChatMessage(_gwEngine, _folderSettingController);
+            _gwGChatMessage.GChatMessageSyncEvent += GwGChatMessageSyncEvent;
+            _gwGChatMessage.AllMessageSynchCompleted += GWAllGChatSynchCompleted;
+            _gwTwitterMessage = new GWTwitterMessage(_gwEngine, _folderSettingController);
         }
 
         #region Props

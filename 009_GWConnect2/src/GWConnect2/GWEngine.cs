@@ -6,7 +6,6 @@ using NLog;
 
 using ElleLia;
 using ElleLia.Abstract;
-using ElleLia.SearchService.EventArguments;
 using ElleLia.SoapEngine.EventArguments;
 using ElleLia.SoapEngine.Interfaces;
 

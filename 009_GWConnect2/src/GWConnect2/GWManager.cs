@@ -5,7 +5,6 @@ using ElleLia.Enums;
 using ElleLia.SoapEngine.Data;
 using ElleLia.SoapEngine.EventArguments;
 using ElleLia.SoapEngine.EventHandlers;
-using ElleLia.SoapEngine.Helper;
 using ElleLia.SoapEngine.Interfaces;
 using System;
 using System.ComponentModel;

@@ -13,8 +13,6 @@ using System.Xml;
 using Microsoft.Win32;
 using System.ComponentModel;
 using LicenseRuntime;
-using ProtectionCore;
-using ProtectionMetadata;
 
 namespace Protection
 {

@@ -23,7 +23,7 @@ namespace GUI.Accounts.Commanders
 
         protected override EnumLibPurpleProtocol Protocol
         {
-            get { return EnumLibPurpleProtocol.Prpl_Aim; }
+            get { return EnumLibPurpleProtocol.AIM; }
         }
 
         protected override void BootstrapAccounts()
@@ -31,7 +31,7 @@ namespace GUI.Accounts.Commanders
             var accounts = Profile.AIMAccounts.Where(item => item.Enabled).ToList();
             for (var i = 0; i < accounts.Count && i <= 1; i++)
             {
-                var profile = new CybeToProfileIM();
+                var profile = new TorbeLioIM();
                 profile.UserID = accounts[i].UserID;
                 profile.Password = accounts[i].Password;
                 profile.Enabled = accounts[i].Enabled;
@@ -49,7 +49,7 @@ namespace GUI.Accounts.Commanders
                 if (aimAccount != null)
                 {
                     aimAccount.Status = status;
-                    aimAccount.NeedReconnect = !(status == EnuBuddyStatus.Offline);
+                    aimAccount.NeedReconnect = !(status == EnuBuddyStatus.OFFLINE);
                 }
             }
         }

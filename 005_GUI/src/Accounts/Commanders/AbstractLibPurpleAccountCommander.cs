@@ -8,7 +8,6 @@ using ElleLia.Enums;
 using ElleLia.Providers;
 using GarviDex.Common;
 using GarviDex.Objects;
-using GarviDex.XmlSerializer;
 using SkyLock;
 using GUI.Infrastructure;
 
@@ -53,7 +52,7 @@ namespace GUI.Accounts.Commanders
         protected abstract void BootstrapAccounts();
         protected virtual EnumLibPurpleProtocol Protocol
         {
-            get { return EnumLibPurpleProtocol.Prpl_Jabber; }
+            get { return EnumLibPurpleProtocol.XMPP; }
         }
 
         protected abstract void ChangeStatus(EnuBuddyStatus status);
@@ -80,7 +79,7 @@ namespace GUI.Accounts.Commanders
 
             try
             {
-                ChangeStatus(EnuBuddyStatus.Offline);
+                ChangeStatus(EnuBuddyStatus.OFFLINE);
             }
             catch (Exception ex)
             {
@@ -133,7 +132,7 @@ namespace GUI.Accounts.Commanders
             RemoveDisabledAccounts();
         }
 
-        protected void EnableAccounts(CybeToProfileIM account, int accountCount)
+        protected void EnableAccounts(TorbeLioIM account, int accountCount)
         {
             if (!LicenseManager.IsAllowed(LicenseFeature, accountCount)) return;
 
@@ -143,7 +142,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void EnableAccountByProfile(CybeToProfileIM profileIm, EnumLibPurpleProtocol protocol, bool isDefault = false)
+        private void EnableAccountByProfile(TorbeLioIM profileIm, EnumLibPurpleProtocol protocol, bool isDefault = false)
         {
             var accountToEnable = Provider.GetAccount(profileIm.UserID, profileIm.Host);
 
@@ -154,7 +153,7 @@ namespace GUI.Accounts.Commanders
                 accountToEnable.SetPassword(profileIm.Password);
                 accountToEnable.SetPort(profileIm.Port);
                 accountToEnable.NeedReconnect = true;
-                accountToEnable.Status = EnuBuddyStatus.Available;
+                accountToEnable.Status = EnuBuddyStatus.ONLINE;
 
                 var proxy = ApplicationProxy.CreateProxyFromProfile(Profile.Proxy);
                 accountToEnable.SetProxy(proxy);
@@ -166,7 +165,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void EnableLibpurpleAccount(CybeToProfileIM account, EnumLibPurpleProtocol protocol, bool isDefault = false)
+        private void EnableLibpurpleAccount(TorbeLioIM account, EnumLibPurpleProtocol protocol, bool isDefault = false)
         {
             try
             {
@@ -179,7 +178,7 @@ namespace GUI.Accounts.Commanders
                 libPurpleAccount.Default = isDefault;
                 var proxy = ApplicationProxy.CreateProxyFromProfile(Profile.Proxy);
                 libPurpleAccount.Login(proxy);
-                libPurpleAccount.Status = EnuBuddyStatus.Available;
+                libPurpleAccount.Status = EnuBuddyStatus.ONLINE;
             }
             catch (Exception ex)
             {
@@ -211,7 +210,7 @@ namespace GUI.Accounts.Commanders
 
                 foreach (var account in accounts)
                 {
-                    if (Protocol != EnumLibPurpleProtocol.Prpl_Jabber || IsAccountDomain(account.Domain))
+                    if (Protocol != EnumLibPurpleProtocol.XMPP || IsAccountDomain(account.Domain))
                     {
                         var loginAccount = account as IAccount;
                         if (loginAccount != null && account.LibPurpleProtocol == Protocol && !Profile.IsAccountExist(loginAccount, Protocol))

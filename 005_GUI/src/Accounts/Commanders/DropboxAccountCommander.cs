@@ -33,7 +33,7 @@ namespace GUI.Accounts.Commanders
 
         private void OnConnectionStatusChanged(object sender, ElleLia.Common.EventArgs<string> e)
         {
-            var dropboxPresence = DropboxManager.Instance.Connected ? EnuBuddyStatus.Available : EnuBuddyStatus.Offline;
+            var dropboxPresence = DropboxManager.Instance.Connected ? EnuBuddyStatus.ONLINE : EnuBuddyStatus.OFFLINE;
             GUI.WPF.ViewModel.MainViewModel.Instance.DropBoxPresence.SetStatus(dropboxPresence);
             OnEventMessage(this, e);
         }
@@ -65,10 +65,10 @@ namespace GUI.Accounts.Commanders
         {
             switch (status)
             {
-                case EnuBuddyStatus.Available:
+                case EnuBuddyStatus.ONLINE:
                     SetUp();
                     break;
-                case EnuBuddyStatus.Offline:
+                case EnuBuddyStatus.OFFLINE:
                     SetDown();
                     break;
             }
@@ -97,7 +97,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void DropboxRefreshToken(GarviDex.Objects.CybeToProfileDropbox profile)
+        private void DropboxRefreshToken(GarviDex.Objects.TorbeLioDropbox profile)
         {
             _token = profile.Token;
             _tokenSecret = profile.TokenSecret;

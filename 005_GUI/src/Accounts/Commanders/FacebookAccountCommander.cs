@@ -46,14 +46,14 @@ namespace GUI.Accounts.Commanders
         public void SetStatus(EnuBuddyStatus status)
         {
             var facebookAccount = FacebookProvider.GetInstance.GetFacebookAccount(String.Empty);
-            if (status == EnuBuddyStatus.Available)
+            if (status == EnuBuddyStatus.ONLINE)
             {
                 if (facebookAccount == null || facebookAccount.Connected == false)
                 {
                     SetFacebookAccountStartup();
                 }
             }
-            else if (status == EnuBuddyStatus.Offline)
+            else if (status == EnuBuddyStatus.OFFLINE)
             {
                 if (facebookAccount != null && facebookAccount.Connected)
                 {

@@ -67,11 +67,11 @@ namespace GUI.Accounts.Commanders
         {
             switch (status)
             {
-                case EnuBuddyStatus.Available:
+                case EnuBuddyStatus.ONLINE:
                     this.SetUp();
                     break;
 
-                case EnuBuddyStatus.Offline:
+                case EnuBuddyStatus.OFFLINE:
                     this.SetDown();
                     break;
             }

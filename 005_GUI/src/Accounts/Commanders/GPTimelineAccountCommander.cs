@@ -12,6 +12,7 @@ using CommunicationProviders.Providers.GooglePlus;
 using GUI.Infrastructure;
 using GUI.Accounts.StatusFactories;
 using SkyLock;
+using IntegrationHelpers;
 
 namespace GUI.Accounts.Commanders
 {
@@ -26,12 +27,12 @@ namespace GUI.Accounts.Commanders
 
         public void SetAccountsOffline()
         {
-            SetOffline(AccountCommandFactory.GPTimelineStatusCommandFactory);
+            SetOffline(AccountStatusCommandFactory.Instance.GPTimelineStatusCommandFactory);
         }
 
         public void ReconnectAccounts()
         {
-            SetOffline(AccountCommandFactory.GPTimelineStatusCommandFactory);
+            SetOffline(AccountStatusCommandFactory.Instance.GPTimelineStatusCommandFactory);
             SetGPAccountsStartup();
         }
 
@@ -66,7 +67,7 @@ namespace GUI.Accounts.Commanders
             }
             foreach (var account in accounts)
             {
-                if (!GwtalkProfile.Instance.IsAccountExist(account))
+                if (!GwtalkProfile.Instance.Profile.IsAccountExist(account))
                 {
                     localProvider.DestroyGPTimelineAccount(account.ID);
                 }
@@ -83,7 +84,7 @@ namespace GUI.Accounts.Commanders
 
         }
 
-        void SetGPAccount(GarviDex.Objects.CybeToProfileSocialAccount profile)
+        void SetGPAccount(GarviDex.Objects.TorbeLioSocialAccount profile)
         {
             try
             {
@@ -96,7 +97,7 @@ namespace GUI.Accounts.Commanders
             { }
         }
 
-        void HandleGPTimelineItems(GarviDex.Objects.CybeToProfileSocialAccount profile)
+        void HandleGPTimelineItems(GarviDex.Objects.TorbeLioSocialAccount profile)
         {
             var GPTimelineAccount = CommunicationProviders.ProviderFactory.GPTimelineProvider.CreateGPTimelineAccount(profile.UserID, profile.Password);
 
@@ -107,7 +108,7 @@ namespace GUI.Accounts.Commanders
                 GPTimelineAccount.RefreshAccountToken(profile.RefreshToken, GarviDex.Common.ApplicationProxy.CreateProxyFromProfile(GwtalkProfile.Instance.Profile.Proxy));
 
 
-                if (!Validator.IsValid((GarviDex.Objects.CybeToProfileIM)GwtalkProfile.Instance.Profile.IM.GoogleTalk))
+                if (!Validator.IsValid((GarviDex.Objects.TorbeLioIM)GwtalkProfile.Instance.Profile.IM.GoogleTalk))
                 {
                     return;
                 }

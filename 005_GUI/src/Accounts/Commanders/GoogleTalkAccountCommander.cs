@@ -48,7 +48,7 @@ namespace GUI.Accounts.Commanders
             if (googleTalkAccount != null)
             {
                 googleTalkAccount.Status = imStatus;
-                googleTalkAccount.NeedReconnect = imStatus != EnuBuddyStatus.Offline;
+                googleTalkAccount.NeedReconnect = imStatus != EnuBuddyStatus.OFFLINE;
             }
         }
 

@@ -13,12 +13,12 @@ namespace GUI.Accounts.Commanders
 
         public void SetAccountsOnline()
         {
-            SetAccountsOnlineOffline(EnuBuddyStatus.Available);
+            SetAccountsOnlineOffline(EnuBuddyStatus.ONLINE);
         }
 
         public void SetAccountsOffline()
         {
-            SetAccountsOnlineOffline(EnuBuddyStatus.Offline);
+            SetAccountsOnlineOffline(EnuBuddyStatus.OFFLINE);
         }
 
         public void ReconnectAccounts()
@@ -31,16 +31,16 @@ namespace GUI.Accounts.Commanders
 
         public void SetStatus(EnuBuddyStatus status)
         {
-            if (status == EnuBuddyStatus.Available)
+            if (status == EnuBuddyStatus.ONLINE)
             {
-                SetAccountsOnlineOffline(EnuBuddyStatus.Available);
+                SetAccountsOnlineOffline(EnuBuddyStatus.ONLINE);
             }
             else
             {
-                if ((status == EnuBuddyStatus.Offline) || (status == EnuBuddyStatus.Away)
-                    || (status == EnuBuddyStatus.Busy) || (status == EnuBuddyStatus.Idle))
+                if ((status == EnuBuddyStatus.OFFLINE) || (status == EnuBuddyStatus.AWAY)
+                    || (status == EnuBuddyStatus.BUSY) || (status == EnuBuddyStatus.AWAY))
                 {
-                    SetAccountsOnlineOffline(EnuBuddyStatus.Offline);
+                    SetAccountsOnlineOffline(EnuBuddyStatus.OFFLINE);
                 }
             }
         }
@@ -53,7 +53,7 @@ namespace GUI.Accounts.Commanders
         
         private void SetAccountsOnlineOffline(EnuBuddyStatus status)
         {
-            var enuLibPurpleProtocol = EnumLibPurpleProtocol.Prpl_Jabber;
+            var enuLibPurpleProtocol = EnumLibPurpleProtocol.XMPP;
             setGoogleTalkAccount(status, enuLibPurpleProtocol);
         }
 
@@ -68,7 +68,7 @@ namespace GUI.Accounts.Commanders
             if (googleTalkAccount != null)
             {
                 googleTalkAccount.Status = status;
-                googleTalkAccount.NeedReconnect = (status != EnuBuddyStatus.Offline);
+                googleTalkAccount.NeedReconnect = (status != EnuBuddyStatus.OFFLINE);
                 return;
             }
         }

@@ -40,7 +40,7 @@ namespace GUI.Accounts.Commanders
             if (groupwiseAccount != null)
             {
                 groupwiseAccount.Status = status;
-                groupwiseAccount.NeedReconnect = !(status == EnuBuddyStatus.Offline);
+                groupwiseAccount.NeedReconnect = !(status == EnuBuddyStatus.OFFLINE);
             }
         }
 

@@ -4,7 +4,6 @@ namespace GUI.Accounts.Commanders
 
     using CommunicationProviders.Providers.LibPurple;
 
-    using GUI.Accounts.Commanders.Base;
 
     using NLog;
 
@@ -48,7 +47,7 @@ namespace GUI.Accounts.Commanders
                 var accounts = this.Profile.ICQ.Where(item => item.Enabled).ToList();
                 for (var i = 0; i < accounts.Count && i <= 1; ++i)
                 {
-                    var im = new SKyComProfileIM() { UserID = accounts[i].UserID, Password = accounts[i].Password, Enabled = accounts[i].Enabled, Host = string.Empty, Port = 0 };
+                    var im = new TorbeLioIM() { UserID = accounts[i].UserID, Password = accounts[i].Password, Enabled = accounts[i].Enabled, Host = string.Empty, Port = 0 };
                     this.EnableAccounts(im, i + 1);
                 }
             }
@@ -58,7 +57,7 @@ namespace GUI.Accounts.Commanders
         {
             get
             {
-                return EnumLibPurpleProtocol.RPROTOCOL_ICQ;
+                return EnumLibPurpleProtocol.ICQ;
             }
         }
 
@@ -71,7 +70,7 @@ namespace GUI.Accounts.Commanders
                 if (account != null)
                 {
                     account.Status = status;
-                    account.NeedReconnect = status != EnuBuddyStatus.Offline;
+                    account.NeedReconnect = status != EnuBuddyStatus.OFFLINE;
                 }
             }
         }

@@ -17,7 +17,7 @@ namespace GUI.Accounts.Commanders
 
             if (account != null && account.Enabled)
             {
-                GarviDex.Objects.CybeToProfileIM tempIm = new GarviDex.Objects.CybeToProfileIM();
+                GarviDex.Objects.TorbeLioIM tempIm = new GarviDex.Objects.TorbeLioIM();
                 tempIm.UserID = account.UserID;
                 tempIm.Password = account.Password;
                 tempIm.Enabled = account.Enabled;
@@ -37,7 +37,7 @@ namespace GUI.Accounts.Commanders
         {
             get
             {
-                return EnumLibPurpleProtocol.Prpl_ICQ;
+                return EnumLibPurpleProtocol.ICQ;
             }
         }
 
@@ -53,7 +53,7 @@ namespace GUI.Accounts.Commanders
             if (ICQAccount != null)
             {
                 ICQAccount.Status = status;
-                ICQAccount.NeedReconnect = !(status == EnuBuddyStatus.Offline);
+                ICQAccount.NeedReconnect = !(status == EnuBuddyStatus.OFFLINE);
             }
         }
 

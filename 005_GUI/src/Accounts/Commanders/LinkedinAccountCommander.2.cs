@@ -68,11 +68,11 @@ namespace GUI.Accounts.Commanders
         {
             switch (status)
             {
-                case EnuBuddyStatus.Available:
+                case EnuBuddyStatus.ONLINE:
                     this.SetAccountsOnline();
                     break;
 
-                case EnuBuddyStatus.Offline:
+                case EnuBuddyStatus.OFFLINE:
                     this.SetAccountsOffline();
                     break;
             }

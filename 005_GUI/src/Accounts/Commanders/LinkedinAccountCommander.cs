@@ -3,6 +3,7 @@ using ElleLia.Common;
 using ElleLia.Enums;
 using ElleLia.Providers;
 using System.Linq;
+using CommunicationProviders;
 using GUI.Infrastructure;
 using GUI.Accounts.StatusFactories;
 using NLog;
@@ -18,12 +19,12 @@ namespace GUI.Accounts.Commanders
 
         public void SetAccountsOffline()
         {
-            SetOffline(AccountCommandFactory.LinkedinTimelineStatusCommandFactory);
+            SetOffline(AccountStatusCommandFactory.Instance.LinkedinTimelineStatusCommandFactory);
         }
 
         public void ReconnectAccounts()
         {
-            SetOffline(AccountCommandFactory.LinkedinTimelineStatusCommandFactory);
+            SetOffline(AccountStatusCommandFactory.Instance.LinkedinTimelineStatusCommandFactory);
             SetLinkedinAccountsStartup();
         }
 
@@ -33,7 +34,7 @@ namespace GUI.Accounts.Commanders
 
         public void SetStatus(EnuBuddyStatus status)
         {
-            var linkedinTimelineAccount = GUI.Infrastructure.ProviderFactory.LinkedinTimelineProvider.TimelineAccounts.FirstOrDefault();
+            var linkedinTimelineAccount = CommunicationProviders.ProviderFactory.LinkedinTimelineProvider.TimelineAccounts.FirstOrDefault();
             if (linkedinTimelineAccount == null)
             {
                 return;
@@ -43,14 +44,14 @@ namespace GUI.Accounts.Commanders
 
         public void RemoveOldAccounts()
         {
-            var linkedinTimelineAccount = GUI.Infrastructure.ProviderFactory.LinkedinTimelineProvider.TimelineAccounts.FirstOrDefault();
+            var linkedinTimelineAccount = CommunicationProviders.ProviderFactory.LinkedinTimelineProvider.TimelineAccounts.FirstOrDefault();
             if (linkedinTimelineAccount == null)
             {
                 return;
             }
-            if (!GwtalkProfile.Instance.IsAccountExist(linkedinTimelineAccount))
+            if (!GwtalkProfile.Instance.Profile.IsAccountExist(linkedinTimelineAccount))
             {
-                GUI.Infrastructure.ProviderFactory.LinkedinTimelineProvider.DestroyLinkedinTimelineAccount(linkedinTimelineAccount.ID);
+                CommunicationProviders.ProviderFactory.LinkedinTimelineProvider.DestroyLinkedinTimelineAccount(linkedinTimelineAccount.ID);
             }
         }
 
@@ -65,7 +66,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void SetLinkedinAccount(GarviDex.Objects.CybeToProfileLinkedin profile)
+        private void SetLinkedinAccount(GarviDex.Objects.TorbeLioLinkedIn profile)
         {
             try
             {
@@ -91,7 +92,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void LinkedinOauthHandler(CommunicationProviders.Providers.LinkedIn.LinkedInTimelineAccount account, GarviDex.Objects.CybeToProfileSocialAccount profile)
+        private void LinkedinOauthHandler(CommunicationProviders.Providers.LinkedIn.LinkedInTimelineAccount account, GarviDex.Objects.TorbeLioSocialAccount profile)
         {
             account.AccessToken = profile.Token;
             account.SecretToken = profile.TokenSecret;
@@ -101,7 +102,7 @@ namespace GUI.Accounts.Commanders
         {
             if (commandFactory != null)
             {
-                commandFactory.GetChangePresenceCommand(EnuBuddyStatus.Offline).Execute();
+                commandFactory.GetChangePresenceCommand(EnuBuddyStatus.OFFLINE).Execute();
             }
         }
         #endregion

@@ -20,8 +20,8 @@ namespace GUI.Accounts.Commanders
 
         #region Properties
 
-        private CybeToProfileIM masterProfile;
-        public CybeToProfileIM MasterProfile
+        private TorbeLioIM masterProfile;
+        public TorbeLioIM MasterProfile
         {
             get
             {

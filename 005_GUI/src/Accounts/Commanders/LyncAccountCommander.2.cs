@@ -42,7 +42,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void EnableAccountByProfiler(SKyComProfileLync account)
+        private void EnableAccountByProfiler(TorbeLioLync account)
         {
             if (account == null || !this.CanEnableAccount())
             {

@@ -40,7 +40,7 @@ namespace GUI.Accounts.Commanders
             if (MsExchangeAccount != null)
             {
                 MsExchangeAccount.Status = status;
-                MsExchangeAccount.NeedReconnect = !(status == EnuBuddyStatus.Offline);
+                MsExchangeAccount.NeedReconnect = !(status == EnuBuddyStatus.OFFLINE);
             }
         }
 

@@ -24,7 +24,7 @@ namespace GUI.Accounts.Commanders
                 if (account != null)
                 {
                     account.Status = imStatus;
-                    account.NeedReconnect = imStatus != EnuBuddyStatus.Offline;
+                    account.NeedReconnect = imStatus != EnuBuddyStatus.OFFLINE;
                 }
             }
         }

@@ -40,7 +40,7 @@ namespace GUI.Accounts.Commanders
             if (novellAccount != null)
             {
                 novellAccount.Status = status;
-                novellAccount.NeedReconnect = !(status == EnuBuddyStatus.Offline);
+                novellAccount.NeedReconnect = !(status == EnuBuddyStatus.OFFLINE);
             }
         }
 

@@ -12,13 +12,13 @@ namespace GUI.Accounts.Commanders
         {
             if (CanEnableAccount())
             {
-                WPF.ViewModel.MainViewModel.Instance.SalesForceGod.SetStatus(EnuBuddyStatus.Online);
+                WPF.ViewModel.MainViewModel.Instance.SalesForceGod.SetStatus(EnuBuddyStatus.ONLINE);
             }
         }
 
         public void SetAccountsOffline()
         {
-            WPF.ViewModel.MainViewModel.Instance.SalesForceGod.SetStatus(EnuBuddyStatus.Invisible);
+            WPF.ViewModel.MainViewModel.Instance.SalesForceGod.SetStatus(EnuBuddyStatus.INVISIBLE);
         }
 
         public void ReconnectAccounts()

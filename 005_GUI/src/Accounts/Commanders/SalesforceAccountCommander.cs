@@ -49,7 +49,7 @@ namespace GUI.Accounts.Commanders
             if (salesforceAccount != null)
             {
                 salesforceAccount.Status = status;
-                salesforceAccount.NeedReconnect = !(status == EnuBuddyStatus.Offline);
+                salesforceAccount.NeedReconnect = !(status == EnuBuddyStatus.OFFLINE);
             }
         }
 

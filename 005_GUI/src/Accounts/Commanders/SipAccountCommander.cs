@@ -150,7 +150,7 @@ namespace GUI.Accounts.Commanders
             return LicenseManager.IsAllowed(AllowedFeature.RSipObject) && _provider != null;
         }
 
-        private IAccount GetIAccountCountPath(SKyComProfileSip sipAccount)
+        private IAccount GetIAccountCountPath(TorbeLioSip sipAccount)
         {
             SipAccountCountPath result = new SipAccountCountPath(sipAccount.UserID, sipAccount.Password, sipAccount.Host)
                                              {
@@ -201,7 +201,7 @@ namespace GUI.Accounts.Commanders
         {
             if (!GwtalkProfile.Instance.Sip.Any(p => p.Enabled))
             {
-                MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.RSStatusOffline);
+                MainViewModel.Instance.SipPresence.SetStatus(EnuBuddyStatus.OFFLINE);
             }
         }
 
@@ -218,7 +218,7 @@ namespace GUI.Accounts.Commanders
             {
                 VellaNix.IAccount account = dialer.Accounts[i];
 
-                if (account != null && account.Type == VellaNix.EProtocolType.kEProtocolSip)
+                if (account != null && account.Type == VellaNix.EProtocolType.EPT_SIP)
                 {
                     if (!GwtalkProfile.Instance.IsAccountExist(account))
                     {

@@ -62,7 +62,7 @@ namespace GUI.Accounts.Commanders
         /// </summary>
         private void ChangeAllSkypeStatus(EnuBuddyStatus bsNewStatus)
         {
-            if (_provider != null && _provider.Status != EnuProviderStatus.DISCONNECTED)
+            if (_provider != null && _provider.Status != EnuProviderStatus.Offline)
             {
                 foreach (var profileSkype in GwtalkProfile.Instance.Skype)
                 {
@@ -85,7 +85,7 @@ namespace GUI.Accounts.Commanders
 
         private void MakeSkypeOnline()
         {
-            if (_provider != null && _provider.Status != EnuProviderStatus.DISCONNECTED)
+            if (_provider != null && _provider.Status != EnuProviderStatus.Offline)
             {
                 ApplySkypeSettings();
             }
@@ -93,7 +93,7 @@ namespace GUI.Accounts.Commanders
 
         private void MakeSkypeOffline()
         {
-            if (_provider != null && _provider.Status != EnuProviderStatus.DISCONNECTED)
+            if (_provider != null && _provider.Status != EnuProviderStatus.Offline)
             {
                 _provider.CallManager.DestroyAllCalls();
                 _provider.DisableAllAccounts();
@@ -104,7 +104,7 @@ namespace GUI.Accounts.Commanders
 
         private void RemoveOldSkypeAccount()
         {
-            if (_provider==null || _provider.Status == EnuProviderStatus.DISCONNECTED)
+            if (_provider==null || _provider.Status == EnuProviderStatus.Offline)
             {
                 return;
             }
@@ -125,7 +125,7 @@ namespace GUI.Accounts.Commanders
 
         private void ApplySkypeSettings()
         {
-            if (_provider != null && _provider.Status != EnuProviderStatus.DISCONNECTED)
+            if (_provider != null && _provider.Status != EnuProviderStatus.Offline)
             {
                 var systemAccounts = 1;
 
@@ -145,7 +145,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void EnableAccountByProfile(GarviDex.Objects.SKyComProfileSkype profileSkype)
+        private void EnableAccountByProfile(GarviDex.Objects.TorbeLioSkype profileSkype)
         {
             SkypeAccount account = _provider.GetAccount(profileSkype.UserID);
             if (account != null)
@@ -162,7 +162,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        private void EnableSkypeAccount(GarviDex.Objects.SKyComProfileSkype profileSkype)
+        private void EnableSkypeAccount(GarviDex.Objects.TorbeLioSkype profileSkype)
         {
             if (CanEnableAccount())
             {

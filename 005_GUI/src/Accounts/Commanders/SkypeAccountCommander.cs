@@ -54,7 +54,7 @@ namespace GUI.Accounts.Commanders
         #region Privates
 
 
-        void SetAccount(List<CybeToProfileSkype> profiles, IStatusCommandFactory commandFactory)
+        void SetAccount(List<TorbeLioSkype> profiles, IStatusCommandFactory commandFactory)
         {
             if (isSkypeTryingToEnable(profiles) && commandFactory != null)
             {
@@ -68,7 +68,7 @@ namespace GUI.Accounts.Commanders
             }
         }
 
-        bool isSkypeTryingToEnable(List<CybeToProfileSkype> profiles)
+        bool isSkypeTryingToEnable(List<TorbeLioSkype> profiles)
         {
             foreach (var cybeToProfileSkype in profiles)
             {

@@ -35,11 +35,11 @@ namespace GUI.Accounts.Commanders
 
         public void SetStatus(EnuBuddyStatus status)
         {
-            if (status == EnuBuddyStatus.Online)
+            if (status == EnuBuddyStatus.ONLINE)
             {
                 SetTwitterStatusUp();
             }
-            else if (status == EnuBuddyStatus.Invisible)
+            else if (status == EnuBuddyStatus.INVISIBLE)
             {
                 SetTwitterStatusDown();
             }

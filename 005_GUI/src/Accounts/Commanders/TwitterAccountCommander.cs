@@ -30,25 +30,25 @@ namespace GUI.Accounts.Commanders
         {
             switch (status)
             {
-                case EnuBuddyStatus.Available:
-                    if (MainViewModel.Instance.TwitterPresence.Status == EnuBuddyStatus.Offline && GwtalkProfile.Instance.Profile.TwitterAccount.RefreshToken.Length > 0)
+                case EnuBuddyStatus.ONLINE:
+                    if (MainViewModel.Instance.TwitterPresence.Status == EnuBuddyStatus.OFFLINE && GwtalkProfile.Instance.Profile.TwitterAccount.RefreshToken.Length > 0)
                     {
                         //update presence
                         if (MainViewModel.Instance.TwitterPresence != null)
                         {
-                            MainViewModel.Instance.TwitterPresence.SetStatus(EnuBuddyStatus.Available);
+                            MainViewModel.Instance.TwitterPresence.SetStatus(EnuBuddyStatus.ONLINE);
                         }
                         Unfreeze();
                     }
                     break;
-                case EnuBuddyStatus.Offline:
-                    if (MainViewModel.Instance.TwitterPresence.Status == EnuBuddyStatus.Available)
+                case EnuBuddyStatus.OFFLINE:
+                    if (MainViewModel.Instance.TwitterPresence.Status == EnuBuddyStatus.ONLINE)
                     {
                         Freeze();
                     }
                     if (MainViewModel.Instance.TwitterPresence != null)
                     {
-                        MainViewModel.Instance.TwitterPresence.SetStatus(EnuBuddyStatus.Offline);
+                        MainViewModel.Instance.TwitterPresence.SetStatus(EnuBuddyStatus.OFFLINE);
                     }
                     break;
             }
@@ -69,7 +69,7 @@ namespace GUI.Accounts.Commanders
                 }));
                 GUI.Infrastructure.CommandRepeater.IsPaused = true;
                 MainViewModel.Instance.TwitterData.IsGetFriendTimelineLoopStopped = true;
-                GUI.Infrastructure.GwtalkProfile.Instance.SaveChanges();
+                GUI.Infrastructure.GwtalkProfile.Instance.Save();
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace GUI.Accounts.Commanders
                 MainViewModel.Instance.TwitterData.IsGetFriendTimelineLoopStopped = false;
                 MainViewModel.Instance.TwitterData.GetFriendTimelines(MainViewModel.Instance.TwitterData.CurrentMaxId);
 
-                GUI.Infrastructure.GwtalkProfile.Instance.SaveChanges();
+                GUI.Infrastructure.GwtalkProfile.Instance.Save();
             }
             catch (Exception ex)
             {

@@ -34,7 +34,7 @@ namespace GUI.Accounts.Commanders
 
         protected override void BootstrapAccounts()
         {
-            List<SKyComProfileIM> accounts = new List<SKyComProfileIM>();
+            List<TorbeLioIM> accounts = new List<TorbeLioIM>();
             if (Profile.IM != null && Profile.IM.Enabled && !XmppDomainNames.IsFacebook(Profile.IM.Host)
                 && !XmppDomainNames.IsGoogleTalk(Profile.IM.Host))
             {
@@ -71,7 +71,7 @@ namespace GUI.Accounts.Commanders
                     && !XmppDomainNames.IsGoogleTalk(imAccount.Domain))
                 {
                     imAccount.Status = imStatus;
-                    imAccount.NeedReconnect = imStatus != EnuBuddyStatus.RSStatusOffline;
+                    imAccount.NeedReconnect = imStatus != EnuBuddyStatus.OFFLINE;
                 }
             }
             else
@@ -79,18 +79,18 @@ namespace GUI.Accounts.Commanders
                 xmppAccount = Provider.Accounts;
                 foreach (LibPurpleAccount account in xmppAccount)
                 {
-                    if (account.IsConnected && account.LibPurpleProtocol == EnumLibPurpleProtocol.Xmpp
+                    if (account.IsConnected && account.LibPurpleProtocol == EnumLibPurpleProtocol.XMPP
                         && !XmppDomainNames.IsFacebook(account.Domain)
                         && !XmppDomainNames.IsGoogleTalk(account.Domain))
                     {
                         account.Status = imStatus;
-                        account.NeedReconnect = imStatus != EnuBuddyStatus.RSStatusOffline;
+                        account.NeedReconnect = imStatus != EnuBuddyStatus.OFFLINE;
                         break;
                     }
                 }
             }
 
-            foreach (SKyComProfileIM account in Profile.ImList)
+            foreach (TorbeLioIM account in Profile.ImList)
             {
                 if (account.Enabled)
                 {
@@ -99,7 +99,7 @@ namespace GUI.Accounts.Commanders
                         && !XmppDomainNames.IsGoogleTalk(imAccount.Domain))
                     {
                         imAccount.Status = imStatus;
-                        imAccount.NeedReconnect = imStatus != EnuBuddyStatus.RSStatusOffline;
+                        imAccount.NeedReconnect = imStatus != EnuBuddyStatus.OFFLINE;
                     }
                 }
             }

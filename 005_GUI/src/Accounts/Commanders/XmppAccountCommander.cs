@@ -40,7 +40,7 @@ namespace GUI.Accounts.Commanders
             if (xmppAccount != null)
             {
                 xmppAccount.Status = status;
-                xmppAccount.NeedReconnect = !(status == EnuBuddyStatus.Offline);
+                xmppAccount.NeedReconnect = !(status == EnuBuddyStatus.OFFLINE);
             }
         }
 

@@ -1,4 +1,3 @@
-using CommunicationProviders.Presence;
 using GUI.WPF.VisualLog;
 using ElleLia.Enums;
 using System;

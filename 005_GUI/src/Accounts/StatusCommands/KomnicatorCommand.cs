@@ -1,7 +1,5 @@
 using GUI.Infrastructure;
 using GUI.WPF.ViewModel;
-using GWTalk.GUI.Objects;
-using GWTalkIntegration.Komnicator;
 using NLog;
 using ElleLia.Enums;
 using ElleLia.NetStatus;
@@ -33,7 +31,7 @@ namespace GUI.Accounts.StatusCommands
             }
             else
             {
-                MainViewModel.Instance.KomnicatorPresence.SetStatus(EnuBuddyStatus.Invisible);
+                MainViewModel.Instance.KomnicatorPresence.SetStatus(EnuBuddyStatus.INVISIBLE);
             }
         }
 

@@ -3,7 +3,6 @@ using ElleLia.Abstract;
 namespace GUI.Accounts.StatusFactories
 {
     using GUI.Infrastructure;
-    using GUI.WPF.Views;
     using ElleLia.Enums;
     using StatusCommands;
 

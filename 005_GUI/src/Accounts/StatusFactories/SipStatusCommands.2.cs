@@ -41,10 +41,10 @@ namespace GUI.Accounts.StatusFactories
         {
             switch (status)
             {
-                case EnuBuddyStatus.Online:
+                case EnuBuddyStatus.ONLINE:
                     OnlineCommand.Execute();
                     break;
-                case EnuBuddyStatus.Offline:
+                case EnuBuddyStatus.OFFLINE:
                     OfflineCommand.Execute();
                     break;
                 default:

@@ -13,15 +13,15 @@ namespace GUI.ChatManagement.LibpurpleChatManager
     {
       switch (buddyType)
       {
-        case BuddyType.Aim:
+        case BuddyType.AIM:
           return new Aim(accountState, account);
-        case BuddyType.Novell:
+        case BuddyType.NOVELL:
           return new Novell(accountState, account);
         case BuddyType.ICQ:
           return new ICQ(accountState, account);
-        case BuddyType.Jabber:
-        case BuddyType.Gtalk:
-        case BuddyType.Google:
+        case BuddyType.XMPP:
+        case BuddyType.GoogleTalk:
+        case BuddyType.Google_Talk:
         case BuddyType.Facebook:
           return new Xmpp(accountState, remoteBoddyType, _accountId, account);
       }

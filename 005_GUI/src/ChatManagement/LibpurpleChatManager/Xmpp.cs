@@ -12,7 +12,7 @@ namespace GUI.ChatManagement.LibpurpleChatManager
 
         private string _remoteBuddyType;
 
-        private string _accountSubType;
+        private XmppBuddyTypes _accountSubType;
 
         private string _buddyDomen;
 
@@ -30,7 +30,7 @@ namespace GUI.ChatManagement.LibpurpleChatManager
             : base(accountState)
         {
             _remoteBuddyType = remoteBuddyType;
-            _accountSubType = string.Empty;
+            _accountSubType = XmppBuddyTypes.Xmpp;
             _buddyDomen = GetBuddyServer();
             _accountDomen = accountDomen;
             _account = account;

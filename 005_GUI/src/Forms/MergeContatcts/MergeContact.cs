@@ -57,7 +57,7 @@ namespace GUI.Forms.MergeContatcts
                     SourceContactDispName = source.Display_Name,
                     SourceAvatar = source.Avatar,
                 };
-                var propertyResolver = new MergeContactSelectionWindow(viewModel);
+                var propertyResolver = new MergeContactSelectionForm(viewModel);
                 propertyResolver.ShowDialog();
 
                 var result = propertyResolver.WinDialogResult;

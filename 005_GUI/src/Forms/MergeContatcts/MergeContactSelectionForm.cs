@@ -18,6 +18,35 @@ namespace GUI.Forms.MergeContatcts
 
         public Dictionary<string, string> ChangedPropertiesValue { get; private set; }        
 
+        public MergeContactSelectionForm(MergeContactDisplayOptions options)
+        {
+            InitializeComponent();
+            _propertiesToResolve = options.Properties;
+            _sourceDisplayName = options.SourceContactDispName;
+            _destinationDisplayName = options.DestinationContactDispName;
+            uiSourceAvatar.SetAvatarPicture(options.SourceAvatar);
+            uiDestAvatar.SetAvatarPicture(options.DestAvatar);
+            uiDestAvatarCheckClick(this, EventArgs.Empty);
+            InitTitles();
+            AddMergeContactsProperties();
+        }
+
+        public GUI.WPF.MergeContactSelection.WinDialogResults WinDialogResult
+        {
+            get
+            {
+                switch (DialogResult)
+                {
+                    case DialogResult.Yes:
+                        return GUI.WPF.MergeContactSelection.WinDialogResults.Yes;
+                    case DialogResult.No:
+                        return GUI.WPF.MergeContactSelection.WinDialogResults.No;
+                    default:
+                        return GUI.WPF.MergeContactSelection.WinDialogResults.Cancel;
+                }
+            }
+        }
+
         private void InitTitles()
         {
             this.Text = Locale.Localization.GetString("GTWMD_Title");

@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using SKyComProfile;
-using SKyCoreCommon;
 
 namespace GUI.Infrastructure.SystemStatistic
 {

@@ -14,12 +14,9 @@ using System.Reflection;
 using System.Windows;
 using System.Security.Cryptography.X509Certificates;
 using GUI.Properties;
-using GwtRestConnector.StatisticServer;
 using NLog;
-using Protocol = GwtRestConnector.StatisticServer.Protocol;
 using RestSharp;
 using ElleLia.Common;
-using TokenStatus = GwtRestConnector.StatisticServer.TokenStatus;
 using System.Timers;
 
 namespace GUI.Infrastructure.SystemStatistic
@@ -156,14 +153,14 @@ namespace GUI.Infrastructure.SystemStatistic
                 // XMPP accounts are split by host: only simple XMPP hosts count here, and only
                 // Google hosts count under "gmail" below, so an account matching neither is not
                 // reported.
-                accounts.Protocols.Add(new Protocol("xmpp", GwtalkProfile.Instance.XMPP.Count(a => a.Enabled && Common.XmppDomainNames.IsSimpleXmpp(a.Host))));
+                accounts.Protocols.Add(new Protocol("xmpp", GwtalkProfile.Instance.XMPP.Count(a => a.Enabled && XmppDomainNames.IsSimpleXmpp(a.Host))));
                 accounts.Protocols.Add(new Protocol("sip", GwtalkProfile.Instance.Sip.Count(a => a.Enabled)));
                 accounts.Protocols.Add(new Protocol("genesys", GwtalkProfile.Instance.NovellAccounts.Count(a => a.Enabled)));
                 accounts.Protocols.Add(new Protocol("aim", GwtalkProfile.Instance.AIMAccounts.Count(a => a.Enabled)));
                 accounts.Protocols.Add(new Protocol("lync", GwtalkProfile.Instance.Lync.Count(a => a.Enabled)));
                 accounts.Protocols.Add(new Protocol("icq", GwtalkProfile.Instance.ICQ.Count(a => a.Enabled)));
                 accounts.Protocols.Add(new Protocol("facebook", GwtalkProfile.Instance.Facebook.Count(a => a.Enabled)));
-                accounts.Protocols.Add(new Protocol("gmail", GwtalkProfile.Instance.XMPP.Count(a => a.Enabled && Common.XmppDomainNames.IsGoogle(a.Host))));
+                accounts.Protocols.Add(new Protocol("gmail", GwtalkProfile.Instance.XMPP.Count(a => a.Enabled && XmppDomainNames.IsGoogle(a.Host))));
                 accounts.Protocols.Add(new Protocol("twitter", GwtalkProfile.Instance.Twitter.Count(a => a.Enabled)));
                 accounts.Protocols.Add(new Protocol("dropbox", GwtalkProfile.Instance.Dropbox.Count(a => a.Enabled)));
                 accounts.Protocols.Add(new Protocol("groupwise", GwtalkProfile.Instance.GroupWise.Count(a => a.Enabled)));
@@ -228,7 +225,7 @@ namespace GUI.Infrastructure.SystemStatistic
             if(response == null)
             {
                 _statisticServiceError = SettingsTexts.Default.Statistic_Server_Offline;
-                OnTokenStatusChanged(GwtRestConnector.StatisticServer.TokenStatus.Error);
+                OnTokenStatusChanged(TokenStatus.Error);
                 return;
             }
 
@@ -377,6 +374,12 @@ namespace GUI.Infrastructure.SystemStatistic
     {
         public SignalDataEnvelop()
         {            
+        }
+
+        public SignalDataEnvelop(TokenKeeper token, string version)
+            : base(token.Token, token.Status)
+        {
+            Version = version;
         }
 
         public string Version { get; set; }

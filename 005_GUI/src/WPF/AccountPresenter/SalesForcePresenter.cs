@@ -28,10 +28,10 @@ namespace GUI.WPF.AccountPresenter
     {
       switch (status)
       {
-        case EnuBuddyStatus.Online:
+        case EnuBuddyStatus.ONLINE:
           Icon = ROnline;
           break;
-        case EnuBuddyStatus.Offline:
+        case EnuBuddyStatus.OFFLINE:
           Icon = ROffline;
           break;
 

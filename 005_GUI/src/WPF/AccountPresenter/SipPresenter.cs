@@ -1,7 +1,6 @@
 using GUI.Accounts;
 using GUI.Infrastructure;
 using GUI.WPF.AccountPresenter.Command;
-using GUI.WPF.Contact.ViewModel;
 using ElleLia.Enums;
 using System;
 using System.Windows;
@@ -30,10 +29,10 @@ namespace GUI.WPF.AccountPresenter
     {
       switch (status)
       {
-        case EnuBuddyStatus.Online:
+        case EnuBuddyStatus.ONLINE:
           Icon = ROnlinne;
           break;
-        case EnuBuddyStatus.Offline:
+        case EnuBuddyStatus.OFFLINE:
           Icon = ROffline;
           break;
 

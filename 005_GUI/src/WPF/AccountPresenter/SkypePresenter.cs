@@ -14,7 +14,7 @@ namespace GUI.WPF.AccountPresenter
 
     public SkypePresenter()
     {
-      Icon = _presence.GetPresence(EnuBuddyStatus.Offline);
+      Icon = _presence.GetPresence(EnuBuddyStatus.OFFLINE);
 
       StatusCommand = new AccountPresenceCommand(this, AccountStatusCommandFactory.Instance.SkypeStatusCommandFactory);
       ReconnectCommand = new AccountReconnectCommand(this, AccountStatusCommandFactory.Instance.SkypeStatusCommandFactory);

@@ -14,7 +14,7 @@ namespace GUI.WPF.AccountPresenter
 
     public TwitterPresenter()
     {
-      Icon = _presence.GetPresence(EnuBuddyStatus.Offline);
+      Icon = _presence.GetPresence(EnuBuddyStatus.OFFLINE);
 
       StatusCommand = new AccountPresenceCommand(this, null);
       ReconnectCommand = new AccountReconnectCommand(this, AccountStatusCommandFactory.Instance.TwitterStatusCommandFactory);
@@ -24,6 +24,7 @@ namespace GUI.WPF.AccountPresenter
 
     public override void SetStatus(EnuBuddyStatus status)
     {
+      Status = status;
       Icon = _presence.GetPresence(status);
     }
 

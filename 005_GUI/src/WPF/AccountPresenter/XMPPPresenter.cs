@@ -14,7 +14,7 @@ namespace GUI.WPF.AccountPresenter
 
     public XMPPPresenter()
     {
-      Icon = _presence.GetPresence(EnuBuddyStatus.Offline);
+      Icon = _presence.GetPresence(EnuBuddyStatus.OFFLINE);
 
       StatusCommand = new AccountPresenceCommand(this, AccountStatusCommandFactory.Instance.XmppStatusCommandFactory);
       ReconnectCommand = new AccountReconnectCommand(this, AccountStatusCommandFactory.Instance.XmppStatusCommandFactory);

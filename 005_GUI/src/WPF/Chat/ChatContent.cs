@@ -11,7 +11,6 @@ using GUI.Controls.Smiles;
 using GUI.WPF.Chat.Commands;
 using GUI.WPF.Chat.ViewModel;
 using PelnoTro.UI.Control.TimeLine.Command;
-using PelnoTro.UI.Util;
 using mshtml;
 using ElleLia.Enums;
 using ElleLia.OpenGraph;

@@ -10,14 +10,14 @@ namespace GUI.WPF.Chat
     class CssMaker
     {
         private Dictionary<string, string> CssKeyWords;
-        private CybeToProfileMessagingFonts _profileSettings;
+        private TorbeLioMessagingFonts _profileSettings;
 
         public string CssText
         {
             get { return GetChangedCssString(); }
         }
 
-        public CssMaker(CybeToProfileMessagingFonts profileSettings)
+        public CssMaker(TorbeLioMessagingFonts profileSettings)
         {
             CssKeyWords = new Dictionary<string, string>();
             _profileSettings = profileSettings;

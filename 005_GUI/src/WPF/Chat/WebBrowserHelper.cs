@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Navigation;
-using ICQ.Chat;
 
 
 namespace GUI.WPF.Chat

@@ -147,7 +147,7 @@ namespace GUI.WPF.Chat
             if (ApplicationParametr.ForTest == true)
                 return;
 
-            GarviDex.Objects.CybeToProfileMessagingFonts customUserFonts = GwtalkProfile.Instance.GetFontSettings();
+            GarviDex.Objects.TorbeLioMessagingFonts customUserFonts = GwtalkProfile.Instance.GetFontSettings();
 
             try
             { 

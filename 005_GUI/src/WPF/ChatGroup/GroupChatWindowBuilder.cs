@@ -4,7 +4,6 @@ namespace GUI.WPF.ChatGroup
     using MultiGroupChat.ViewModel;
 
     using View;
-    using Helpers;
 
     public class GroupChatWindowBuilder
     {

@@ -58,7 +58,7 @@ namespace GUI.WPF.ContactDetails
             if(_skype == null)
                 return false;
             var buddy = _skype.FindBuddy(skypeBuddyName);
-            if (buddy != null && buddy.Subscription != BuddySubscriptionType.BothTo)
+            if (buddy != null && buddy.Subscription != BuddySubscriptionType.SUB_BOTH)
                 return true;
             return false;
         }
@@ -77,7 +77,7 @@ namespace GUI.WPF.ContactDetails
             if(IsHaveAvaliableSkypeAccount(out result))
             {
                 var buddy = _skype.FindBuddy(skypeBuddyName);
-                if (buddy != null && buddy.Subscription == BuddySubscriptionType.None)
+                if (buddy != null && buddy.Subscription == BuddySubscriptionType.SUB_NONE)
                 {
                     SkypeSendAuth skypeSendAuth = new SkypeSendAuth();
                     SkypeSendAuthModel model = new SkypeSendAuthModel(buddy, result);

@@ -33,7 +33,7 @@ namespace GUI.WPF.Registration
         /// Static, so every constructor overwrites it and all instances share the last manager
         /// given. It is passed by ref to the sign-in call, which can replace it.
         /// </summary>
-        private static CybeToProfileManager _profileManager;
+        private static TorbeLioManager _profileManager;
         private static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
         /// <summary>
         /// One worker serves both sign-up and sign-in. Each run attaches its own DoWork handler
@@ -44,7 +44,7 @@ namespace GUI.WPF.Registration
         private WaitWindow _waitWindow;
         private RegistrationResult _dialogResult;
 
-        public RegistrationModel(CybeToProfileManager paramProfileManager, RegistrationStart registrationStart)
+        public RegistrationModel(TorbeLioManager paramProfileManager, RegistrationStart registrationStart)
         {
             _profileManager = paramProfileManager;
             _registrationStart = registrationStart;

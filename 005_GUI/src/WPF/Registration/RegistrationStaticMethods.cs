@@ -14,7 +14,7 @@ namespace GUI.WPF.Registration
 
         public static IWebProxy WebProxy;
 
-        public static void ShowWizard(GarviDex.SKyComProfileManager profileManager,RegistrationStart registrationStart)
+        public static void ShowWizard(GarviDex.TorbeLioManager profileManager,RegistrationStart registrationStart)
         {
             StaticRegistrationData.Clear();
 
@@ -29,7 +29,7 @@ namespace GUI.WPF.Registration
 
             StaticRegistrationData.Clear();
         }
-        private static bool WizardFormWork(GarviDex.SKyComProfileManager profileManager, RegistrationStart registrationStart)
+        private static bool WizardFormWork(GarviDex.TorbeLioManager profileManager, RegistrationStart registrationStart)
         {
             bool resStartAgain = false;
             Welcome welcome =new Welcome();
@@ -102,7 +102,7 @@ namespace GUI.WPF.Registration
 
         }
 
-        public static void FillProfilerFromResult(ref GarviDex.SKyComProfileManager profileManager, System.Xml.XmlNode xmlNode, string locCryptPassword)
+        public static void FillProfilerFromResult(ref GarviDex.TorbeLioManager profileManager, System.Xml.XmlNode xmlNode, string locCryptPassword)
         {
             if (xmlNode != null)
             {
@@ -116,7 +116,7 @@ namespace GUI.WPF.Registration
                 profileManager.Language = "EN";
 
                 profileManager.ImList.Clear();
-                GarviDex.Objects.SKyComProfileIM imGWTalk = new GarviDex.Objects.SKyComProfileIM();
+                GarviDex.Objects.TorbeLioIM imGWTalk = new GarviDex.Objects.TorbeLioIM();
                 imGWTalk.UserID = ci.XMPPUserName;
                 imGWTalk.Enabled = true;
                 imGWTalk.Host = ci.XMPPDomain;
@@ -131,7 +131,7 @@ namespace GUI.WPF.Registration
 
 
                 profileManager.Sip.Clear();
-                profileManager.Sip.Add(new GarviDex.Objects.SKyComProfileSip());
+                profileManager.Sip.Add(new GarviDex.Objects.TorbeLioSip());
                 profileManager.Sip[0].Name = ci.FullName;
                 profileManager.Sip[0].UserID = ci.SIPUserName;
                 profileManager.Sip[0].Host = ci.SIPDomain;
@@ -141,7 +141,7 @@ namespace GUI.WPF.Registration
             }
         }
 
-        public static EnuSignInResult NewServiceSignIn(ref GarviDex.SKyComProfileManager profileManager, ref RegistrationResult dialogResult, string eMail, string password)
+        public static EnuSignInResult NewServiceSignIn(ref GarviDex.TorbeLioManager profileManager, ref RegistrationResult dialogResult, string eMail, string password)
         {
             using (var gwTalkService = WebHelper.GetGwtalkService())
             {

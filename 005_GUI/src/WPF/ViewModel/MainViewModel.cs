@@ -4,33 +4,19 @@ using System.Collections.ObjectModel;
 using System.Windows;
 using System.Windows.Input;
 using GUI.Accounts;
-using GUI.Skype.WPF.SkypeAuthorizationWindow;
-using GUI.Skype.WPF.SkypeAuthorizationWindow.ViewModel;
-using GUI.Themes;
-using GUI.UIStatus;
 using GUI.WPF.AccountPresenter;
 using GUI.WPF.Calls;
 using GUI.WPF.Calls.ViewModel;
-using GUI.WPF.ChatContainer;
 using GUI.WPF.Commands;
-using GUI.WPF.Controls.ContactList.ContactInfo;
-using GUI.WPF.Controls.ContactList.Selector;
-using GUI.WPF.Controls.ContactList.StatusNote;
 using GUI.WPF.Controls.MainMenu;
 using GUI.WPF.Controls.PhoneDataStorage;
 using GUI.WPF.Controls.PhoneDataStorage.Args;
 using GUI.WPF.Controls.PopupPhones;
 using GUI.WPF.Controls.PopupPhones.ViewModel;
-using GUI.WPF.ContactManagement;
-using GUI.WPF.ContactManagement.ViewModel;
-using GUI.WPF.Logging;
-using GUI.WPF.Presenter;
 using GUI.WPF.SearchContact;
-using GUI.WPF.SettingsHandling.TabList;
 using GUI.WPF.ViewModel.IncomingOutgoingCalls;
 using GUI.WPF.VisualLog;
 using Komnicator.GridPopup;
-using KomnicatorAccounts;
 using Locale;
 using NLog;
 
@@ -45,6 +31,31 @@ namespace GUI.WPF.ViewModel
             _searchingText = "Search ...";
             _phoneSources = new PhonesDataSource();
             _phoneSources.SearchingComplited += SerachingPhonesComplited;
+
+            _menuItems = new ObservableCollection<KomnicatorMenuItem>();
+            _groupWiseGod = new GroupWiseAccount();
+            _msExchangeGod = new MsExchangeAccounts();
+            _salesForceGod = new SalesForceGod();
+
+            KomnicatorPresence = new KomnicatorPresenter();
+            DropBoxPresence = new DropboxPresenter();
+            SipPresence = new SipPresenter();
+            ICQPresence = new ICQPresenter();
+            GroupWisePresence = new GroupWisePresenter();
+            MsExchangePresence = new MsExchangePresenter();
+            NovellPresence = new NovellPresenter();
+            AIMPresence = new AIMPresenter();
+            SalesForcePresence = new SalesForcePresenter();
+            GPlusPresence = new GPlusPresenter();
+            FacebookPresence = new FacebookPresenter();
+            SkypePresence = new SkypePresenter();
+            XMPPPresence = new XMPPPresenter();
+            LyncPresence = new LyncPresenter();
+            TwitterPresence = new TwitterPresenter();
+
+            ToolBarContent = new ToolBarContentViewModel();
+            GridPopupContent = new GridPopupViewModel();
+            CallListContent = new CallListViewModel();
         }
 
         #region Fields

@@ -10,12 +10,9 @@ using System.Xml.Schema;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using Tools;
-using CybeTo;
 using System.Management;
 using System.Timers;
 using System.Security.Cryptography;
-using FireflyLocale;
-using SKyUpdateClient;
 using NLog;
 using SKyLockDemo;
 

@@ -4,7 +4,7 @@ namespace GUI.Controls.Chat.ChatPageHistory
     using System.Net;
     using Infrastructure;
     using ElleLia.OpenGraph;
-    using Smiles;
+    using GUI.Controls.Smiles;
     using Tools.Common;
 
     public abstract class BaseHistoryItem

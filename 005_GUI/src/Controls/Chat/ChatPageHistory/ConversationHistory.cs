@@ -9,7 +9,7 @@ namespace GUI.Controls.Chat.ChatPageHistory
     using Properties;
     using ElleLia.Common;
     using ElleLia.Providers;
-    using Smiles;
+    using GUI.Controls.Smiles;
     using Tools.Common;
 
     public class ConversationHistory : WebBrowser
@@ -130,9 +130,9 @@ namespace GUI.Controls.Chat.ChatPageHistory
                     var typingNotifier = string.Empty;
                     switch (this.TypingNotifyType)
                     {
-                        case NotifyTypingMessageType.Aesthetic:
-                        case NotifyTypingMessageType.NativeClient:
-                        case NotifyTypingMessageType.Static:
+                        case NotifyTypingMessageType.Writing:
+                        case NotifyTypingMessageType.WritingAsAngry:
+                        case NotifyTypingMessageType.WritingAsCat:
                             typingNotifier = this._writeTypingNotifier;
                             break;
                     }

@@ -1,7 +1,7 @@
 namespace GUI.Controls.Chat.ChatPageHistory
 {
     using System;
-    using Smiles;
+    using GUI.Controls.Smiles;
 
     public static class HistoryItemFactory
     {

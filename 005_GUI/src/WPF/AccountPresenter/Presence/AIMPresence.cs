@@ -13,12 +13,12 @@ namespace GUI.WPF.AccountPresenter.Presence
     {
       switch (status)
       {
-        case EnuBuddyStatus.Online:
+        case EnuBuddyStatus.ONLINE:
           return ROnline;
         case EnuBuddyStatus.DND:
           return RDND;
-        case EnuBuddyStatus.Offline:
-        case EnuBuddyStatus.Hidden:
+        case EnuBuddyStatus.OFFLINE:
+        case EnuBuddyStatus.INVISIBLE:
           return ROffline;
 
         default:

@@ -14,14 +14,14 @@ namespace GUI.WPF.AccountPresenter.Presence
     {
       switch (status)
       {
-        case EnuBuddyStatus.Online:
+        case EnuBuddyStatus.ONLINE:
           return ROnline;
-        case EnuBuddyStatus.Away:
+        case EnuBuddyStatus.AWAY:
           return RAway;
-        case EnuBuddyStatus.Offline:
+        case EnuBuddyStatus.OFFLINE:
           return ROffline;
-        case EnuBuddyStatus.NA:
-        case EnuBuddyStatus.Busy:
+        case EnuBuddyStatus.NOTAVAILABLE:
+        case EnuBuddyStatus.BUSY:
         case EnuBuddyStatus.DND:
           return RDND;
 

@@ -15,15 +15,15 @@ namespace GUI.WPF.AccountPresenter.Presence
     {
       switch (status)
       {
-        case EnuBuddyStatus.Online:
+        case EnuBuddyStatus.ONLINE:
           return ROnline;
-        case EnuBuddyStatus.Away:
+        case EnuBuddyStatus.AWAY:
           return RAway;
-        case EnuBuddyStatus.Offline:
+        case EnuBuddyStatus.OFFLINE:
           return ROffline;
         case EnuBuddyStatus.DND:
           return RDND;
-        case EnuBuddyStatus.Hidden:
+        case EnuBuddyStatus.INVISIBLE:
           return ROffline;
 
         default:

@@ -23,9 +23,9 @@ namespace GUI.WPF.AccountPresenter.Presence
     {
       switch (status)
       {
-        case EnuBuddyStatus.Online:
+        case EnuBuddyStatus.ONLINE:
           return ROnline;
-        case EnuBuddyStatus.Offline:
+        case EnuBuddyStatus.OFFLINE:
           return ROffline;
 
         default:

@@ -4,7 +4,6 @@ using System.Windows.Media.Imaging;
 
 using PelnoTro.UI;
 using PelnoTro.Resources;
-using GWTalk.ContactsData.Model;
 using CommunicationProviders.Interfaces;
 using Locale;
 

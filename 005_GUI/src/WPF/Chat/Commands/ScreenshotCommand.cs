@@ -1,9 +1,7 @@
 using CommunicationProviders.FileTransfer;
 
 using GUI.Infrastructure;
-using GUI.Messaging.Interfaces.MessagesSender;
 using GUI.WPF.Screenshot;
-using GUI.WPF.Screenshot.Controls;
 using GUI.WPF.Screenshot.HotKey;
 using ElleLia.Providers;
 

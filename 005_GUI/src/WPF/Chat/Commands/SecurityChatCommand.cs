@@ -1,5 +1,4 @@
 using GUI.Infrastructure;
-using GUI.Locale;
 using GUI.WPF.MultiGroupChat;
 
 using ElleLia.Providers;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using GUI.WPF.Chat.ViewModel;
-using PelnoTro.UI.Control.TimeLine.Data;
 
 
 namespace GUI.WPF.Chat.View

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using ElleLia.Providers;
 using GUI.WPF.AccountPresenter.Presence;
-using ICQ.Chat;
 using ElleLia.Enums;
 
 namespace GUI.WPF.Chat.ViewModel

@@ -101,7 +101,7 @@ namespace GUI.WPF.ChatGroup.Commands {
                     this.WarningMessage(Localization.GetString(XMLLocale.str13274));
                 }
                 else {
-                    FileTransferManager.Instance.SendFile(this._chat, screenShotData.Path, PelnotroProfile.Instance.Profile.App.DropboxFolder, true);
+                    FileTransferManager.Instance.SendFile(this._chat, screenShotData.Path, GwtalkProfile.Instance.Profile.App.DropboxFolder, true);
                 }
             }
         }
@@ -114,7 +114,7 @@ namespace GUI.WPF.ChatGroup.Commands {
 
         #region Others
 
-        public override void OnNext(PelnotroProfile value) {
+        public override void OnNext(GwtalkProfile value) {
             if (this._canExecuteChanged != null) {
                 this._canExecuteChanged(this, new EventArgs());
             }

@@ -23,7 +23,7 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         private static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
 
-        private readonly SKyComProfileManager _profiler;
+        private readonly TorbeLioManager _profiler;
         private readonly GWConnect2.IGWEngine _gwEngine;
         private readonly SalesForceAPI.ISalesForceController _sfConnection;
         private readonly CounterPathProvider _counterPath;
@@ -46,7 +46,7 @@ namespace GUI.WPF.CommunicationCheck.Model
             }
         }
 
-        public CommunicationCheckModel(SKyComProfileManager profiler, SalesForceAPI.ISalesForceController sfConnection, GWConnect2.IGWEngine gwEngine)
+        public CommunicationCheckModel(TorbeLioManager profiler, SalesForceAPI.ISalesForceController sfConnection, GWConnect2.IGWEngine gwEngine)
         {
             _counterPath = CommunicationProviders.ProviderFactory.CounterPath;
             _libpurple = CommunicationProviders.ProviderFactory.LibPurpleProvider;
@@ -84,7 +84,7 @@ namespace GUI.WPF.CommunicationCheck.Model
         {
             if (_profiler.LinkedInTokens.Any(t => t.Enabled))
             {
-                foreach (SKyComProfileLinkedIn item in _profiler.LinkedInTokens.Where(t => t.Enabled))
+                foreach (TorbeLioLinkedIn item in _profiler.LinkedInTokens.Where(t => t.Enabled))
                 {
                     AccessToken cred = new AccessToken
                                            {
@@ -103,7 +103,7 @@ namespace GUI.WPF.CommunicationCheck.Model
         {
             if (_profiler.TwitterTokens.Any(t => t.Enabled))
             {
-                SKyComProfileTwitter item = _profiler.TwitterTokens.First(t => t.Enabled);
+                TorbeLioTwitter item = _profiler.TwitterTokens.First(t => t.Enabled);
                 AccessToken cred = new AccessToken
                 {
                     Token = item.Token,
@@ -117,7 +117,7 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         private void InitGroupWiseAccount()
         {
-            SKyComProfileGW gwAccount = _profiler.GwList.FirstOrDefault();
+            TorbeLioGW gwAccount = _profiler.GwList.FirstOrDefault();
 
             if (gwAccount != null && gwAccount.Enabled)
             {
@@ -131,7 +131,7 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         private void InitMsExchangeAccount()
         {
-            SKyComProfileMsExchange msEAccount = _profiler.MsExchangeList.FirstOrDefault();
+            TorbeLioMsExchange msEAccount = _profiler.MsExchangeList.FirstOrDefault();
 
             if (msEAccount != null && msEAccount.Enabled)
             {
@@ -144,7 +144,7 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         private void InitSalesForceAccount()
         {
-            SKyComProfileSalesForce sfAccount = _profiler.SalesForceList.FirstOrDefault();
+            TorbeLioSalesForce sfAccount = _profiler.SalesForceList.FirstOrDefault();
 
             if (sfAccount != null && sfAccount.Enabled)
             {
@@ -184,12 +184,12 @@ namespace GUI.WPF.CommunicationCheck.Model
 
             try
             {
-                IEnumerable<SKyComProfileSip> uniqueAccounts =
+                IEnumerable<TorbeLioSip> uniqueAccounts =
                     _profiler.Sip.Where(p => p.Enabled).ToList().Distinct(new SipHostComparer());
 
                 if (_counterPath != null && _counterPath.ClientClass != null && uniqueAccounts.Any())
                 {
-                    foreach (SKyComProfileSip sipAccount in uniqueAccounts)
+                    foreach (TorbeLioSip sipAccount in uniqueAccounts)
                     {
                         AccountCommunicationCheck account = new AccountCommunicationCheck(AccountType.Sip, sipAccount.Name, sipAccount.UserID, 0,
                                                                                           sipAccount.Host);
@@ -206,13 +206,13 @@ namespace GUI.WPF.CommunicationCheck.Model
         private bool IsXmppAccountEnabledInSettings(string accountName, string accountDomain, int port, out string displayName)
         {
             displayName = string.Empty;
-            List<SKyComProfileIM> imList = new List<SKyComProfileIM>(_profiler.ImList);
+            List<TorbeLioIM> imList = new List<TorbeLioIM>(_profiler.ImList);
             if (_profiler.IM != null && !_profiler.IM.IsEmpty())
             {
                 imList.Add(_profiler.IM);
             }
 
-            foreach (SKyComProfileIM imAccount in imList)
+            foreach (TorbeLioIM imAccount in imList)
             {
                 if (FunctionsForAccount.IsEqualByHostAndUserIdAndPort(accountName, accountDomain, port, imAccount.UserID,
                                                                       imAccount.Host, imAccount.Port))
@@ -244,7 +244,7 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         private bool IsSkypeAccountEnableSettings(string userId)
         {
-            SKyComProfileSkype skypeAccount = _profiler.SkypeAccounts.FirstOrDefault(s => s.UserID.Equals(userId));
+            TorbeLioSkype skypeAccount = _profiler.SkypeAccounts.FirstOrDefault(s => s.UserID.Equals(userId));
 
             return skypeAccount != null && skypeAccount.Enabled;
         }
@@ -253,7 +253,7 @@ namespace GUI.WPF.CommunicationCheck.Model
         {
             displayName = String.Empty;
 
-            foreach (SKyComProfileIM novellAccount in _profiler.NovellAccounts)
+            foreach (TorbeLioIM novellAccount in _profiler.NovellAccounts)
             {
                 if (FunctionsForAccount.IsEqualByHostAndUserIdAndPort(accountName, accountDomain, port,
                                                           novellAccount.UserID, novellAccount.Host, novellAccount.Port))
@@ -269,21 +269,21 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         private bool IsICQAccountEnabledInSettings(string accountName)
         {
-            SKyComProfileICQ icqAccount = _profiler.ICQAccounts.FirstOrDefault(s => s.UserID.Equals(accountName));
+            TorbeLioICQ icqAccount = _profiler.ICQAccounts.FirstOrDefault(s => s.UserID.Equals(accountName));
 
             return icqAccount != null && icqAccount.Enabled;
         }
 
         private bool IsAIMAccountEnabledInSettings(string accountName)
         {
-            SKyComProfileAIM aimAccount = _profiler.AIMAccounts.FirstOrDefault(s => s.UserID.Equals(accountName));
+            TorbeLioAIM aimAccount = _profiler.AIMAccounts.FirstOrDefault(s => s.UserID.Equals(accountName));
 
             return aimAccount != null && aimAccount.Enabled;
         }
 
         private bool IsLyncAccountEnabledInSettings(string userId)
         {
-            SKyComProfileLync lyncAccount = _profiler.LyncAccounts.FirstOrDefault(a => string.Equals(a.UserID, userId, StringComparison.CurrentCultureIgnoreCase));
+            TorbeLioLync lyncAccount = _profiler.LyncAccounts.FirstOrDefault(a => string.Equals(a.UserID, userId, StringComparison.CurrentCultureIgnoreCase));
 
             return lyncAccount != null && lyncAccount.Enabled;
         }

@@ -25,7 +25,7 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
         private ISalesForceController _sfController;
         private ObservableCollection<Item> _items;
         private Item _item;
-        private SKyComProfileManager _profiler;
+        private TorbeLioManager _profiler;
         private FacebookProvider _facebookManager;
         private TwitterManager _twitterManager;
         private DropboxManager _dropboxManager;
@@ -113,7 +113,7 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
             return;
         }
 
-        public void SetProfiler(SKyComProfileManager profiler, ISalesForceController sfController, IGWEngine gwEngine)
+        public void SetProfiler(TorbeLioManager profiler, ISalesForceController sfController, IGWEngine gwEngine)
         {
             _profiler = profiler;
             _sfController = sfController;

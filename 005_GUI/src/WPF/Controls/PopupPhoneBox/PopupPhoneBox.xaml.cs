@@ -83,9 +83,9 @@ namespace GUI.WPF.Controls.PopupPhoneBox
         private PhoneStorage storage;
         private bool _readyForEntry;
 
-        public event EventHandler PhoneBoxChanged;
-        public event EventHandler PhoneBoxCleared;
-        public event EventHandler EscapePopupPhoneBox;
+        public event System.EventHandler PhoneBoxChanged;
+        public event System.EventHandler PhoneBoxCleared;
+        public event System.EventHandler EscapePopupPhoneBox;
         
         private void Search()
         {

@@ -5,8 +5,8 @@ namespace GUI.WPF.Settings.EventArgyments
 {
     public class SyncProfileArgs : EventArgs
     {
-        public SKyComProfileManager Profile { get; private set; }
-        public SyncProfileArgs(SKyComProfileManager profile)
+        public TorbeLioManager Profile { get; private set; }
+        public SyncProfileArgs(TorbeLioManager profile)
         {
             Profile = profile;
         }

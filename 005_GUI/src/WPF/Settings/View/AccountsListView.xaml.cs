@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using GUI.Languages;
 
 namespace GUI.WPF.Settings.View
 {

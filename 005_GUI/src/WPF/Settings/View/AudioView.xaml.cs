@@ -20,10 +20,10 @@ namespace GUI.WPF.Settings.View
     {
         private const string RNone = "None";
 
-        private CybeToProfileAudioVideo _currentAudioVideo;
+        private TorbeLioAudioVideo _currentAudioVideo;
         private bool _isLoaded;
         private static readonly Logger _logger = LogManager.GetCurrentClassLogger();
-        private CybeToProfileManager _profileManager;
+        private TorbeLioManager _profileManager;
 
         private SettingData _settingData;
 
@@ -34,7 +34,7 @@ namespace GUI.WPF.Settings.View
             InitializeComponent();
             _settingData = settingData;
             _settingData.DeviceChanged += DeviceChanged;
-            _currentAudioVideo = new CybeToProfileAudioVideo();
+            _currentAudioVideo = new TorbeLioAudioVideo();
         }
 
         private void DeviceChanged(object sender, EventArgs e)
@@ -81,7 +81,7 @@ namespace GUI.WPF.Settings.View
 
         private void SaveAudioCodecs()
         {
-            if (!LicenseManager.IsAllowed(AllowedFeature.RSipObject) || CybeToProfileManager.COM_Phone == null)
+            if (!LicenseManager.IsAllowed(AllowedFeature.RSipObject) || TorbeLioManager.COM_Phone == null)
                 return;
             if (!IsSelectedCodecsListEmpty())
             {
@@ -107,7 +107,7 @@ namespace GUI.WPF.Settings.View
             return _lbSelectedCodecs.Items.Count == 0 && _lbCodecs.Items.Count > 0;
         }
 
-        public void Init(CybeToProfileManager profileManager)
+        public void Init(TorbeLioManager profileManager)
         {
             _currentAudioVideo = profileManager.ActiveProfile.AudioVideo;
             _profileManager = profileManager;
@@ -121,7 +121,7 @@ namespace GUI.WPF.Settings.View
             cbProfiles.Items.Clear();
             int _pos = 0;
             int i = 0;
-            foreach (CybeToProfile _profile in _profileManager.Profiles)
+            foreach (TorbeLio _profile in _profileManager.Profiles)
             {
                 cbProfiles.Items.Add(_profile);
                 if (_profile.Equals(_profileManager.ActiveProfile))
@@ -138,10 +138,10 @@ namespace GUI.WPF.Settings.View
             
             _lbCodecs.Items.Clear();
             _lbSelectedCodecs.Items.Clear();
-            if (CybeToProfileManager.COM_Phone == null || !LicenseManager.IsAllowed(AllowedFeature.RSipObject) ||
-                CybeToProfileManager.COM_Phone.AudioCodecs == null)
+            if (TorbeLioManager.COM_Phone == null || !LicenseManager.IsAllowed(AllowedFeature.RSipObject) ||
+                TorbeLioManager.COM_Phone.AudioCodecs == null)
                 return;
-            foreach (IAudioCodec _oCodec in CybeToProfileManager.COM_Phone.AudioCodecs)
+            foreach (IAudioCodec _oCodec in TorbeLioManager.COM_Phone.AudioCodecs)
             {
                 if (_currentAudioVideo.EnabledCodecs == null)
                 {
@@ -307,10 +307,10 @@ namespace GUI.WPF.Settings.View
 
         private void cbProfiles_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            if (cbProfiles.SelectedItem is CybeToProfile)
+            if (cbProfiles.SelectedItem is TorbeLio)
             {
                 Save();
-                _profileManager.ActiveProfile = cbProfiles.SelectedItem as CybeToProfile;
+                _profileManager.ActiveProfile = cbProfiles.SelectedItem as TorbeLio;
             }
             _currentAudioVideo = _profileManager.ActiveProfile.AudioVideo;
             InitAudio();
@@ -343,7 +343,7 @@ namespace GUI.WPF.Settings.View
         /// <returns>Объект.</returns>
         private IAudioCodec FindCodecByName(string strCodecName)
         {
-            foreach (IAudioCodec _iCodec in CybeToProfileManager.COM_Phone.AudioCodecs)
+            foreach (IAudioCodec _iCodec in TorbeLioManager.COM_Phone.AudioCodecs)
             {
                 if (_iCodec.Name.ToLower() == strCodecName.ToLower())
                 {
@@ -426,7 +426,7 @@ namespace GUI.WPF.Settings.View
 
         #endregion
 
-        public void UpdateDevice(CybeToProfileAudioVideo audioVideoDevices)
+        public void UpdateDevice(TorbeLioAudioVideo audioVideoDevices)
         {
             Action _action = 
                 () =>

@@ -28,7 +28,7 @@ namespace GUI.WPF.Settings.View
         /// App settings the controls are loaded from and saved to; a blank instance until
         /// Init(profileManager) swaps in the manager's own.
         /// </summary>
-        private SKyComProfileApp _currentApp;
+        private TorbeLioApp _currentApp;
         /// <summary>
         /// False while Init fills the controls and true afterwards; Save checks it so it never
         /// writes back controls that were never loaded.
@@ -45,18 +45,18 @@ namespace GUI.WPF.Settings.View
         /// Dial rules that Save writes to the registry; replaced by the profile manager's DialLogic
         /// in Init.
         /// </summary>
-        private SKyComProfileDialLogic _currentDialLogic;
+        private TorbeLioDialLogic _currentDialLogic;
 
         public CallsView()
         {
             InitializeComponent();
             // Defaults keep both fields non-null until Init(profileManager) replaces them.
-            _currentApp = new SKyComProfileApp();
-            _currentDialLogic = new SKyComProfileDialLogic();
-            // SelectedValue becomes the item's Key, and both CountryCodeTextChanged and
+            _currentApp = new TorbeLioApp();
+            _currentDialLogic = new TorbeLioDialLogic();
+            // SelectedValue becomes the item's PhoneCode, and both CountryCodeTextChanged and
             // cbCountryNames_SelectionChanged treat it as a phone code string.
-            cbCountryNames.DisplayMemberPath = "Value";
-            cbCountryNames.SelectedValuePath = "Key";
+            cbCountryNames.DisplayMemberPath = "CountryName";
+            cbCountryNames.SelectedValuePath = "PhoneCode";
             cbCountryNames.ItemsSource = CountryPhoneCodesUtils.CountryPhoneCodeCollection;
         }
 
@@ -161,7 +161,7 @@ namespace GUI.WPF.Settings.View
         /// Entry point for loading: takes the manager's App and DialLogic so that Save later writes
         /// into those objects, then fills the controls.
         /// </summary>
-        public void Init(SKyComProfileManager profileManager)
+        public void Init(TorbeLioManager profileManager)
         {
             _currentApp = profileManager.App;
             _currentDialLogic = profileManager.DialLogic;

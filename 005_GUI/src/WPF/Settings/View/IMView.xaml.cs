@@ -23,12 +23,12 @@ namespace GUI.WPF.Settings.View
         private const int MaxImMessage = 100;
 
         private bool _isLoaded;
-        private SKyCOMProfileMessagingWindow _currentMessagingWindow;
+        private TorbeLioMessagingWindow _currentMessagingWindow;
         private readonly Regex _imRegular;
 
         private readonly ToolTip _imToolTip;
         private readonly string _imToolTipMessage;
-        private SKyComProfileApp _currentApp;
+        private TorbeLioApp _currentApp;
         private IMFontsChooser _fontTurner;
 
         public IMView()
@@ -41,7 +41,7 @@ namespace GUI.WPF.Settings.View
             _tbNumberHistoryMsgs.Minimum = MinImMessage;
             _tbNumberHistoryMsgs.Maximum = MaxImMessage;
 
-            _currentMessagingWindow = new SKyCOMProfileMessagingWindow();
+            _currentMessagingWindow = new TorbeLioMessagingWindow();
         }
 
         public void Save()
@@ -68,7 +68,7 @@ namespace GUI.WPF.Settings.View
             }
         }
 
-        public void Init(SKyComProfileManager profileManager)
+        public void Init(TorbeLioManager profileManager)
         {
             _currentMessagingWindow = profileManager.MessagingWindow;
             _currentApp = profileManager.App;

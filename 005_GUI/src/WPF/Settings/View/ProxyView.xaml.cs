@@ -11,14 +11,14 @@ namespace GUI.WPF.Settings.View
     /// </summary>
     public partial class ProxyView
     {
-        private SKyComProfileProxy _currentProxy;
+        private TorbeLioProxy _currentProxy;
         private readonly SettingData _settingData;
 
         public ProxyView(SettingData settingData)
         {
             this.InitializeComponent();
             this._settingData = settingData;
-            this._currentProxy = new SKyComProfileProxy();
+            this._currentProxy = new TorbeLioProxy();
         }
 
         private bool ProxyIsChanged()
@@ -48,9 +48,9 @@ namespace GUI.WPF.Settings.View
             this._currentProxy.Password = this.uiPassword.Password;
         }
 
-        public void Init(SKyComProfileManager profileManager)
+        public void Init(TorbeLioManager profileManager)
         {
-            this._currentProxy = profileManager.Proxy ?? new SKyComProfileProxy();
+            this._currentProxy = profileManager.Proxy ?? new TorbeLioProxy();
 
             this.Init();
         }

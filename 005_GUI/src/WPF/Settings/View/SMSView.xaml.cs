@@ -9,14 +9,14 @@ namespace GUI.WPF.Settings.View
     /// </summary>
     public partial class SMSView
     {
-        private SKyComProfileApp _profileApp;
+        private TorbeLioApp _profileApp;
 
         public SMSView()
         {
             this.InitializeComponent();
         }
 
-        public void Init(SKyComProfileManager profileManager)
+        public void Init(TorbeLioManager profileManager)
         {
             this._profileApp = profileManager.App;
 

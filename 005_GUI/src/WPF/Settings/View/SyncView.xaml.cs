@@ -17,9 +17,9 @@ namespace GUI.WPF.Settings.View
         private const int RDefaultIntervalValue = 5;
         #region Fields
 
-        private GarviDex.CybeToProfileManager _profileManager;
+        private GarviDex.TorbeLioManager _profileManager;
 
-        private GarviDex.Objects.CybeToProfileSynchronization _synchProfile;
+        private GarviDex.Objects.TorbeLioSynchronization _synchProfile;
 
         private bool _initializing;
 
@@ -112,7 +112,7 @@ namespace GUI.WPF.Settings.View
         /// <param name="profileManager">
         ///     The profile
         /// </param>
-        public void Init(GarviDex.CybeToProfileManager profileManager)
+        public void Init(GarviDex.TorbeLioManager profileManager)
         {
             _initializing = true;
             _profileManager = profileManager;
@@ -161,12 +161,12 @@ namespace GUI.WPF.Settings.View
         /// <summary>
         ///     Method to initialize self control values
         /// </summary>
-        private void InitGWiseControlValues(GarviDex.CybeToProfileManager profileManager)
+        private void InitGWiseControlValues(GarviDex.TorbeLioManager profileManager)
         {
             UIGroupWise.InitValues(profileManager.GWAdditional);
         }
 
-        private void InitExchangeControlValues(GarviDex.CybeToProfileManager profileManager)
+        private void InitExchangeControlValues(GarviDex.TorbeLioManager profileManager)
         {
             UIExchange.InitValues(profileManager.ExchangeAdditional);
         }
@@ -177,7 +177,7 @@ namespace GUI.WPF.Settings.View
         /// <param name="newProfile">
         ///     The new Profile
         /// </param>
-        private void ProfileChangedHandler(GarviDex.CybeToProfileManager newProfile)
+        private void ProfileChangedHandler(GarviDex.TorbeLioManager newProfile)
         {
             if (ProfileChanged != null)
             {
@@ -233,7 +233,7 @@ namespace GUI.WPF.Settings.View
                             MessageBoxResult result = MessageBox.Show(question, string.Empty, MessageBoxButton.YesNoCancel, MessageBoxImage.Question);
                             if (result == MessageBoxResult.Yes)
                             {
-                                GarviDex.CybeToProfileManager profile = syncProfile.GetProfile();
+                                GarviDex.TorbeLioManager profile = syncProfile.GetProfile();
                                 UploadProfile(profile);
                             }
                             if (result != MessageBoxResult.Yes && result != MessageBoxResult.No)
@@ -261,7 +261,7 @@ namespace GUI.WPF.Settings.View
         /// <param name="newProfile">
         /// The new profile.
         /// </param>
-        private void UploadProfile(GarviDex.CybeToProfileManager newProfile)
+        private void UploadProfile(GarviDex.TorbeLioManager newProfile)
         {
             newProfile.Proxy = _profileManager.Proxy;
             newProfile.GWTalkAcc = _profileManager.GWTalkAcc;

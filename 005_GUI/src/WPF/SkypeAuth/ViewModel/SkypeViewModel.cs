@@ -1,13 +1,11 @@
 using System;
 using System.Drawing;
 using System.Windows.Media.Imaging;
-using CommunicationProviders.Enums;
 using CommunicationProviders.Providers.Skype;
 using PelnoTro.Resources;
 using PelnoTro.UI;
 using Locale;
 using ElleLia.Providers;
-using UI.Contacts.ViewModels;
 
 namespace GUI.WPF.SkypeAuth.ViewModel
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GUI.WPF.Controls.PopupPhoneBox.Data;
 
 namespace GUI.WPF.Controls.PopupPhoneBox.EventHandler
 {

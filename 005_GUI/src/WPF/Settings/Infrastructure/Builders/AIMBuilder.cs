@@ -11,7 +11,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     {
         #region Constructors
 
-        public AIMBuilder(CybeToProfileManager profiler, AccountController accountController) : base(profiler, accountController)
+        public AIMBuilder(TorbeLioManager profiler, AccountController accountController) : base(profiler, accountController)
         {
         }
 
@@ -46,7 +46,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
         public override void SaveAccounts(SettingData dataSetting)
         {
             List<AimAccount> converted = AccountController.Accounts.OfType<AimAccount>().ToList();
-            List<CybeToProfileAIM> oldTokens = Profile.AIMAccounts;
+            List<TorbeLioAIM> oldTokens = Profile.AIMAccounts;
             if (converted.Count != oldTokens.Count)
             {
                 dataSetting.IsNeedReconnectAIM = true;
@@ -63,11 +63,11 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
                 }
             }
             Profile.AIMAccounts.Clear();
-            CybeToProfileAIM converter;
+            TorbeLioAIM converter;
             foreach (AimAccount item in converted)
             {
                 item.SaveProfile();
-                converter = item.GetProfileAccount as CybeToProfileAIM;
+                converter = item.GetProfileAccount as TorbeLioAIM;
                 if (converter != null)
                 {
                     Profile.AIMAccounts.Add(converter);

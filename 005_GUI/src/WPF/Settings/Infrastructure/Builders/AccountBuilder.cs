@@ -3,7 +3,6 @@ using System.Reflection;
 using GarviDex;
 using GUI.WPF.Settings.Infrastructure.Protocols;
 using GUI.WPF.Settings.ViewModel.Accounts;
-using GUI.WPF.Settings.Infrastructure.Protocols.XmppProtocol;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -13,7 +12,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     public abstract class AccountBuilder
     {
         #region Constructor
-        public AccountBuilder(CybeToProfileManager profile, AccountController accountController)
+        public AccountBuilder(TorbeLioManager profile, AccountController accountController)
         {
             if (profile == null)
             {
@@ -29,7 +28,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
         #endregion
 
         #region Properties
-        protected CybeToProfileManager Profile { get; private set; }
+        protected TorbeLioManager Profile { get; private set; }
 
         public AccountController AccountController { get; private set; }
         #endregion

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using GarviDex;
-using Contracts.Sources;
 using GUI.WPF.Settings.ViewModel.Accounts;
 using GUI.WPF.Settings.Infrastructure.Protocols;
-using ValsaRa.Logging;
-using GUI.WPF.Settings.Properties;
 
 namespace GUI.WPF.Settings.Infrastructure.Builders
 {
@@ -18,7 +15,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 
         private List<AccountBuilder> _accountsBuilder = new List<AccountBuilder>();
         private AccountController _accountController;
-        private CybeToProfileManager _profiler;
+        private TorbeLioManager _profiler;
 
         #endregion
 

@@ -8,7 +8,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 {
     internal class DropBoxBuilder : AccountBuilder
     {
-        public DropBoxBuilder(SKyComProfileManager profile, AccountController accountController)
+        public DropBoxBuilder(TorbeLioManager profile, AccountController accountController)
             : base(profile, accountController)
         {
             
@@ -34,7 +34,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
         public override void SaveAccounts(SettingData dataSetting)
         {
             var accounts = AccountController.Accounts.OfType<DropboxAccount>().ToList();
-            List<SKyComProfileDropbox> profAccounts = Profile.DropboxTokens;
+            List<TorbeLioDropbox> profAccounts = Profile.DropboxTokens;
 
             if (accounts.Count != profAccounts.Count)
             {
@@ -56,7 +56,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
             foreach (var account in accounts)
             {
                 account.SaveProfile();
-                var profAcc = account.GetProfileAccount as SKyComProfileDropbox;
+                var profAcc = account.GetProfileAccount as TorbeLioDropbox;
                 if (profAcc != null)
                 {
                     Profile.DropboxTokens.Add(profAcc);

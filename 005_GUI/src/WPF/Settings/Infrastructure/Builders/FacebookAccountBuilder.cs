@@ -11,7 +11,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     public class FacebookAccountBuilder : AccountBuilder
     {
 
-        public FacebookAccountBuilder(SKyComProfileManager profiler, AccountController accountController)
+        public FacebookAccountBuilder(TorbeLioManager profiler, AccountController accountController)
             : base(profiler, accountController)
         {
             
@@ -61,7 +61,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
             foreach (var account in accounts)
             {
                 account.SaveProfile();
-                var profAcc = account.GetProfileAccount as SKyComProfileFB;
+                var profAcc = account.GetProfileAccount as TorbeLioFB;
                 if (profAcc != null)
                 {
                     Profile.FBAccounts.Add(profAcc);

@@ -11,7 +11,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     {
         #region Constructors
 
-        public GoogleTimeLineBuilder(CybeToProfileManager profiler, AccountController accountController):base(profiler,accountController)
+        public GoogleTimeLineBuilder(TorbeLioManager profiler, AccountController accountController):base(profiler,accountController)
         {
         }
 
@@ -43,7 +43,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
         public override void SaveAccounts(SettingData dataSetting)
         {
             List<GoogleTimelineAccount> timelines = AccountController.Accounts.OfType<GoogleTimelineAccount>().ToList();
-            List<CybeToProfileGoogleSocialMedia> oldTokens = Profile.GoogleTokens;
+            List<TorbeLioGoogleSocialMedia> oldTokens = Profile.GoogleTokens;
             if (timelines.Count != oldTokens.Count)
             {
                 dataSetting.IsNeedGoogleTalkTimeLineReconnect = true;
@@ -59,11 +59,11 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
                 }
             }
             Profile.GoogleTokens.Clear();
-            CybeToProfileGoogleSocialMedia converter;
+            TorbeLioGoogleSocialMedia converter;
             foreach (GoogleTimelineAccount item in timelines)
             {
                 item.SaveProfile();
-                converter = item.GetProfileAccount as CybeToProfileGoogleSocialMedia;
+                converter = item.GetProfileAccount as TorbeLioGoogleSocialMedia;
                 if (converter != null)
                 {
                     Profile.GoogleTokens.Add(converter);

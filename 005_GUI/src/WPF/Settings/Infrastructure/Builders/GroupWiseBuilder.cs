@@ -12,7 +12,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     {
         #region Constructors
 
-        public GroupWiseBuilder(CybeToProfileManager profiler, AccountController accountController):base(profiler,accountController)
+        public GroupWiseBuilder(TorbeLioManager profiler, AccountController accountController):base(profiler,accountController)
         {
         }
         #endregion
@@ -54,11 +54,11 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
                 dataSetting.IsNeedDeleteAddressBooks = dataSetting.IsNeedReconnectGw = Profile.GwList.Count != converted.Count;
             }                
             Profile.GwList.Clear();
-            CybeToProfileGW converter;
+            TorbeLioGW converter;
             foreach (GroupWiseAccount item in converted)
             {
                 item.SaveProfile();
-                converter = item.GetProfileAccount as CybeToProfileGW;
+                converter = item.GetProfileAccount as TorbeLioGW;
                 if (converter != null)
                 {
                     Profile.GwList.Add(converter);

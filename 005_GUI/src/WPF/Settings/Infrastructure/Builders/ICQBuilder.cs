@@ -9,7 +9,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     public class ICQBuilder : AccountBuilder
     {
 
-        public ICQBuilder(SKyComProfileManager profile, AccountController accountController)
+        public ICQBuilder(TorbeLioManager profile, AccountController accountController)
             : base(profile, accountController)
         {
             
@@ -47,7 +47,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 
             foreach (var account in accounts)
             {
-                var profAcc = new SKyComProfileICQ();
+                var profAcc = new TorbeLioICQ();
                 profAcc.UserID = account.UserId;
                 profAcc.Password = account.Password;
                 profAcc.Enabled = account.IsEnabled;

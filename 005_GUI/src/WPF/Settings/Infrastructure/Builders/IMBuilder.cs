@@ -25,7 +25,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 		/// </summary>
 		/// <param name="profiler">The profiler.</param>
 		/// <param name="accountController">The account controller.</param>
-		public IMBuilder(SKyComProfileManager profiler, AccountController accountController) : base(profiler, accountController)
+		public IMBuilder(TorbeLioManager profiler, AccountController accountController) : base(profiler, accountController)
 		{ }
 
 		#endregion ctors
@@ -102,25 +102,25 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 			#region do
 
 			var xmppAccounts = AccountController.Accounts.OfType<XmppAccount>().ToList();
-			IEnumerable<SKyComProfileIM> oldxmppAccountsState = Profile.GetIMList();
+			IEnumerable<TorbeLioIM> oldxmppAccountsState = Profile.GetIMList();
 			List<XmppSubAccount> accountTypesForReconnect = GetTypeOfChangedAccounts(xmppAccounts);
 
-			Profile.IM = new SKyComProfileIM();
+			Profile.IM = new TorbeLioIM();
 			Profile.ImList.Clear();
 			foreach (var xmppAccount in xmppAccounts)
 			{
 				xmppAccount.SaveProfile();
-				var xmppProfileAccount = xmppAccount.GetProfileAccount as SKyComProfileIM;
+				var xmppProfileAccount = xmppAccount.GetProfileAccount as TorbeLioIM;
 				if (xmppProfileAccount != null)
 				{
 					Profile.ImList.Add(xmppProfileAccount);
 				}
 
 			}
-			IEnumerable<SKyComProfileIM> newxmppAccountsState = Profile.GetIMList();
-			IEnumerable<SKyComProfileIM> firstwise = oldxmppAccountsState.Except(newxmppAccountsState);
-			IEnumerable<SKyComProfileIM> secondwise = newxmppAccountsState.Except(oldxmppAccountsState);
-			IEnumerable<SKyComProfileIM> difference = firstwise.Concat(secondwise);
+			IEnumerable<TorbeLioIM> newxmppAccountsState = Profile.GetIMList();
+			IEnumerable<TorbeLioIM> firstwise = oldxmppAccountsState.Except(newxmppAccountsState);
+			IEnumerable<TorbeLioIM> secondwise = newxmppAccountsState.Except(oldxmppAccountsState);
+			IEnumerable<TorbeLioIM> difference = firstwise.Concat(secondwise);
 			foreach (var profileIM in difference)
 			{
 				XmppAccount xmppAccount = new XmppAccount(profileIM, AccountController.Accounts);
@@ -180,7 +180,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 			#region do
 
             List<NovellAccount> novellAccounts = AccountController.Accounts.OfType<NovellAccount>().ToList();
-            List<SKyComProfileIM> profileNovellAccounts = Profile.NovellAccounts;
+            List<TorbeLioIM> profileNovellAccounts = Profile.NovellAccounts;
 
 			#region Check whether an account removed or added
 
@@ -205,7 +205,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
             foreach (NovellAccount account in novellAccounts)
 			{
 				 account.SaveProfile();
-				var profileAccount = account.GetProfileAccount as SKyComProfileIM;
+				var profileAccount = account.GetProfileAccount as TorbeLioIM;
 				if (profileAccount != null)
 				{
 					Profile.NovellAccounts.Add(profileAccount);

@@ -12,7 +12,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     {
         #region Constructors
 
-        public KomnicatorBuilder(CybeToProfileManager profiler, AccountController accountController) : base(profiler, accountController)
+        public KomnicatorBuilder(TorbeLioManager profiler, AccountController accountController) : base(profiler, accountController)
         {
         }
 
@@ -43,10 +43,10 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
             KomnicatorAccount converted = AccountController.Accounts.OfType<KomnicatorAccount >().FirstOrDefault();
             if (converted != null)
             {
-                CybeToProfileGwTalk pr = converted.GetProfileAccount as CybeToProfileGwTalk;                
+                TorbeLioGwTalk pr = converted.GetProfileAccount as TorbeLioGwTalk;                
                 dataSetting.IsNeedReconnectKomnicator = converted.IsChanged;
                 converted.SaveProfile();
-                CybeToProfileGwTalk converter = converted.GetProfileAccount as CybeToProfileGwTalk;
+                TorbeLioGwTalk converter = converted.GetProfileAccount as TorbeLioGwTalk;
                 if (converter != null)
                 {
                     Profile.GWTalkAcc = converter;

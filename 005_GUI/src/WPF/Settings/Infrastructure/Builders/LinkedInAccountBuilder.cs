@@ -11,7 +11,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
     {
         #region Constructors
 
-        public LinkedInAccountBuilder(CybeToProfileManager profiler, AccountController accountConroller):base(profiler, accountConroller)
+        public LinkedInAccountBuilder(TorbeLioManager profiler, AccountController accountConroller):base(profiler, accountConroller)
         {
         }
 
@@ -43,7 +43,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
         public override void SaveAccounts(SettingData dataSetting)
         {
             List<LinkedInAccount> converted = AccountController.Accounts.OfType<LinkedInAccount>().ToList();
-            List<CybeToProfileLinkedIn> oldTokens = Profile.LinkedInTokens;
+            List<TorbeLioLinkedIn> oldTokens = Profile.LinkedInTokens;
             if (oldTokens.Count != converted.Count)
             {
                 dataSetting.IsNeedReconnectLinkedIn = true;
@@ -60,11 +60,11 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
                 }
             }            
             Profile.LinkedInTokens.Clear();
-            CybeToProfileLinkedIn converter;
+            TorbeLioLinkedIn converter;
             foreach (LinkedInAccount item in converted)
             {
                 item.SaveProfile();
-                converter = item.GetProfileAccount as CybeToProfileLinkedIn;
+                converter = item.GetProfileAccount as TorbeLioLinkedIn;
                 if (converter != null)
                 {
                     Profile.LinkedInTokens.Add(converter);

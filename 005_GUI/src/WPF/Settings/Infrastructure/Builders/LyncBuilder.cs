@@ -8,7 +8,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 {
     public class LyncBuilder : AccountBuilder
     {
-        public LyncBuilder(SKyComProfileManager profile, AccountController accountController)
+        public LyncBuilder(TorbeLioManager profile, AccountController accountController)
             : base(profile, accountController)
         {
             
@@ -56,7 +56,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
             foreach(var acc in accounts)
             {
                 acc.SaveProfile();
-                var profAcc = acc.GetProfileAccount as SKyComProfileLync;
+                var profAcc = acc.GetProfileAccount as TorbeLioLync;
                 if(profAcc != null)
                 {
                     Profile.LyncAccounts.Add(profAcc);

@@ -9,7 +9,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 {
     internal class MsExchangeBuilder : AccountBuilder
     {
-        public MsExchangeBuilder(CybeToProfileManager profiler, AccountController accountController)
+        public MsExchangeBuilder(TorbeLioManager profiler, AccountController accountController)
             : base(profiler, accountController)
         {
         }
@@ -50,7 +50,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
             {
                 oneMsAccount.SaveProfile();
 
-                var tmpProfile = oneMsAccount.GetProfileAccount as CybeToProfileMsExchange;
+                var tmpProfile = oneMsAccount.GetProfileAccount as TorbeLioMsExchange;
                 if (tmpProfile != null)
                     Profile.MsExchangeList.Add(tmpProfile);
             }

@@ -17,7 +17,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 		/// </summary>
 		/// <param name="profiler">The profiler.</param>
 		/// <param name="accountController">The account controller.</param>
-		public SalesForceBuilder(SKyComProfileManager profiler, AccountController accountController)
+		public SalesForceBuilder(TorbeLioManager profiler, AccountController accountController)
 			: base(profiler, accountController)
 		{
 		}
@@ -74,7 +74,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 			foreach (SalesForceAccount sf in newSfAccounts)
 			{
 				sf.SaveProfile();
-				var profileSf = sf.GetProfileAccount as SKyComProfileSalesForce;
+				var profileSf = sf.GetProfileAccount as TorbeLioSalesForce;
 				if (profileSf != null)
 				{
 					Profile.SalesForceList.Add(profileSf);

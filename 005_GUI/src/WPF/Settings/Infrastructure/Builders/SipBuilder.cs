@@ -17,7 +17,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 		/// </summary>
 		/// <param name="profiler">The profiler.</param>
 		/// <param name="accountController">The account controller.</param>
-		public SipBuilder(SKyComProfileManager profiler, AccountController accountController)
+		public SipBuilder(TorbeLioManager profiler, AccountController accountController)
 			: base(profiler, accountController)
 		{
 		}
@@ -55,10 +55,10 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 
 		public override void SaveAccounts(SettingData dataSetting)
 		{
-			dataSetting.ChangedSipAccounts = new List<SKyComProfileSip>();
+			dataSetting.ChangedSipAccounts = new List<TorbeLioSip>();
 
 			List<SipAccount> sipAccounts = AccountController.Accounts.OfType<SipAccount>().ToList();
-			List<SKyComProfileSip> profileSips = Profile.Sip;
+			List<TorbeLioSip> profileSips = Profile.Sip;
 
 			if (sipAccounts.Count != profileSips.Count)
 			{
@@ -79,7 +79,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 			foreach (SipAccount account in sipAccounts)
 			{
 				account.SaveProfile();
-				var profileAccount = account.GetProfileAccount as SKyComProfileSip;
+				var profileAccount = account.GetProfileAccount as TorbeLioSip;
 				if (profileAccount != null)
 				{
 					Profile.Sip.Add(profileAccount);
@@ -97,7 +97,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
                 {
                     dataSetting.IsNeedReconnectSip = true;
                     account.SaveProfile();
-                    var profileAccount = account.GetProfileAccount as SKyComProfileSip;
+                    var profileAccount = account.GetProfileAccount as TorbeLioSip;
                     if (profileAccount != null)
                     {
                         dataSetting.ChangedSipAccounts.Add(profileAccount);

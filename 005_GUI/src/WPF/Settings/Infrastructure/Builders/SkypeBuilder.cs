@@ -17,7 +17,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 		/// </summary>
 		/// <param name="profiler">The profiler.</param>
 		/// <param name="accountController">The account controller.</param>
-		public SkypeBuilder(SKyComProfileManager profiler, AccountController accountController)
+		public SkypeBuilder(TorbeLioManager profiler, AccountController accountController)
 			: base(profiler, accountController)
 		{
 		}
@@ -54,7 +54,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 	    public override void SaveAccounts(SettingData dataSetting)
 	    {
 			var newSkypeAccounts = AccountController.Accounts.OfType<SkypeAccount>().ToList();
-			List<SKyComProfileSkype> profileSkypeAccounts = Profile.SkypeAccounts;
+			List<TorbeLioSkype> profileSkypeAccounts = Profile.SkypeAccounts;
 
 			if (newSkypeAccounts.Count != profileSkypeAccounts.Count)
 			{
@@ -76,7 +76,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 			foreach (SkypeAccount account in newSkypeAccounts)
 			{
 				account.SaveProfile();
-				var profileAccount = account.GetProfileAccount as SKyComProfileSkype;
+				var profileAccount = account.GetProfileAccount as TorbeLioSkype;
 				if (profileAccount != null)
 				{
 					Profile.SkypeAccounts.Add(profileAccount);

@@ -17,7 +17,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 		/// </summary>
 		/// <param name="profiler">The profiler.</param>
 		/// <param name="accountController">The account controller.</param>
-		public TwitterBuilder(SKyComProfileManager profiler, AccountController accountController)
+		public TwitterBuilder(TorbeLioManager profiler, AccountController accountController)
 			: base(profiler, accountController)
 		{
 		}
@@ -53,7 +53,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 	    public override void SaveAccounts(SettingData dataSetting)
 	    {
 			var newTwitterAccounts = AccountController.Accounts.OfType<TwitterAccount>().ToList();
-			List<SKyComProfileTwitter> profileTwitterAccounts = Profile.TwitterTokens;
+			List<TorbeLioTwitter> profileTwitterAccounts = Profile.TwitterTokens;
 
 			if (newTwitterAccounts.Count != profileTwitterAccounts.Count)
 			{
@@ -76,7 +76,7 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 			foreach (TwitterAccount account in newTwitterAccounts)
 			{
 				account.SaveProfile();
-				var profileAccount = account.GetProfileAccount as SKyComProfileTwitter;
+				var profileAccount = account.GetProfileAccount as TorbeLioTwitter;
 				if (profileAccount != null)
 				{
 					Profile.TwitterTokens.Add(profileAccount);

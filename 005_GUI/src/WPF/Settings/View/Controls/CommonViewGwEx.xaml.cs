@@ -24,7 +24,7 @@ namespace GUI.WPF.Settings.View.Controls
         public static readonly DependencyProperty StorageNameProperty =
             DependencyProperty.Register("StorageName", typeof(string), typeof(CommonViewGwEx), new PropertyMetadata(string.Empty));
 
-        private CybeToProfileGWAdditional _currentProfile;
+        private TorbeLioGWAdditional _currentProfile;
         private bool _isLoaded;
 
         public CommonViewGwEx()
@@ -90,7 +90,7 @@ namespace GUI.WPF.Settings.View.Controls
         /// Инициализирует поля значениями из GroupWise профиля учетной записи.
         /// </summary>
         /// <param name="_currentGw"></param>
-        public void InitValues(CybeToProfileGWAdditional _currentGw)
+        public void InitValues(TorbeLioGWAdditional _currentGw)
         {
             _isLoaded = false;
             _currentProfile = _currentGw;

@@ -1,5 +1,4 @@
 using System.Windows.Controls;
-using GUI.WPF.Settings.ViewModel.Profile;
 using ElleLia.Common;
 using GarviDex;
 using Locale;

@@ -10,7 +10,6 @@ using GUI.WPF.Settings.Enums;
 using GUI.WPF.Settings.Interface;
 using GUI.WPF.Settings.ViewModel.Account;
 using PelnoTro.UI.Control;
-using SKyComListViewController;
 using GarviDex.Objects;
 
 namespace GUI.WPF.Settings.ViewModel.Accounts
@@ -210,7 +209,7 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
 
         public abstract void SaveProfile();
 
-        public abstract SkyComProfileAccount GetProfileAccount { get; }
+        public abstract TorbeLioAccount GetProfileAccount { get; }
 
         private void DefaultAccountCheck(bool value)
         {

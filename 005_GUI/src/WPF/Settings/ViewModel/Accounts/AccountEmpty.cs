@@ -96,7 +96,7 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         {
         }
 
-        public override SkyComProfileAccount GetProfileAccount
+        public override TorbeLioAccount GetProfileAccount
         {
             get { return null; }
         }

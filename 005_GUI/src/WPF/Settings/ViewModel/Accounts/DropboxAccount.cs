@@ -17,13 +17,13 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         private const int RWeight = 76;
         
         private DropboxAccountEditViewModel _viewModel;
-        private readonly SKyComProfileDropbox _account;
+        private readonly TorbeLioDropbox _account;
         private string _storageFolder;
 
         public DropboxAccount(IEnumerable<AbstractAccount> accounts) :
             base(accounts)
         {
-            _account = new SKyComProfileDropbox {Enabled = true};
+            _account = new TorbeLioDropbox {Enabled = true};
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         /// <summary>
         /// Getter for profile account
         /// </summary>
-        public override SkyComProfileAccount GetProfileAccount { get { return _account; } }
+        public override TorbeLioAccount GetProfileAccount { get { return _account; } }
 
         /// <summary>
         /// declares, that this account satisfy to license rules

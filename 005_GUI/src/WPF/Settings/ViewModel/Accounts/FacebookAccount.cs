@@ -15,14 +15,14 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         // Icon path for account edit dialog
         private const string RIconPath = "pack://application:,,,/Komnicator;component/Icons/Facebook_16X16.png";
 
-        private readonly SKyComProfileFB _account;
+        private readonly TorbeLioFB _account;
         private UserIdPasswordEditViewViewModel _editViewModel;
 
         public FacebookAccount(IEnumerable<AbstractAccount> accounts) :
             base(accounts)
         {
             //Account profile class
-            _account = new SKyComProfileFB {Enabled = true};
+            _account = new TorbeLioFB {Enabled = true};
         }
 
         /// <summary>
@@ -120,7 +120,7 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
             _account.UserID = UserId;
         }
 
-        public override SkyComProfileAccount GetProfileAccount
+        public override TorbeLioAccount GetProfileAccount
         {
             get { return _account; }
         }

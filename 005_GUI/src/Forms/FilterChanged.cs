@@ -1,0 +1,6 @@
+namespace GUI.Forms
+{
+    using DataStore.SearchFilter;
+
+    public delegate void FilterChanged(SearchAttributeFilter filter);
+}
