@@ -6,7 +6,7 @@ namespace DataStore
         {
             get
             {
-                return string.Format("metadata=res://*/DataModel.csdl|res://*/DataModel.ssdl|res://*/DataModel.msl;provider=System.Data.SQLite;provider connection string=\"data source={0}\"", ElleLia.Common.ApplicationFolders.DBPath);
+                return string.Format("metadata=res://*/DataModel.csdl|res://*/DataModel.ssdl|res://*/DataModel.msl;provider=System.Data.SQLite;provider connection string=\"data source={0};enlist=false\"", ElleLia.Common.ApplicationFolders.DBPath);
             }
         }
     }

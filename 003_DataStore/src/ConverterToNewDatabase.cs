@@ -204,7 +204,7 @@ namespace DataStore
                 FileCopy();
             }
 
-            _sqliteOldConnection = new SQLiteConnection("Data Source=" + _oldFilePath);
+            _sqliteOldConnection = new SQLiteConnection("Data Source=" + _oldFilePath + ";Enlist=false");
             bool isExist;
 
             StringCollection fieldsNames = new StringCollection { "name" };
@@ -222,7 +222,7 @@ namespace DataStore
 
                 FileCopy();
                 _newFilePath = _oldFilePath;
-                _sqliteOldConnection = new SQLiteConnection("Data Source=" + oldFilePathBackUp);
+                _sqliteOldConnection = new SQLiteConnection("Data Source=" + oldFilePathBackUp + ";Enlist=false");
 
                 using (ObvoRiaEntities dataStore = new ObvoRiaEntities(Constants.DefaultConnectionString))
                 {
@@ -738,7 +738,7 @@ namespace DataStore
 
             try
             {
-                _sqliteOldConnection = new SQLiteConnection("Data Source=" + _oldFilePath);
+                _sqliteOldConnection = new SQLiteConnection("Data Source=" + _oldFilePath + ";Enlist=false");
                 _sqliteOldConnection.Open();
             }
             catch (SQLiteException ex)

@@ -182,7 +182,7 @@ namespace Tests.DataStore
         {
             Func<string> schema = () =>
             {
-                using (var connection = new SQLiteConnection("data source=" + _fixture.DbPath))
+                using (var connection = new SQLiteConnection("data source=" + _fixture.DbPath + ";enlist=false"))
                 {
                     connection.Open();
                     var command = new SQLiteCommand("SELECT group_concat(sql) FROM sqlite_master; ", connection);

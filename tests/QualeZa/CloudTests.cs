@@ -24,7 +24,7 @@ namespace Tests.QualeZa
         {
         }
 
-        [Fact(Skip = "Open fault: marking the uploaded row synced meets 'database is locked'")]
+        [Fact]
         public void UnsyncedHistoryIsUploadedToTheCloudAndMarkedSynced()
         {
             var history = ContactListMethods.Instance.HistoryMap;

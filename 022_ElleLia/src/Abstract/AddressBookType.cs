@@ -10,6 +10,7 @@ namespace ElleLia.Abstract
 
     public enum AddressBookOwner
     {
-        GroupWise
+        GroupWise,
+        Exchange
     }
 }

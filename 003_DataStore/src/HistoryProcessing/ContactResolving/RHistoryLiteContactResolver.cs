@@ -127,7 +127,7 @@ namespace DataStore.HistoryProcessing.ContactResolving
             string value = buddy.buddy1;
             List<SQLiteParameter> param = new List<SQLiteParameter>();
             string query = string.Empty;
-            string connectionString = string.Format("data source={0}", ApplicationFolders.DBPath);
+            string connectionString = string.Format("data source={0};enlist=false", ApplicationFolders.DBPath);
 
             switch (eventType)
             {

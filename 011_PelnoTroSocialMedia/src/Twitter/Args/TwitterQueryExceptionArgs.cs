@@ -12,9 +12,17 @@ namespace PelnoTro.SocialMedia.Twitter.Args
             private set { _errorMessage = value; }
         }
 
+        public Exception Exception { get; private set; }
+
         public TwitterQueryExceptionArgs(string errorMessage)
         {
             ErrorMessage = errorMessage;
+        }
+
+        public TwitterQueryExceptionArgs(Exception exception)
+            : this(exception.Message)
+        {
+            Exception = exception;
         }
     }
 }
