@@ -11,6 +11,12 @@ namespace CommunicationProviders.Interfaces
         EnuCallTypes CallType { get; }
         object CallClass { get; }
         EnuProtocols Protocol { get; }
+        EnuCallStates State { get; }
+        /// <summary>The history record of the call, -1 before it has one.</summary>
+        long HistoryId { get; set; }
+        byte LineNum { get; }
+        /// <summary>Seconds the call has been connected.</summary>
+        int Duration { get; }
         void HungUp();
         event EventHandler<CallStateChangedEventArgs> CallStateChanged;
     }

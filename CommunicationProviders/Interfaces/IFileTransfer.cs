@@ -17,6 +17,8 @@ namespace CommunicationProviders.Interfaces
         FileTransferType TransferDirectionType { get; }
         string ErrorReason { get; }
         bool IsAutoRemove { get; }
+        /// <summary>The history record of the transfer.</summary>
+        long TransferHistoryId { get; set; }
         void Cancel();
         event EventFileTransferProgress OnProgress;
         event EventHandler OnStateChanged;

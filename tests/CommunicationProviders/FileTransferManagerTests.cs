@@ -23,6 +23,7 @@ namespace Tests.CommunicationProviders
             public FileTransferType TransferDirectionType { get; set; }
             public string ErrorReason => null;
             public bool IsAutoRemove => false;
+            public long TransferHistoryId { get; set; }
             public void Cancel() { CurrentState = FileTransferState.LocalCanceled; }
             public event EventFileTransferProgress OnProgress;
             public event EventHandler OnStateChanged;

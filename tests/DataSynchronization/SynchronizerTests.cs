@@ -46,5 +46,12 @@ namespace Tests.DataSynchronization
             Assert.DoesNotContain(history.GetNotSyncCallHistory(synchronizer.DbId), h => h.Id == id);
             synchronizer.Dispose();
         }
+
+        [Fact]
+        public void SalesForceSmsSynchronizerIsRefusedWithoutALicence()
+        {
+            var error = Assert.Throws<TypeInitializationException>(() => new SalesForceSmsSynchronizer());
+            Assert.IsType<System.ComponentModel.LicenseException>(error.InnerException);
+        }
     }
 }

@@ -15,7 +15,7 @@ namespace Licensing
 			}
 			if (allowExceptions)
 			{
-				throw new LicenseException(type, instance);
+				throw instance == null ? new LicenseException(type) : new LicenseException(type, instance);
 			}
 			return null;
 		}

@@ -49,6 +49,9 @@ namespace CommunicationProviders.Providers.CounterPath
 
         public static bool IsRecordingNow { get; private set; }
 
+        /// <summary>The line whose call is being recorded.</summary>
+        public static byte NumberRecordLineNow { get; private set; }
+
         public override object ClientClass
         {
             get { return _phone; }
@@ -416,6 +419,7 @@ namespace CommunicationProviders.Providers.CounterPath
             }
             _phone.StartRecording(path);
             _recordPath = path;
+            NumberRecordLineNow = line;
             IsRecordingNow = true;
         }
 

@@ -19,6 +19,8 @@ namespace CommunicationProviders.Providers.CounterPath
             State = EnuCallStates.Free;
         }
 
+        private readonly CallTime _time = new CallTime();
+
         public ICall Call { get; private set; }
 
         public byte Line { get; private set; }
@@ -26,6 +28,16 @@ namespace CommunicationProviders.Providers.CounterPath
         public long HistoryId { get; set; }
 
         public EnuCallStates State { get; private set; }
+
+        public byte LineNum
+        {
+            get { return Line; }
+        }
+
+        public int Duration
+        {
+            get { return _time.Seconds; }
+        }
 
         public RemoteContact RemoteParty { get; private set; }
 
@@ -56,6 +68,7 @@ namespace CommunicationProviders.Providers.CounterPath
                 return;
             }
             State = state.Value;
+            _time.Update(State);
             CallStateChanged(this, new CallStateChangedEventArgs(this, State));
         }
 

@@ -37,6 +37,7 @@ namespace CommunicationProviders.Providers.Dropbox
         public FileTransferType TransferDirectionType { get { return FileTransferType.Incoming; } }
         public string ErrorReason { get; private set; }
         public bool IsAutoRemove { get { return false; } }
+        public long TransferHistoryId { get; set; }
 
         public event EventFileTransferProgress OnProgress = delegate { };
         public event EventHandler OnStateChanged = delegate { };

@@ -30,6 +30,9 @@ namespace CommunicationProviders.Providers.Facebook
 
         public event NewChat NewChat = delegate { };
 
+        /// <summary>An account signed in or out; the sender is the account.</summary>
+        public event EventHandler<FbStatusConnectionChangedArgs> FbConnectionStatusChanged = delegate { };
+
         /// <summary>The program's Facebook manager.</summary>
         public IFacebookManager Manager { get; set; }
 
@@ -99,6 +102,24 @@ namespace CommunicationProviders.Providers.Facebook
         {
             _chats.Remove(recipientId);
         }
+
+        internal void OnConnectionStatusChanged(FacebookAccount account, string error)
+        {
+            FbConnectionStatusChanged(account, new FbStatusConnectionChangedArgs(account.Connected, error));
+        }
+    }
+
+    public class FbStatusConnectionChangedArgs : EventArgs
+    {
+        public FbStatusConnectionChangedArgs(bool connectionStatus, string errorConnection)
+        {
+            ConnectionStatus = connectionStatus;
+            ErrorConnection = errorConnection;
+        }
+
+        public bool ConnectionStatus { get; private set; }
+
+        public string ErrorConnection { get; private set; }
     }
 
     public class FacebookAccount : AbstractAccount
@@ -144,7 +165,16 @@ namespace CommunicationProviders.Providers.Facebook
             {
                 throw new InvalidOperationException("No Facebook manager");
             }
-            _provider.Manager.Login(Password);
+            try
+            {
+                _provider.Manager.Login(Password);
+            }
+            catch (Exception ex)
+            {
+                _provider.OnConnectionStatusChanged(this, ex.Message);
+                throw;
+            }
+            _provider.OnConnectionStatusChanged(this, null);
         }
 
         public void LogOut()
@@ -152,6 +182,7 @@ namespace CommunicationProviders.Providers.Facebook
             if (Connected)
             {
                 _provider.Manager.Logout();
+                _provider.OnConnectionStatusChanged(this, null);
             }
         }
     }

@@ -73,6 +73,8 @@ namespace CommunicationProviders.Providers.LibPurple
             get { return false; }
         }
 
+        public long TransferHistoryId { get; set; }
+
         public void Cancel()
         {
             _xfer.SetMessage("The transfer was cancelled.", false);

@@ -8,6 +8,7 @@ namespace CommunicationProviders.Providers.Skype
     public class SkypeCall : IAbstractCall
     {
         private readonly SkypeClient.Client _client;
+        private readonly CallTime _time = new CallTime();
 
         internal SkypeCall(SkypeClient.Client client, SkypeClient.Call call, EnuCallTypes callType)
         {
@@ -16,11 +17,24 @@ namespace CommunicationProviders.Providers.Skype
             RemoteParty = new RemoteContact(call.Partner, string.Empty);
             CallType = callType;
             State = EnuCallStates.Free;
+            HistoryId = -1;
         }
 
         internal SkypeClient.Call Call { get; private set; }
 
         public EnuCallStates State { get; private set; }
+
+        public long HistoryId { get; set; }
+
+        public byte LineNum
+        {
+            get { return 0; }
+        }
+
+        public int Duration
+        {
+            get { return _time.Seconds; }
+        }
 
         public RemoteContact RemoteParty { get; private set; }
 
@@ -68,6 +82,7 @@ namespace CommunicationProviders.Providers.Skype
             if (state != State)
             {
                 State = state;
+                _time.Update(state);
                 CallStateChanged(this, new CallStateChangedEventArgs(this, state));
             }
         }

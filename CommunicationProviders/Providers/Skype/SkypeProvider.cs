@@ -44,7 +44,7 @@ namespace CommunicationProviders.Providers.Skype
 
         public SkypeCallManager CallManager { get; private set; }
 
-        public IEnumerable<SkypeAccount> GetListAccounts
+        public List<SkypeAccount> GetListAccounts
         {
             get { return _accounts; }
         }
