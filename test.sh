@@ -6,4 +6,4 @@ dotnet build Komnicator.sln -nologo -v q
 mkdir -p TestResults
 export MONO_IOMAP=all
 xvfb-run -a mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/bin/Debug/Tests.dll -noshadow -xml TestResults/results.xml
+    tests/bin/Debug/Tests.dll -noshadow -parallel none -xml TestResults/results.xml

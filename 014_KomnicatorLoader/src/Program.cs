@@ -29,22 +29,11 @@ namespace Komnicator.Loader
     public class Program : Application
     {
         /// <summary>
-        /// Keyed options carry a value glued on after one separator character; see ReadParameters.
-        /// </summary>
-        private const string RParameterSms = "-sendsms";
-        private const string RParameterPhoneTo = "-phoneto";
-        private const string RParameterContactName = "-contactName";
-        private const string RParameterContactId = "-contactId";
-        /// <summary>
         /// The spaces are part of the title: ActivateExistInstance finds the running window by this
         /// exact string, and OnStartup assigns it to the main window.
         /// </summary>
         private const string RWindowsTitle = " Komnicator ";
         private static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
-
-        private static bool _skypeCall;
-        private static bool _sendSms;
-        private static bool _startInTray;
 
         [STAThread]
         private static void Main(string[] args)
@@ -53,7 +42,7 @@ namespace Komnicator.Loader
 			// also gets visual styles.
 			System.Windows.Forms.Application.EnableVisualStyles();
             // Parsing comes first because both paths read the parsed fields.
-            ReadParameters(args);
+            StartParameters.ReadParameters(args);
             bool isMainInstances;
             // The mutex is created already owned, and the using block holds it until app.Run
             // returns, so every launch during that time sees isMainInstances false.
@@ -84,30 +73,30 @@ namespace Komnicator.Loader
 
             // A bare taskbar switch leaves _phoneNumber empty, so that launch also falls through
             // to the WM_SHOWME post below.
-            if (_phoneNumber.Length > 0)
+            if (StartParameters._phoneNumber.Length > 0)
             {
-                if (_skypeCall)
+                if (StartParameters._skypeCall)
                 {
-                    _phoneNumber += "@#skype#@";
+                    StartParameters._phoneNumber += "@#skype#@";
                 }
-                else if (_sendSms)
+                else if (StartParameters._sendSms)
                 {
                     // The SMS form puts the contact id first; e.g. number "123" with id "7"
                     // becomes "7@#||#@123@#sms#@".
-                    _phoneNumber = _contactId + "@#||#@" + _phoneNumber + "@#sms#@";
+                    StartParameters._phoneNumber = StartParameters._contactId + "@#||#@" + StartParameters._phoneNumber + "@#sms#@";
                 }
 
                 // The id is appended here only for calls, because the SMS form already carries it;
                 // e.g. a Skype call to "123" with id "7" becomes "123@#skype#@@#ContactID#@7".
-                if (_contactId.Length > 0 && !_sendSms)
+                if (StartParameters._contactId.Length > 0 && !StartParameters._sendSms)
                 {
-                    _phoneNumber = string.Format("{0}{1}{2}", _phoneNumber, "@#ContactID#@", _contactId);
+                    StartParameters._phoneNumber = string.Format("{0}{1}{2}", StartParameters._phoneNumber, "@#ContactID#@", StartParameters._contactId);
                 }
 
                 // The lookup matches on RWindowsTitle, so changing the title in OnStartup breaks
                 // delivery.
                 int windowHandle = WinAPI.GetWindowId(null, RWindowsTitle);
-                WinAPI.SendWindowStringMessage(windowHandle, 0, _phoneNumber);
+                WinAPI.SendWindowStringMessage(windowHandle, 0, StartParameters._phoneNumber);
             }
             else
             {
@@ -170,12 +159,12 @@ namespace Komnicator.Loader
             Current.ShutdownMode = ShutdownMode.OnMainWindowClose;
             var window = new MainWindow();
             window.Title = RWindowsTitle;
-            window.PhoneNumber = _phoneNumber;
-            window.ContactName = _contactName;
-            window.IsSkypeCall = _skypeCall;
-            window.IsSendSms = _sendSms;
-            window.ContactId = _contactId;
-            window.StartHidden = _startInTray;
+            window.PhoneNumber = StartParameters._phoneNumber;
+            window.ContactName = StartParameters._contactName;
+            window.IsSkypeCall = StartParameters._skypeCall;
+            window.IsSendSms = StartParameters._sendSms;
+            window.ContactId = StartParameters._contactId;
+            window.StartHidden = StartParameters._startInTray;
             window.DataContext = MainViewModel.Instance;
 
             window.MinimizeOnStart();
@@ -192,112 +181,6 @@ namespace Komnicator.Loader
             }
         }
 
-        private static string _phoneNumber = string.Empty;
-        private static string _contactName = string.Empty;
-        private static string _contactId = string.Empty;
-
-        /// <summary>
-        /// Arguments are scanned in order, and a later repeat of an option overwrites an earlier
-        /// one; -phoneto and -sendsms both write _phoneNumber.
-        /// </summary>
-        private static void ReadParameters(string[] args)
-        {
-            for (int i = 0; i < args.Length; i++)
-            {
-                if (ContainPhoneNumberParameter(args[i]))
-                {
-                    // Nine characters are the eight of "-phoneto" plus one separator; e.g.
-                    // "-phoneto:12" gives "12".
-                    _phoneNumber = args[i].Substring(9);
-                    continue;
-                }
-
-                if (ContainSmsParameter(args[i]))
-                {
-                    _phoneNumber = args[i].Substring(9);
-                    if (!string.IsNullOrEmpty(_phoneNumber))
-                    {
-                        _sendSms = true;
-                    }
-                    continue;
-                }
-
-                if (ContainContactNameParameter(args[i]))
-                {
-                    // Thirteen characters are the key length plus one separator.
-                    _contactName = args[i].Substring(13);
-                    if (!string.IsNullOrEmpty(_contactName) && _contactName.Contains("<"))
-                    {
-                        // Anything from the first '<' on is dropped; e.g. "Name <addr>" becomes
-                        // "Name".
-                        _contactName = _contactName.Substring(0, _contactName.IndexOf('<')).Trim();
-                    }
-
-                    continue;
-                }
-
-                if (ContainContactIdParameter(args[i]))
-                {
-                    _contactId = args[i].Substring(11);
-                    continue;
-                }
-
-                // The bare flags are matched exactly and case-sensitively, while the keyed options
-                // ignore case.
-                if (args[i].Equals("-tray"))
-                {
-                    _startInTray = true;
-                    continue;
-                }
-
-                if (args[i].Equals("-skype"))
-                {
-                    _skypeCall = true;
-                    continue;
-                }
-
-                if (args[i].Equals("-exlog"))
-                {
-                    ApplicationParametr.ExtendetLogging = true;
-                    continue;
-                }
-
-                if (args[i].Equals("-debug"))
-                {
-                    ApplicationParametr.LibpurpleDebug = true;
-                }
-            }
-        }
-
-        /// <summary>
-        /// A match needs more than two characters after the key, so at least two remain once the
-        /// separator is skipped; "-phoneto:1" is rejected and "-phoneto:12" is accepted.
-        /// </summary>
-        private static bool ContainKey(string param, string paramKey)
-        {
-            return param.StartsWith(paramKey, StringComparison.CurrentCultureIgnoreCase) &&
-                   param.Length > paramKey.Length + 2;
-        }
-
-        private static bool ContainPhoneNumberParameter(String param)
-        {
-            return ContainKey(param, RParameterPhoneTo);
-        }
-
-        private static bool ContainSmsParameter(String param)
-        {
-            return ContainKey(param, RParameterSms);
-        }
-
-        private static bool ContainContactNameParameter(String param)
-        {
-            return ContainKey(param, RParameterContactName);
-        }
-
-        private static bool ContainContactIdParameter(String param)
-        {
-            return ContainKey(param, RParameterContactId);
-        }
 
         private static void ProcessJumpListCommand(string[] args, string applicationName)
         {

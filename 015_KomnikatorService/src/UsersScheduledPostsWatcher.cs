@@ -114,7 +114,7 @@ namespace KomnikatorService
                         switch (postAccounts.AccountType.ToLower())
                         {
                             case "facebook":
-                                _timelineStatusCommandFactory = _factoryAccounts.FacebookTimelineStatusCommandFactory;
+                                _timelineStatusCommandFactory = _factoryAccounts.FacebookStatusCommandFactory;
                                 break;
                             case "twitter":
                                 _timelineStatusCommandFactory = _factoryAccounts.TwitterStatusCommandFactory;

@@ -13,5 +13,11 @@ namespace Locale
         {
             return LocalizationResourcesManager.GetObject(name, cultureInfo);
         }
+
+        /// <summary>The message a contact provider gives when its address book may only be read.</summary>
+        public static string ContactProviderErrorReadOnlyMsg
+        {
+            get { return GetString("ContactProviderErrorReadOnlyMsg"); }
+        }
     }
 }

@@ -27,6 +27,7 @@ namespace GarviDex
             DialLogic = new TorbeLioDialLogic();
             Proxy = new TorbeLioProxy();
             SignalR = new TorbeLioSignalR();
+            ChatHistory = new TorbeLioChatHistory();
             MessagingWindow = new TorbeLioMessagingWindow();
             MessagingWindowFonts = new TorbeLioMessagingFonts();
             GwList = new List<TorbeLioGW>();

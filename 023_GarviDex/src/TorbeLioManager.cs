@@ -113,6 +113,9 @@ namespace GarviDex
         [DataSourceField(DBFieldName = "SignalR", DirectoryFieldName = "SignalR", DBIsIdentityField = false, ItemType = typeof(TorbeLioSignalR))]
         public TorbeLioSignalR SignalR;
 
+        [DataSourceField(DBFieldName = "ChatHistory", DirectoryFieldName = "ChatHistory", DBIsIdentityField = false, ItemType = typeof(TorbeLioChatHistory))]
+        public TorbeLioChatHistory ChatHistory;
+
         [DataSourceList(DirectoryItemName = "item", DirectoryListName = "IMList", ItemType = typeof(TorbeLioIM),
             ListType = typeof(List<TorbeLioIM>))]
         public List<TorbeLioIM> ImList;

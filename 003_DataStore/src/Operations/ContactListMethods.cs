@@ -746,6 +746,22 @@ namespace DataStore.Operations
         }
 
         /// <summary>
+        /// Saves a category's changed title.
+        /// </summary>
+        public void Update(Category category)
+        {
+            using (var dataStore = new ObvoRiaEntities(Constants.DefaultConnectionString))
+            {
+                var stored = dataStore.Categories.FirstOrDefault(p => p.Id == category.Id);
+                if (stored != null)
+                {
+                    stored.Category_Title = category.Category_Title;
+                    dataStore.SaveChanges();
+                }
+            }
+        }
+
+        /// <summary>
         /// Adds the category of an online address book; false when it is already stored.
         /// </summary>
         public bool AddOnlineCategory(string name, string onlineBookId, AddressBookOwner owner)

@@ -5,8 +5,6 @@ namespace GUI.CloudWeb
 
     internal static class HistoryServiceImplFactory
     {      
-        private const string serviceUrl = "net.tcp://history-services.example/GwtalkHistory.svc";
-
         private const string serviceCertificateName = "history-services.example";
 
         /// <summary>
@@ -15,8 +13,8 @@ namespace GUI.CloudWeb
         /// <returns>Возвращает данные об аккаунте пользователя Gwtalk</returns>
         public static HistoryServiceImpl HistoryService()
         {
-            var historyService = new HistoryServiceImpl(serviceUrl, serviceCertificateName);
-            IProfiler profile = GwtalkProfile.Instance.Profile;
+            var historyService = new HistoryServiceImpl(Properties.Settings.Default.HistoryServiceUrl, serviceCertificateName);
+            GarviDex.TorbeLioManager profile = GwtalkProfile.Instance.Profile;
             historyService.Username = profile.GWTalkAcc.UserID;
             historyService.Password = profile.GWTalkAcc.Password;
             historyService.AccountName = profile.FullName;

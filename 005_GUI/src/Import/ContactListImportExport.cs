@@ -46,6 +46,24 @@ namespace GUI.Import
             _logger = LogManager.GetCurrentClassLogger();
         }
 
+        public ContactListImportExport()
+        {
+            _fileDialogExportContacts = new SaveFileDialog { FileName = RExportImportFileName, Filter = RExportImortFileTypeFilter };
+            _importContacts = new OpenFileDialog { FileName = RExportImportFileName, Filter = RExportImortFileTypeFilter };
+
+            _workerExport = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            _workerExport.DoWork += ExportDoWork;
+            _workerExport.ProgressChanged += bgwExport_ProgressChanged;
+            _workerExport.RunWorkerCompleted += bgwImportExport_RunWorkerCompleted;
+
+            _workerImport = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            _workerImport.DoWork += ImportDoWork;
+            _workerImport.ProgressChanged += bgwImport_ProgressChanged;
+            _workerImport.RunWorkerCompleted += bgwImport_RunWorkerCompleted;
+
+            SetText();
+        }
+
         public void SetText()
         {
             _fileDialogExportContacts.Title = Localization.GetString("Exportcontactlist");

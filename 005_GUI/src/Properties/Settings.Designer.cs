@@ -236,12 +236,52 @@ namespace GUI.Properties {
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        public bool FSavedServersInJumpList {
+            get {
+                return ((bool)(this["FSavedServersInJumpList"]));
+            }
+            set {
+                this["FSavedServersInJumpList"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
         [global::System.Configuration.DefaultSettingValueAttribute("http://services1.example/GWTalkRegistration.asmx")]
         public string GUI_eu_ralrelix_gwtalk_GWTalkService {
             get {
                 return ((string)(this["GUI_eu_ralrelix_gwtalk_GWTalkService"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("{0} {1}")]
+        public string IncomingTitleTemplate {
+            get {
+                return ((string)(this["IncomingTitleTemplate"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("{0} {1}")]
+        public string OutgoingTitleTemplate {
+            get {
+                return ((string)(this["OutgoingTitleTemplate"]));
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("net.tcp://history-services.example/GwtalkHistory.svc")]
+        public string HistoryServiceUrl {
+            get {
+                return ((string)(this["HistoryServiceUrl"]));
             }
         }
         

@@ -32,17 +32,16 @@ using GUI.Calls;
 using GUI.Controls;
 using GUI.DeviceController;
 using GUI.Forms;
-using GUI.Forms.Calls;
 using GUI.Infrastructure;
 using GUI.Properties;
 using GUI.WPF.Chat;
 using GUI.WPF.ContactDetails;
 using GUI.WPF.FileTransfer;
 using GUI.WPF.ViewModel;
-using GUI.WPF.ViewModel.IncomingOutgoingCalls.Args;
 using PelnoTro.UI;
 using Hardcodet.Wpf.TaskbarNotification;
 using Locale;
+using Localization = Locale.Localization;
 using ElleLia.Enums;
 using ElleLia.EventBroker;
 using MessageBox = System.Windows.MessageBox;
@@ -60,7 +59,7 @@ namespace GUI.WPF
     /// </summary>
     public partial class MainWindow : Window
     {
-        delegate bool AudioDeviceChange(AudioVideoSettings avSetting);
+        delegate bool AudioDeviceChange(GarviDex.Objects.TorbeLioAudioVideo avSetting);
 
 
 
@@ -518,13 +517,13 @@ namespace GUI.WPF
         {
             if (WindowsInvoker.IsDisposed || WindowsInvoker.Disposing)
                 return;
-            var buddy = _storage.GetContactList().FirstOrDefault(c => c.BuddyType == newFileTransfer.BuddyType && c.BuddyCredentials.ContainsValue(newFileTransfer.Buddy));
+            var buddy = _storage.GetContactByBuddy(newFileTransfer.Buddy, newFileTransfer.BuddyType, false);
             string filelocation = newFileTransfer.FileLocation;
             string filename = newFileTransfer.FileName;
             if (filelocation.EndsWith(DropboxFileTransfer.Encryption))
             {
                 var chat = ChatController.Instance.GetChat(newFileTransfer.Buddy);
-                if (chat != null && chat.Chat != null && chat.Chat.SecureState == SecureChatState.Encrypted)
+                if (chat != null && chat.Chat != null && chat.Chat.SecureState == SecureChatState.Secured)
                 {
                     filelocation = filelocation.Replace(DropboxFileTransfer.Encryption, string.Empty);
                     filename = filename.Replace(DropboxFileTransfer.Encryption, string.Empty); 
@@ -547,7 +546,7 @@ namespace GUI.WPF
                 id = _storage.HistoryMap.AddFileTransferInHistory(GwtalkProfile.Instance.Profile.FullName,
                                                                   newFileTransfer.BuddyType.ToString(),
                                                                   newFileTransfer.DisplayName,
-                                                                  buddy.ContactId, DateTime.UtcNow,
+                                                                  buddy.Id, DateTime.UtcNow,
                                                                   newFileTransfer.TransferDirectionType.ToString().ToUpper(), message);
             else
                 id = _storage.HistoryMap.AddFileTransferInHistory(GwtalkProfile.Instance.Profile.FullName,

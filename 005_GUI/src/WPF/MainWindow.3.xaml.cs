@@ -13,6 +13,7 @@ using System.Windows.Threading;
 using ContactListControls.Actions;
 using GUI.Accounts;
 using GUI.Calls;
+using GUI.Enums;
 using GUI.ChatManagement;
 using GUI.Controls;
 using GUI.Controls.Chat;
@@ -23,7 +24,6 @@ using GUI.WPF.CallHistory.View;
 using GUI.WPF.Chat;
 using GUI.WPF.CommunicationCheck.ViewModel;
 using GUI.WPF.CommunicationCheck.View;
-using GUI.WPF.Controls.CallPanel;
 using GUI.WPF.Controls.MainMenu;
 using GUI.WPF.SocialMedia;
 using GUI.WPF.SkypeAuth.ViewModel;
@@ -35,6 +35,7 @@ using LibPurpleObject;
 using NLog;
 using ElleLia.Common;
 using Locale;
+using Localization = Locale.Localization;
 using ElleLia;
 using ElleLia.Enums;
 using ElleLia.Providers;
@@ -146,11 +147,11 @@ namespace GUI.WPF
             var pin = string.Empty;
             Dispatcher.Invoke(() =>
                     {
-                        var authWindow = new AuthorizationWindow(authUri);
-                        var result = authWindow.ShowDialog();
-                        if ((result.HasValue) && (result.Value == true))
+                        var authWindow = new Settings.View.GoogleAuthorizeWindow { AuthUri = authUri };
+                        authWindow.ShowDialog();
+                        if (authWindow.Success)
                         {
-                            pin = authWindow.Pin;
+                            pin = authWindow.PinCode;
                         }
                     });
             return pin;
@@ -238,7 +239,7 @@ namespace GUI.WPF
             MessageBoxResult mReslt = ShowMessageInGuiContext(message, tittle, MessageBoxButton.OKCancel, MessageBoxImage.Question);
             if (mReslt == MessageBoxResult.OK)
             {
-                result = ResponseType.Accept;
+                result = ResponseType.Ok;
             }
             return result;
         }
@@ -296,7 +297,7 @@ namespace GUI.WPF
 
         private void MakeSkypeCall(object sender, EventRequestOfCommunicationArgs e)
         {
-            if (e.BuddyType == BuddyType.URI)
+            if (e.BuddyType == BuddyType.SIP)
                 return;
 
 
@@ -367,7 +368,7 @@ namespace GUI.WPF
                 cHistoryId = _storage.HistoryMap.AddCall(GwtalkProfile.Instance.Profile.FullName, type, phoneNumber, userId, beginTime, duration, callType.ToUpper());
                 if (call.RemoteParty.NeedPhoneSelect && contacts.Count > 1)
                 {
-                    addTask = () => SKyWebConnector.GetInstance().SendTask(cHistoryId.ToString(), phoneNumber, DataStore.SkyAllDataSet.Task_Types.CALL_NEED_CONFIRMATION);
+                    addTask = () => new GUI.WPF.ContactSelector.HistoryContactSelectorImpl().UpdateContactInHistory(call, phoneNumber, beginTime, contacts, cHistoryId, null, GUI.Enums.HistoryItemType.Call);
 
                     Action action = addTask;
                     Dispatcher.Invoke(action);
@@ -426,7 +427,7 @@ namespace GUI.WPF
         {
             IAbstractChat chat = sender as IAbstractChat;
             BuddyType type = GetBuddyTypeFromIAbstractChat(chat);
-            string messageType = message.StartsWith("[[IN]]") ? EnuCallTypes.InComing.ToString() : EnuCallTypes.OutComing.ToString();
+            string messageType = message.StartsWith("[[IN]]") ? EnuCallTypes.Incoming.ToString() : EnuCallTypes.Outgoing.ToString();
             if (chat.SaveSecureChat)
             {
                 AddSecureChatImToHistory(type, chat.RemoteAddress, chat.ContactId, messageType, eventTime, message.Substring(message.IndexOf(']') + 1));
@@ -440,7 +441,7 @@ namespace GUI.WPF
                 if (sender is IAbstractCall)
                 {
                     IAbstractCall call = sender as IAbstractCall;
-                    string type = call.Protocol > EnumVoIPProtocol.SIP ? BuddyType.URI.ToString() : BuddyType.PhoneNumber.ToString();
+                    string type = call.Protocol > EnuProtocols.CounterPathBoth ? BuddyType.SKYPE.ToString() : BuddyType.SIP.ToString();
                     DateTime beginTime = eventTime;
 
                     int duration = call.Duration;
@@ -453,7 +454,7 @@ namespace GUI.WPF
                     if (historyCallId == -1)
                     {
                         historyCallId = AddCallToHistory(call, type, remoteAddres, call.RemoteParty.Id, call.CallType.ToString(), beginTime, duration);
-                        if (GwtalkProfile.Instance.Profile.App.ShowNotesWindowOnCallStart && (call.CallType != EnuCallTypes.OutComingFailed) && (call.State != EnuCallStates.Failed))
+                        if (GwtalkProfile.Instance.Profile.App.ShowNotesWindowOnCallStart && (call.CallType != EnuCallTypes.Missed) && (call.State != EnuCallStates.Error))
                             {
                                 var remoteName = _storage.ContactResolver.ResolveNameByPhoneNumber(remoteAddres);
                                 var msg = string.Format(Localization.GetString("ShowNotesWindowOnCallStartText"), string.IsNullOrEmpty(remoteName) ? remoteAddres : remoteName);
@@ -462,7 +463,7 @@ namespace GUI.WPF
                         if (_sipGod != null)
                             _sipGod.CallStart(historyCallId, call.LineNum, remoteAddres);
 
-                        if (call.State == EnuCallStates.Pause)
+                        if (call.State == EnuCallStates.LocalHold)
                         {
                             call.HistoryId = historyCallId;
                         }
@@ -483,7 +484,7 @@ namespace GUI.WPF
                     {
                         _callHistoryWindow.ActiveCallId = historyCallId;
                     }
-                    if (call.State == EnuCallStates.Failed)
+                    if (call.State == EnuCallStates.Error)
                     {
                         RunCallSynchronization();
                     }
@@ -553,27 +554,11 @@ namespace GUI.WPF
         {
             if (chat is SkypeChat)
             {
-                return BuddyType.URI;
+                return BuddyType.SKYPE;
             }
             if (chat is LibPurpleChat)
             {
-                if ((chat as LibPurpleChat).Protocol == EnumLibPurpleProtocol.VK)
-                {
-                    return BuddyType.VKComChat;
-                }
-                else if ((chat as LibPurpleChat).Protocol == EnumLibPurpleProtocol.Jabber)
-                {
-                    return BuddyType.Jabber;
-                }
-                else if ((chat as LibPurpleChat).Protocol == EnumLibPurpleProtocol.GoogleTalk)
-                {
-                    return BuddyType.GoogleTalkChat;
-                }
-                else if ((chat as LibPurpleChat).Protocol == EnumLibPurpleProtocol.MRAProtocol)
-                {
-                    return BuddyType.MRAProtocol;
-                }
-                throw new NotImplementedException();
+                return (chat as LibPurpleChat).Type;
             }
             if (chat is TwitterChat)
             {
@@ -581,13 +566,13 @@ namespace GUI.WPF
             }
             if (chat is LyncChat)
             {
-                return BuddyType.MsLyncChat;
+                return BuddyType.Lync;
             }
-            if (chat is FacebookPyChat)
+            if (chat is FacebookChat)
             {
-                return BuddyType.FacebookChat;
+                return BuddyType.Facebook;
             }
-            return BuddyType.Jabber;
+            return BuddyType.XMPP;
         }
 
         private void RunCallSynchronization()

@@ -14,7 +14,6 @@ using DataStore;
 using DataStore.Operations;
 using GUI.Accounts;
 using GUI.Calls;
-using GUI.Calls.ViewModel;
 using GUI.Controls;
 using GUI.DeviceController;
 using GUI.Enums;
@@ -31,6 +30,7 @@ using GUI.WPF.ViewModel;
 using GWConnect2;
 using LibPurpleObject;
 using Locale;
+using Localization = Locale.Localization;
 using NLog;
 using ElleLia;
 using ElleLia.Enums;
@@ -40,8 +40,6 @@ using MessageBox = System.Windows.MessageBox;
 using GUI.WPF.License.View;
 using GUI.WPF.ViewModel;
 using System.Diagnostics;
-using GUI.Controls.EventArgs;
-using PelnoTro.UI.ChatTemplateControl.EventArgs;
 using QualeZa.Concrete;
 
 using GUI.WPF.Settings.Infrastructure;
@@ -67,7 +65,7 @@ namespace GUI.WPF {
 		{
 			Action action = () => {
 				if (e != null) {
-					LoadOnlineBookToContactList (e.OnlineBookId, e.OnlineBookStatus);
+					LoadOnlineBookToContactList (e.AddressBookId, e.AddressBookStatus);
 				}
 				MainViewModel.Instance.GroupWiseGod.SetStatus (MainViewModel.Instance.GroupWiseGod.IsConnected ? EnuBuddyStatus.ONLINE : EnuBuddyStatus.OFFLINE);
 			};
@@ -218,7 +216,7 @@ namespace GUI.WPF {
 		{
 			if (SipAllowed () && _sipGod != null) {
 				try {
-					_sipGod.ClientClass.DeviceConfiguration.AutoConfigDeviceChanged ();
+					((AxPhone)_sipGod.ClientClass).DeviceConfiguration.AutoConfigDeviceChanged ();
 				} catch (COMException ex) {
 					RLogger.Log (LogLevel.Error, ex);
 				} catch (Exception ex) {
@@ -446,20 +444,20 @@ namespace GUI.WPF {
 
 			_devicesManagment.RefreshDevice (GwtalkProfile.Instance.Profile);
 
-			SmsTypes defaultSmsType = GwtalkProfile.Instance.Profile.App.SendSMSWithSKySMSServer ? SmsTypes.ennative : SmsTypes.enuHttpWeb;
+			SmsTypes defaultSmsType = GwtalkProfile.Instance.Profile.App.SendSMSWithSKySMSServer ? SmsTypes.SkySms : SmsTypes.KomnicatorSMS;
 
 			ElleLia.EventBroker.EventBroker<SMSAchangedArgs>.DoEvent (this, new SMSAchangedArgs (defaultSmsType));
 
 			this.InitRingtonManager ();
 			// Delete old address Books
 			if (settingData.IsNeedDeleteAddressBooks) {
-				DeleteOnlineBooks (CategoryType.OnlineAddressBook);
+				DeleteOnlineBooks (CategoryType.gwonlineab);
 			}
 			if (settingData.IsNeedDeleteAddressBooksExchange) {
-				DeleteOnlineBooks (CategoryType.OnlineAddressBookExchange);
+				DeleteOnlineBooks (CategoryType.exchangeonlineab);
 			}
 			if (_synchronizationFactory != null) {
-				_synchronizationFactory.UpdateSynchronizer (_synchronizationFactory.SynchManager, GWManager.Instance, _cloudWebConnector, MainViewModel.Instance.SalesForceGod.CurrentController, ExchangeManager.Instance, GwtalkProfile.Instance.Profile);
+				_synchronizationFactory.UpdateSynchronizer (_synchronizationFactory.SynchManager, GWManager.Instance, _cloudWebConnector, MainViewModel.Instance.SalesForceGod.CurrentController, MsExchangeDriver.ExchangeManager.Instance, GwtalkProfile.Instance.Profile);
 			}
 			//check komnicator credentials and try reconnect it
 			if (settingData.IsNeedReconnectKomnicator && !SkyLock.LicenseManager.IsValidLicense) {
@@ -599,10 +597,10 @@ namespace GUI.WPF {
 			foreach (var book in booksDictionary) {
 				_storage.RemoveCategory (book.Key, true);
 			}
-			if (categoryType == CategoryType.OnlineAddressBook) {
+			if (categoryType == CategoryType.gwonlineab) {
 				GwtalkProfile.Instance.Profile.OnlineAddressBook = String.Empty;
 			}
-			if (categoryType == CategoryType.OnlineAddressBookExchange) {
+			if (categoryType == CategoryType.exchangeonlineab) {
 				GwtalkProfile.Instance.Profile.OnlineAddressBookExchange = String.Empty;
 			}
 		}

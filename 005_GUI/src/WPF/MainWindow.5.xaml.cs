@@ -50,7 +50,6 @@ using SalesForceAPI;
 using ElleLia;
 using ElleLia.Enums;
 using ElleLia.GUI;
-using ElleLia.HistoryTypes;
 using GarviDex.Common;
 using GarviDex.Objects;
 using GarviDex.UI;
@@ -59,7 +58,6 @@ using GUI.Calls;
 using GUI.WPF.SmsHistory.ViewModel;
 using GUI.WPF.CallHistory.ViewModel;
 using GUI.WPF.FileHistory.ViewModel;
-using Distribution = ElleLia.SocialMedia.Distribution;
 
 
 namespace GUI.WPF
@@ -512,7 +510,7 @@ namespace GUI.WPF
         private void UpdateSecurityChatSettings()
         {
             SecureChatSaveType saveType =(SecureChatSaveType) GwtalkProfile.Instance.Profile.App.SecureChatSaveType;
-            bool needSync = (saveType == SecureChatSaveType.EncryptedInDB);
+            bool needSync = (saveType == SecureChatSaveType.LocallyPlusCloud);
 
             _storage.HistoryMap.SecureChatItemsNeedSync = needSync;
         }

@@ -1,11 +1,8 @@
 using GUI.Enums;
 using GUI.Forms;
-using GUI.Operations.HistoryOperations;
 using GUI.SkypeAuth;
 using GUI.WPF.ChatGroupHistory;
-using GUI.WPF.ChatHistory;
 using GUI.WPF.Controls;
-using GUI.WPF.HistoryFilter.Model;
 using GUI.WPF.License.View;
 using GUI.WPF.License.ViewModel;
 using GUI.WPF.Settings;
@@ -29,10 +26,10 @@ using System.Web.Services;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
+using System.Windows.Data;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using GUI.SkypeAuth;
-using GUI.SMSConversationHistory;
 using GUI.WPF.ChoiceAccount.View;
 using GUI.WPF.ChoiceAccount.ViewModel;
 using System.Windows.Interop;
@@ -127,8 +124,12 @@ namespace GUI.WPF
             UICallListPopup = new Popup { StaysOpen = false, AllowsTransparency = true };
             UICallListPopup.MouseMove += UICallListPopup_MouseMove_1;
 
-            Calls = new ListBox();
+            Calls = new ListBox { DisplayMemberPath = "Call.DisplayName" };
+            Calls.SetBinding(ItemsControl.ItemsSourceProperty, new Binding("CallListContent.Calls"));
             UICallListPopup.Child = Calls;
+            UICallListPopup.SetBinding(Popup.HorizontalOffsetProperty, new Binding("CallListContent.HorizontalOffset"));
+            UICallListPopup.SetBinding(Popup.VerticalOffsetProperty, new Binding("CallListContent.VerticalOffset"));
+            UICallListPopup.SetBinding(Popup.IsOpenProperty, new Binding("HasItems") { Source = Calls, Mode = BindingMode.OneWay });
 
             TrayIconSetOnlineStatus = new MenuItem { Header = "Online" };
             TrayIconSetOnlineStatus.Click += TrayIconOnline;
@@ -188,6 +189,7 @@ namespace GUI.WPF
 
             UIPopupPhones = new GUI.WPF.Controls.PopupPhones.PopupPhones();
             UITextBoxMainFilter = new GUI.WPF.Controls.TextBoxSearchBox();
+            UITextBoxMainFilter.Serach += SearchingContacts;
             UIContactList = new GUI.Controls.ContactList();
 
             var layoutRoot = new DockPanel();

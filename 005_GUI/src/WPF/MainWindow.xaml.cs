@@ -7,6 +7,7 @@ using GUI.Accounts;
 using GUI.ChatManagement;
 using GUI.ConnectionState;
 using GUI.Controls;
+using GUI.Calls;
 using GUI.DeviceController;
 using GUI.Forms;
 using GUI.Infrastructure;
@@ -33,6 +34,7 @@ using PelnoTro.Resources.Properties;
 using PelnoTro.UI;
 using Hardcodet.Wpf.TaskbarNotification;
 using Locale;
+using Localization = Locale.Localization;
 using Microsoft.Win32;
 using NLog;
 using QualeZa.Abstract;
@@ -517,6 +519,58 @@ namespace GUI.WPF {
 
         private void ShowRequestField(CommunicationProviders.Providers.LibPurple.LibPurpleChoiceField fields) {
             RLogger.Log(LogLevel.Info, "Choice of a resource for a file transfer requested");
+        }
+
+        /// <summary>
+        /// The contact list asks for one online address book again: the account that holds the book's
+        /// category type reads it.
+        /// </summary>
+        private void UpdateOnlineBookInContactList(string onlineAddressBookId, string categoryTypeTitle) {
+            if (categoryTypeTitle == DataStore.Operations.CategoryType.exchangeonlineab.ToString()) {
+                MainViewModel.Instance.MsExchangeGod.UpdateOnlineBook(onlineAddressBookId);
+                return;
+            }
+            MainViewModel.Instance.GroupWiseGod.UpdateOnlineBook(onlineAddressBookId);
+        }
+
+        /// <summary>
+        /// Buddies added to contacts in the store go to the roster of their account.
+        /// </summary>
+        private void AddBuddy(object sender, AddBuddiesEventArgs e) {
+            foreach (var buddy in e.DataList) {
+                if (e.BuddyType == BuddyType.SIP && _sipGod != null) {
+                    _sipGod.AddBuddy(buddy.ID);
+                }
+                else if (e.BuddyType == BuddyType.SKYPE && _skypeGod != null) {
+                    _skypeGod.AddBuddy(buddy.ID);
+                }
+            }
+        }
+
+        private void DeleteBuddyFromAccount(object sender, BuddiesEventArgs e) {
+            if (e.NeedToRemoveFromRoaster && e.BuddyType == BuddyType.SIP && _sipGod != null) {
+                _sipGod.DeleteBuddy(e.DataList);
+            }
+        }
+
+        /// <summary>
+        /// A file is sent from the contact's chat: the chat opens, where the file is chosen.
+        /// </summary>
+        private void SendFile(object sender, ContactListControls.Actions.EventRequestOfCommunicationArgs e) {
+            _chatCommandsFactory.CreateNewChatCommand(new ContactListControls.Actions.EventRequestOpenChatArgs(
+                e.ContactId, e.DisplayName, e.Address, null, e.BuddyType, false));
+        }
+
+        private void SaveSettingChanges(object sender, EventArgs args) {
+            SaveFormSettings();
+        }
+
+        private void OnOpenFileTransferEncrypt(object sender, EventArgs e) {
+            RLogger.Log(LogLevel.Info, "An encrypted file transfer was opened");
+        }
+
+        private void OnOpenFileTransferDecrypt(object sender, EventArgs e) {
+            RLogger.Log(LogLevel.Info, "An encrypted file transfer was opened for decryption");
         }
 
         private void InitOldDevice() {

@@ -27,6 +27,12 @@ namespace GUI.WPF
 			RLogger = LogManager.GetCurrentClassLogger();
         }
 
+        public WinProcHandlerImpl(Window window)
+        {
+            _window = window;
+            Init();
+        }
+
         #endregion Constructors
 
         #region Private methods

@@ -444,7 +444,7 @@ namespace GWConnect2
         {
             switch (status)
             {
-                case EnuBuddyStatus.Online:
+                case EnuBuddyStatus.ONLINE:
                     if (Instance.Connected)
                     {
                         return;
@@ -455,7 +455,7 @@ namespace GWConnect2
                         Instance.Login();
                     }
                     break;
-                case EnuBuddyStatus.Offline:
+                case EnuBuddyStatus.OFFLINE:
                     if (Instance.Connected)
                     {
                         IsSetOffline = true;
@@ -526,6 +526,13 @@ namespace GWConnect2
             }
 
         }
+        /// <summary>Whether this client only connects and keeps no history in GroupWise (the client sets up no
+        /// synchronizer then). No part of this build holds such a mode, so it is never so.</summary>
+        public bool IsConnect()
+        {
+            return false;
+        }
+
         public bool RemoteStorageIsActive()
         {
             return Connected;

@@ -75,30 +75,30 @@ namespace GWConnect2
 
             switch (callItem.TypeCall)
             {
-                case CallType.TypeCallIn:
+                case CallType.Income:
                     callTitle = "Incoming call";
                     callStatus = "Received";
                     durationHtml = Resources.phoneEventDurationHTML;
                     break;
-                case CallType.TypeCallMissed:
+                case CallType.Miss:
                     callTitle = "Missed call";
                     callStatus = "Missed";
                     break;
-                case CallType.TypeCallOut:
+                case CallType.Out:
                     callTitle = "Outgoing call";
                     callStatus = "Dialed";
                     durationHtml = Resources.phoneEventDurationHTML;
                     break;
-                case CallType.TypeCallDialEnd:
+                case CallType.Error:
                     callTitle = "Outgoing call";
                     callStatus = "No answer";
                     break;
-                case CallType.TypeCallDial:
+                case CallType.Dialing:
                     callTitle = "Outgoing call";
                     callStatus = "Dialed";
                     durationHtml = Resources.phoneEventDurationHTML;
                     break;
-                case CallType.TypeCallDialStartStop:
+                case CallType.Canceled:
                     callTitle = "Outgoing call";
                     callStatus = "Cancelled";
                     break;
@@ -151,8 +151,8 @@ namespace GWConnect2
 
             switch (callType)
             {
-                case CallType.TypeCallDial:
-                case CallType.TypeCallOut:
+                case CallType.Dialing:
+                case CallType.Out:
                     switch (protocolType)
                     {
                         case "SIP":
@@ -164,7 +164,7 @@ namespace GWConnect2
                     }
 
                     break;
-                case CallType.TypeCallIn:
+                case CallType.Income:
                     switch (protocolType)
                     {
                         case "SIP":
@@ -176,9 +176,9 @@ namespace GWConnect2
                     }
 
                     break;
-                case CallType.TypeCallMissed:
-                case CallType.TypeCallDialEnd:
-                case CallType.TypeCallDialStartStop:
+                case CallType.Miss:
+                case CallType.Error:
+                case CallType.Canceled:
                     switch (protocolType)
                     {
                         case "SIP":
@@ -201,9 +201,9 @@ namespace GWConnect2
 
             switch (callItem.TypeCall)
             {
-                case CallType.TypeCallDial:
-                case CallType.TypeCallDialEnd:
-                case CallType.TypeCallDialStartStop:
+                case CallType.Dialing:
+                case CallType.Error:
+                case CallType.Canceled:
                     messageType = GwMessageType.OutgoingCall;
                     break;
                 default:
@@ -418,13 +418,13 @@ namespace GWConnect2
             
             switch (callType)
             {
-                case CallType.TypeCallOut:
+                case CallType.Out:
                     strSubType = "SKYPE_OUTCOMING";
                     break;
-                case CallType.TypeCallIn:
+                case CallType.Income:
                     strSubType = "SKYPE_INCOMING";
                     break;
-                case CallType.TypeCallMissed:
+                case CallType.Miss:
                     strSubType = "SKYPE_MISSING";
                     break;
                 default:
@@ -441,13 +441,13 @@ namespace GWConnect2
 
             switch (callType)
             {
-                case CallType.TypeCallOut:
+                case CallType.Out:
                     strSubType = "SIP_OUTCOMING";
                     break;
-                case CallType.TypeCallIn:
+                case CallType.Income:
                     strSubType = "SIP_INCOMING";
                     break;
-                case CallType.TypeCallMissed:
+                case CallType.Miss:
                     strSubType = "SIP_MISSING";
                     break;
                 default:
@@ -462,7 +462,7 @@ namespace GWConnect2
         {
             string[] phonemes = { string.Empty, Resources.CallTypeReceived, Resources.CallTypeDialed, Resources.CallTypeMissed };
 
-            var callType = callItem.TypeCall == CallType.TypeCallDial || callItem.TypeCall == CallType.TypeCallDialEnd || CallType.TypeCallDialStartStop == callItem.TypeCall ? phonemes[2] : phonemes[(int)callItem.TypeCall];
+            var callType = callItem.TypeCall == CallType.Dialing || callItem.TypeCall == CallType.Error || CallType.Canceled == callItem.TypeCall ? phonemes[2] : phonemes[(int)callItem.TypeCall];
                                     
             var subj = !string.IsNullOrEmpty(callItem.RemoteName) ? string.Format("Телефонное событие {0} от {1}: {2}, дата события: {3};", new object[] { callType, callItem.RemoteName, callItem.PhoneNumber, callItem.Begin }) : string.Format("Телефонное событие {0} от {1}: дата события: {2};", callType, callItem.PhoneNumber, callItem.Begin);
             

@@ -25,7 +25,7 @@ namespace Protection
             if (SkyLock.LicenseManager.IsValidLicense || SkyLock.LicenseManager.IsFreeMode)
                 return new StateLicense(type);
             if (allowExceptions)
-                throw new LicenseException(type, instance);
+                throw instance == null ? new LicenseException(type) : new LicenseException(type, instance);
             return null;
         }
 

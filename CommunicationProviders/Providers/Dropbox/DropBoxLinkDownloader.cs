@@ -115,12 +115,30 @@ namespace CommunicationProviders.Providers.Dropbox
                 File.Delete(FileLocation);
             }
             FileTransferComplited(this, this);
+            if (CurrentState == FileTransferState.Done)
+            {
+                DropboxFileTransfer.Completed(this);
+            }
         }
 
         private void SetState(FileTransferState state)
         {
             CurrentState = state;
             OnStateChanged(this, EventArgs.Empty);
+        }
+    }
+
+    /// <summary>The Dropbox file transfers of the client: each finished download is announced once, for its history record.</summary>
+    public static class DropboxFileTransfer
+    {
+        /// <summary>The ending an encrypted transfer's file carries.</summary>
+        public const string Encryption = ProfileCryptUtilities.EncryptedExtension;
+
+        public static event NewFileTransferHandler DropBoxFileTransferComplete = delegate { };
+
+        internal static void Completed(IFileTransfer fileTransfer)
+        {
+            DropBoxFileTransferComplete(fileTransfer);
         }
     }
 

@@ -6,6 +6,7 @@ using System.Data;
 using GUI.Accounts;
 using GUI.Infrastructure;
 using Locale;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.AccountPresenter
 {

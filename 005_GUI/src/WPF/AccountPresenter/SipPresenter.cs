@@ -5,6 +5,7 @@ using ElleLia.Enums;
 using System;
 using System.Windows;
 using Locale;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.AccountPresenter
 {

@@ -1,3 +1,4 @@
+using Localization = Locale.Localization;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -414,9 +415,9 @@ namespace GUI.WPF.Chat
 
             switch (notifyTypingMessageType)
             {
-                case NotifyTypingMessageType.NotBroadcastingPleaseStop:
-                case NotifyTypingMessageType.Broadcasting:
-                case NotifyTypingMessageType.TextEntered:
+                case NotifyTypingMessageType.WritingAsAngry:
+                case NotifyTypingMessageType.WritingAsCat:
+                case NotifyTypingMessageType.Writing:
                     _document.TypingNotifyType = notifyTypingMessageType;
                     _document.IsBuddyWriting = true;
                     break;

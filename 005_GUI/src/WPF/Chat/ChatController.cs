@@ -39,7 +39,7 @@ namespace GUI.WPF.Chat
     /// One shared instance whose constructor subscribes to contact list and group chat manager
     /// events, so a single controller receives every chat.
     /// </summary>
-    public class ChatController : IChatController<ChatItemViewModel>
+    public partial class ChatController : IChatController<ChatItemViewModel>
     {
         private const int GWL_STYLE = -16 ;        //Win32 index of the window style
         private const uint WS_MAXIMIZE = 0x1000000;  //Win32 style flag of a maximized window

@@ -11,7 +11,6 @@ using System.Windows;
 using System.Windows.Threading;
 using CommunicationProviders.Rington;
 using GUI.WPF.Chat.ViewModel;
-using GUI.Infrastructure.Settings;
 using GUI.Controls.Chat;
 using GUI.WPF.Chat;
 using GUI.Notifications;

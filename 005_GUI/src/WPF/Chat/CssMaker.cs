@@ -26,7 +26,7 @@ namespace GUI.WPF.Chat
 
         private string GetChangedCssString()
         {
-            string tempCss = Settings.Default.MyOwnChanging;
+            string tempCss = Properties.Settings.Default.MyOwnChanging;
             foreach (KeyValuePair<string, string> keyWord in CssKeyWords)
             {
                 tempCss = tempCss.Replace(keyWord.Key, keyWord.Value);

@@ -18,17 +18,17 @@ namespace GUI.WPF.Chat
         {
             switch (buddy)
             {
-                case ElleLia.Enums.BuddyType.SipIdentity:
+                case ElleLia.Enums.BuddyType.SIP:
                     return SipBuddy;
-                case ElleLia.Enums.BuddyType.SkypeBuddy:
+                case ElleLia.Enums.BuddyType.SKYPE:
                     return SkypeBuddy;
-                case ElleLia.Enums.BuddyType.Home:
+                case ElleLia.Enums.BuddyType.HomePhone:
                     return HomeBuddy;
-                case ElleLia.Enums.BuddyType.Office:
+                case ElleLia.Enums.BuddyType.OfficePhone:
                     return OfficeBuddy;
-                case ElleLia.Enums.BuddyType.Mobile:
+                case ElleLia.Enums.BuddyType.MobilePhone:
                     return MobileBuddy;
-                case ElleLia.Enums.BuddyType.Other:
+                case ElleLia.Enums.BuddyType.OtherPhone:
                     return OtherBuddy;
             }
             return null;

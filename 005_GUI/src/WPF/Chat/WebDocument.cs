@@ -11,7 +11,6 @@ namespace GUI.WPF.Chat
 
     using GUI.Infrastructure;
     using GUI.Properties;
-    using GUI.WPF.Style;
 
     #endregion
 
@@ -22,7 +21,6 @@ namespace GUI.WPF.Chat
 
     using ElleLia;
     using CommunicationProviders.Providers;
-    using ElleLia.Enum;
     using ElleLia.Common;
     using ElleLia.Providers;
 
@@ -118,12 +116,12 @@ namespace GUI.WPF.Chat
 
                     switch (TypingNotifyType)
                     {
-                        case NotifyTypingMessageType.WebClient:
-                        case NotifyTypingMessageType.GWTalk:
-                        case NotifyTypingMessageType.Jabber:
+                        case NotifyTypingMessageType.Writing:
+                        case NotifyTypingMessageType.WritingAsAngry:
+                        case NotifyTypingMessageType.WritingAsCat:
                             typingMessage = _writeTypingNotifier;
                             break;
-                        case NotifyTypingMessageType.NoID:
+                        case NotifyTypingMessageType.Reading:
                             break;
                         default:
                             break;

@@ -2,6 +2,7 @@ namespace GUI.WPF.ChatGroup
 {
     #region
 
+    using Localization = Locale.Localization;
     using System;
     using System.Collections.Generic;
     using System.Collections.Specialized;
@@ -26,7 +27,6 @@ namespace GUI.WPF.ChatGroup
 
     using ContactListControls.Actions;
 
-    using GUI.ChatHistory;
     using GUI.WindowsFormExtensions;
 
     using WPF.Chat;
@@ -35,7 +35,6 @@ namespace GUI.WPF.ChatGroup
 
     using GUI.WPF.MultiGroupChat.View;
     using GUI.WPF.ViewModel;
-    using GUI.Helpers;
 
     #endregion
 
@@ -189,9 +188,9 @@ namespace GUI.WPF.ChatGroup
                 foreach (var element in participants)
                 {
                     var type = element.RepBuddyType;
-                    if (type == Enums.BuddyType.Team)
+                    if (type == Enums.BuddyType.MultiGroupChat)
                     {
-                        type = Enums.BuddyType.Person;
+                        type = Enums.BuddyType.Chat;
                     }
 
                     var buddy = ContactListMethods.Instance.GetBuddy(element.RepBuddy, type, true);

@@ -3,6 +3,7 @@
  * name, and blank names or names already in storage are rejected with a message. Only a new
  * trimmed name reaches the subclass's MakeChangesInDb.
  */
+using Localization = Locale.Localization;
 using System;
 using System.Windows;
 using System.Windows.Input;

@@ -14,6 +14,7 @@ using CommunicationProviders;
 using ElleLia.Enums;
 using ElleLia;
 using Locale;
+using SkypeSendAuth = GUI.WPF.SkypeAuth.SkypeSendAuth;
 
 
 namespace GUI.WPF.ContactDetails

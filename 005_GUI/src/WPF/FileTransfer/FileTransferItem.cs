@@ -1,3 +1,4 @@
+using Localization = Locale.Localization;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -383,7 +384,7 @@ namespace GUI.WPF.FileTransfer
 
         private void InitIcons()
         {
-            var isDownload = _fileTransfer.TransferDirectionType == FileTransferType.Download;
+            var isDownload = _fileTransfer.TransferDirectionType == FileTransferType.Incoming;
             FileTransferIcon = IsSecurity ? IconUtility.GetSecurityFileTransferImageString(_fileTransfer.BuddyType, isDownload) : IconUtility.GetFileTransferImageString(_fileTransfer.BuddyType, isDownload);
             FileTransferIconCancel = RpngStop;
             FileTransferIconShow = RpngGoToFolder;
@@ -391,10 +392,10 @@ namespace GUI.WPF.FileTransfer
 
         private void InitDictionaryFileTransferHandlers()
         {
-            _dictionaryFileTransferHandlers.Add(FileTransferState.RemoteCancel, StateCancel);
-            _dictionaryFileTransferHandlers.Add(FileTransferState.LocalCancel, StateCancel);
+            _dictionaryFileTransferHandlers.Add(FileTransferState.RemouteCanceled, StateCancel);
+            _dictionaryFileTransferHandlers.Add(FileTransferState.LocalCanceled, StateCancel);
             _dictionaryFileTransferHandlers.Add(FileTransferState.Done, StateDone);
-            _dictionaryFileTransferHandlers.Add(FileTransferState.Accept, StateAccept);
+            _dictionaryFileTransferHandlers.Add(FileTransferState.Transferring, StateAccept);
             _dictionaryFileTransferHandlers.Add(FileTransferState.RemotePause, StateRemotePause);
             _dictionaryFileTransferHandlers.Add(FileTransferState.Error, StateError);
         }
@@ -404,19 +405,19 @@ namespace GUI.WPF.FileTransfer
             Action action = () =>
             {
                 UpdateFileTransferSatus();
-                if (_fileTransfer.TransferDirectionType == FileTransferType.Download)
+                if (_fileTransfer.TransferDirectionType == FileTransferType.Incoming)
                 {
                     IsEnableCancel = false;
                     VisibilityCancel = Visibility.Hidden;
                     IsEnableShowFile = false;
-                    TransferStateChangeHandler(FileTransferState.LocalCancel);
+                    TransferStateChangeHandler(FileTransferState.LocalCanceled);
                 }
                 else
                 {
                     FileTransferIconCancel = RpngResumeTransfer;
                     ToolTipBTCancel = Localization.GetString("TryAgainCommand");
                     CancelCommandType = CommandType.TryAgain;
-                    TransferStateChangeHandler(FileTransferState.RemoteCancel);
+                    TransferStateChangeHandler(FileTransferState.RemouteCanceled);
                 }
                 ProgressBarValue = 0;
             };
@@ -444,7 +445,7 @@ namespace GUI.WPF.FileTransfer
             {
                 LoadFileComplited();
             }
-            if (_fileTransfer.TransferDirectionType == FileTransferType.Upload)
+            if (_fileTransfer.TransferDirectionType == FileTransferType.Outgoing)
             {
                 if (_path.Contains(REncrypted))
                 {
@@ -453,7 +454,7 @@ namespace GUI.WPF.FileTransfer
                 VisibilityCancel = Visibility.Hidden;
             }
 
-            if (_fileTransfer.TransferDirectionType == FileTransferType.Download && IsSecurity && _path.EndsWith(REncrypted))
+            if (_fileTransfer.TransferDirectionType == FileTransferType.Incoming && IsSecurity && _path.EndsWith(REncrypted))
             {
                 SubscribeCryptWorker();
                 OnOpenFileTransferDecrypt();
@@ -515,7 +516,7 @@ namespace GUI.WPF.FileTransfer
             {
                 CreateControl(_fileTransfer.TransferDirectionType);
                 UpdateFileTransferSatus();
-                TransferStateChangeHandler(FileTransferState.Accept);
+                TransferStateChangeHandler(FileTransferState.Transferring);
             };
 
             if (WindowsInvoker.InvokeRequired())
@@ -536,7 +537,7 @@ namespace GUI.WPF.FileTransfer
             Action action = () =>
             {
                 UpdateFileTransferSatus();
-                TransferStateChangeHandler(FileTransferState.LocalPause);
+                TransferStateChangeHandler(FileTransferState.Pause);
             };
 
             if (WindowsInvoker.InvokeRequired())
@@ -581,7 +582,7 @@ namespace GUI.WPF.FileTransfer
             SetBuddyText();
             FileTransferStatus = DefaultState();
             SetSizeText();
-            TransferStateChangeHandler(FileTransferState.Accept);
+            TransferStateChangeHandler(FileTransferState.Transferring);
         }
 
         void FileTransfer_FileLocationChanged(object sender, string arg)
@@ -601,7 +602,7 @@ namespace GUI.WPF.FileTransfer
 
         private void SetBuddyText()
         {
-            BuddyText = string.Format(_fileTransfer.TransferDirectionType == FileTransferType.Download
+            BuddyText = string.Format(_fileTransfer.TransferDirectionType == FileTransferType.Incoming
                 ? Localization.GetString("BuddyFrom")
                 : Localization.GetString("HL_To"), _fileTransfer.DisplayName);
         }
@@ -630,20 +631,20 @@ namespace GUI.WPF.FileTransfer
                 var handler = _dictionaryFileTransferHandlers[state];
                 handler();
 
-                if (state == FileTransferState.Accept)
+                if (state == FileTransferState.Transferring)
                 {
                     CancelCommandType = CommandType.CancelLocal;
-                    TransferStateChangeHandler(FileTransferState.Accept);
+                    TransferStateChangeHandler(FileTransferState.Transferring);
                     FileTransferIconCancel = RpngStop;
                 }
-                if (_fileTransfer.TransferDirectionType == FileTransferType.Download && state == FileTransferState.LocalCancel)
+                if (_fileTransfer.TransferDirectionType == FileTransferType.Incoming && state == FileTransferState.LocalCanceled)
                 {
                     CancelCommandType = CommandType.CancelRemote;
                 }
-                if (_fileTransfer.TransferDirectionType == FileTransferType.Upload && state == FileTransferState.RemoteCancel)
+                if (_fileTransfer.TransferDirectionType == FileTransferType.Outgoing && state == FileTransferState.RemouteCanceled)
                 {
                     CancelCommandType = CommandType.TryAgain;
-                    TransferStateChangeHandler(FileTransferState.RemoteCancel);
+                    TransferStateChangeHandler(FileTransferState.RemouteCanceled);
                     FileTransferIconCancel = RpngResumeTransfer;
                 }
             }
@@ -664,7 +665,7 @@ namespace GUI.WPF.FileTransfer
                 if (ProgressBarValue == 100)
                 {
                     FileTransferStatus = Localization.GetString("FileTransferLoaded");
-                    if (_fileTransfer.TransferDirectionType == FileTransferType.Download)
+                    if (_fileTransfer.TransferDirectionType == FileTransferType.Incoming)
                     {
                         ToolTipBTCancel = Localization.GetString("HL_OpenFileMenu");
                         CancelCommandType = CommandType.OpenFile;
@@ -719,8 +720,8 @@ namespace GUI.WPF.FileTransfer
         public bool IsFinish()
         {
             return (_fileTransfer == null ||
-                   _fileTransfer.CurrentState == FileTransferState.RemoteCancel ||
-                   _fileTransfer.CurrentState == FileTransferState.LocalCancel ||
+                   _fileTransfer.CurrentState == FileTransferState.RemouteCanceled ||
+                   _fileTransfer.CurrentState == FileTransferState.LocalCanceled ||
                    _fileTransfer.CurrentState == FileTransferState.Done ||
                    _fileTransfer.CurrentState == FileTransferState.Error);
         }
@@ -765,16 +766,16 @@ namespace GUI.WPF.FileTransfer
                     StatusTextColor = new SolidColorBrush(Color.FromRgb(0x00, 0x00, 0x00));
                     status = string.Format(Localization.GetString("FileTransferRPause"), _fileTransfer.DisplayName); 
                     break;
-                case FileTransferState.Accept:
+                case FileTransferState.Transferring:
                     VisibilityCancel = Visibility.Visible;
                     status = DefaultState(); 
                     ShowTransferInfo();
                     break;
-                case FileTransferState.RemoteCancel:
+                case FileTransferState.RemouteCanceled:
                     StatusTextColor = new SolidColorBrush(Color.FromRgb(0xE4, 0x77, 0x47));
                     status = Localization.GetString("FileTransferRCancel");
                     break;
-                case FileTransferState.LocalCancel:
+                case FileTransferState.LocalCanceled:
                     status = string.Format("{0} {1} {2}", Localization.GetString("FileTransfer"), _fileTransfer.DisplayName, Localization.GetString("Cancel"));
                     StatusTextColor = new SolidColorBrush(Color.FromRgb(0xE4, 0x77, 0x47));
                     break;
@@ -796,8 +797,8 @@ namespace GUI.WPF.FileTransfer
             Action action = () =>
             {
                 if (_fileTransfer == null || _fileTransfer.CurrentState == FileTransferState.Done ||
-                    _fileTransfer.CurrentState == FileTransferState.RemoteCancel ||
-                    _fileTransfer.CurrentState == FileTransferState.LocalCancel ||
+                    _fileTransfer.CurrentState == FileTransferState.RemouteCanceled ||
+                    _fileTransfer.CurrentState == FileTransferState.LocalCanceled ||
                     _fileTransfer.CurrentState == FileTransferState.Error)
                 {
                     return;
@@ -823,12 +824,12 @@ namespace GUI.WPF.FileTransfer
             ToolTipBTCancel = Localization.GetString("Cancel");
             switch (type)
             {
-                case FileTransferType.Download:
+                case FileTransferType.Incoming:
                     ToolTipBTShowFile = Localization.GetString("OpenFolderWithFile");
                     ShowFileCommandType = CommandType.OpenFolder;
                     CancelCommandType = CommandType.CancelRemote;
                     break;
-                case FileTransferType.Upload:
+                case FileTransferType.Outgoing:
                     ToolTipBTShowFile = Localization.GetString("HL_OpenFileMenu");
                     ShowFileCommandType = CommandType.OpenFolder;
                     CancelCommandType = CommandType.CancelLocal;
@@ -938,6 +939,17 @@ namespace GUI.WPF.FileTransfer
                         RLogger.Log(LogLevel.Error, exception);
                     }
                     break;
+            }
+        }
+
+        /// <summary>Sends the file of a cancelled outgoing transfer again, in the chat with the same contact.</summary>
+        private void TryAgain()
+        {
+            var chat = ChatController.Instance.GetChat(_fileTransfer.Buddy);
+            if (chat != null && chat.Chat != null)
+            {
+                CommunicationProviders.FileTransfer.FileTransferManager.Instance.SendFile(chat.Chat, _fileTransfer.FileLocation,
+                    GUI.Infrastructure.GwtalkProfile.Instance.Profile.App.DropboxFolder, false);
             }
         }
 

@@ -19,6 +19,7 @@ using GUI.WPF.Presenters;
 using ElleLia.EventBroker;
 using Locale;
 using GarviDex;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Registration
 {

@@ -161,7 +161,7 @@ namespace GUI.WPF.SMSForm
                     return;
                 }
 
-                this._smsMessage.SmsType = GwtalkProfile.Instance.Profile.App.SendSMSWithSKySMSServer ? SmsTypes.SkySMS : SmsTypes.RingCentral;
+                this._smsMessage.SmsType = GwtalkProfile.Instance.Profile.App.SendSMSWithSKySMSServer ? SmsTypes.SkySms : SmsTypes.KomnicatorSMS;
                 result = egn.SendSMS(this._smsMessage);
                 egn.WrongCharsInPhoneNumber -= this.WrongCharsInPhoneNumber;
             }

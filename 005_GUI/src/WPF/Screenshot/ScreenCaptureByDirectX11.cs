@@ -153,8 +153,8 @@ namespace GUI.WPF.Screenshot
             var halfHeight = (float)_height / 2;
             var left = ((float)outDesk.DesktopBounds.Left + xOffest) * (float)DpiAdjustment.FromScreenScaleX;
             var top = ((float)outDesk.DesktopBounds.Top + yOffset) * (float)DpiAdjustment.FromScreenScaleY;
-            var width = (int)(outDesk.DesktopBounds.Width * DpiAdjustment.FromScreenScaleX);
-            var heigth = (int)(outDesk.DesktopBounds.Height * DpiAdjustment.FromScreenScaleY);
+            var width = (int)((outDesk.DesktopBounds.Right - outDesk.DesktopBounds.Left) * DpiAdjustment.FromScreenScaleX);
+            var heigth = (int)((outDesk.DesktopBounds.Bottom - outDesk.DesktopBounds.Top) * DpiAdjustment.FromScreenScaleY);
 
             var vertexes = new Vertex[6];
 
@@ -309,7 +309,7 @@ namespace GUI.WPF.Screenshot
             if (_device == null || _device.IsDisposed)
             {
                 _device = new Device(DriverType.Hardware, DeviceCreationFlags.BgraSupport, RfeatureLevel);
-                _factory = new Factory();
+                _factory = new Factory1();
             }
         }
 

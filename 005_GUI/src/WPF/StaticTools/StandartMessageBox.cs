@@ -1,5 +1,6 @@
 using System.Windows;
 using Locale;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.StaticTools
 {

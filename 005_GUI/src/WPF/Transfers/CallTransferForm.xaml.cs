@@ -4,6 +4,7 @@
  * is selected. The buttons set DialogResult, and after a true result the caller reads the choice
  * through GetSelectedContactItem.
  */
+using Localization = Locale.Localization;
 using System.Windows;
 using System.Windows.Controls;
 using Locale;

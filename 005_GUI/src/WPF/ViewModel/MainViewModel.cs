@@ -12,12 +12,12 @@ using GUI.WPF.Controls.MainMenu;
 using GUI.WPF.Controls.PhoneDataStorage;
 using GUI.WPF.Controls.PhoneDataStorage.Args;
 using GUI.WPF.Controls.PopupPhones;
-using GUI.WPF.Controls.PopupPhones.ViewModel;
 using GUI.WPF.SearchContact;
 using GUI.WPF.ViewModel.IncomingOutgoingCalls;
 using GUI.WPF.VisualLog;
 using Komnicator.GridPopup;
 using Locale;
+using Localization = Locale.Localization;
 using NLog;
 
 namespace GUI.WPF.ViewModel

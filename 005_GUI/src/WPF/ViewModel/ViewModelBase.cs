@@ -97,9 +97,12 @@ namespace GUI.WPF.ViewModel
 
         #region IDisposable
 
+        protected bool IsDisposed { get; private set; }
+
         public void Dispose()
         {
             this.OnDispose();
+            IsDisposed = true;
         }
 
         protected virtual void OnDispose()

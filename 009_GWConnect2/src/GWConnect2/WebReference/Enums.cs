@@ -713,6 +713,9 @@ namespace GWConnect2.WebReference {
 
         /// <remarks/>
         TeamingFavorites,
+
+        /// <remarks/>
+        Undefined,
     }
 
     /// <remarks/>

@@ -7,6 +7,35 @@
  */
 namespace GWConnect2.WebReference {
     public partial class GroupWiseBinding : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        private declineRequestCompletedEventHandler ew;
+        private delegateRequestCompletedEventHandler ex;
+        private destroyCursorRequestCompletedEventHandler ey;
+        private executeRuleRequestCompletedEventHandler ez;
+        private forwardRequestCompletedEventHandler fa;
+        private getAccountListRequestCompletedEventHandler fb;
+        private getAddressBookListRequestCompletedEventHandler fc;
+        private getArchiveItemsRequestCompletedEventHandler fd;
+        private getAttachmentRequestMessageCompletedEventHandler fe;
+        private getCategoryListRequestCompletedEventHandler ff;
+        private getContactHistoryFilterRequestCompletedEventHandler fg;
+        private getCustomListRequestCompletedEventHandler fh;
+        private getDeltasRequestCompletedEventHandler fi;
+        private getDeltaInfoRequestCompletedEventHandler fj;
+        private getDiskSpaceUsageRequestCompletedEventHandler fk;
+        private getDocumentTypeListRequestCompletedEventHandler fl;
+        private getFolderRequestCompletedEventHandler fm;
+        private getFolderListRequestCompletedEventHandler fn;
+        private getFreeBusyRequestCompletedEventHandler fo;
+        private getItemRequestCompletedEventHandler fp;
+        private getItemsRequestCompletedEventHandler fq;
+        private getJunkEntriesRequestCompletedEventHandler fr;
+        private getJunkMailSettingsRequestCompletedEventHandler fs;
+        private getLibraryItemRequestCompletedEventHandler ft;
+        private getLibraryListRequestCompletedEventHandler fu;
+        private getMemberOfRequestCompletedEventHandler fv;
+        private getNotifyListRequestCompletedEventHandler fw;
+        private getQuickMessagesRequestCompletedEventHandler fx;
+
         public event declineRequestCompletedEventHandler declineRequestCompleted {
             // Delegate combination appends, so handlers run in the order they were subscribed.
             // Adding the same handler twice makes it run twice, and adding null leaves the list

@@ -6,6 +6,33 @@ namespace GWConnect2.WebReference {
     using System.Xml.Serialization;
     
     public partial class GroupWiseBinding : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        private purgeDeletedItemsRequestCompletedEventHandler hb;
+        private purgeRequestCompletedEventHandler hc;
+        private readCursorRequestCompletedEventHandler hd;
+        private removeCustomDefinitionRequestCompletedEventHandler he;
+        private removeItemRequestCompletedEventHandler hf;
+        private removeItemsRequestCompletedEventHandler hg;
+        private removeJunkEntryRequestCompletedEventHandler hh;
+        private removeMembersRequestCompletedEventHandler hi;
+        private removeNotifyRequestCompletedEventHandler hj;
+        private removeProxyAccessRequestCompletedEventHandler hk;
+        private removeProxyUserRequestCompletedEventHandler hl;
+        private removeSignatureRequestCompletedEventHandler hm;
+        private replyRequestCompletedEventHandler hn;
+        private resendRequestCompletedEventHandler ho;
+        private resolveRequestCompletedEventHandler hp;
+        private restoreItemRequestCompletedEventHandler hq;
+        private retractRequestCompletedEventHandler hr;
+        private sendItemRequestCompletedEventHandler hs;
+        private setTimestampRequestCompletedEventHandler ht;
+        private startFreeBusySessionRequestCompletedEventHandler hu;
+        private streamedSearchRequestCompletedEventHandler hv;
+        private stubItemRequestCompletedEventHandler hw;
+        private unacceptRequestCompletedEventHandler hx;
+        private unarchiveRequestCompletedEventHandler hy;
+        private uncompleteRequestCompletedEventHandler hz;
+        private updateVersionStatusRequestCompletedEventHandler ia;
+
 
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("acceptRequest", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Bare)]
@@ -33,9 +60,9 @@ namespace GWConnect2.WebReference {
         }
         
         private void OnacceptRequestOperationCompleted(object arg) {
-            if ((this.eg != null)) {
+            if ((this.acceptRequestCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.eg(this, new acceptRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.acceptRequestCompleted(this, new acceptRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

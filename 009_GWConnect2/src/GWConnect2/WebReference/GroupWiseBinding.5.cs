@@ -510,10 +510,10 @@ namespace GWConnect2.WebReference
 
 		private void OndeclineRequestOperationCompleted(object arg)
 		{
-			if ((this.declineRequestCompleted != null))
+			if ((this.ew != null))
 			{
 				System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-				this.declineRequestCompleted(this, new GWConnect2.WebReference.declineRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+				this.ew(this, new GWConnect2.WebReference.declineRequestCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
 			}
 		}
 

@@ -4,13 +4,15 @@ namespace GWConnect2.WebReference {
     using System.Xml.Serialization;
 
     [XmlType(Namespace="http://schemas.novell.com/2005/01/GroupWise/types")]
-    public partial class @string {
+    [XmlRoot("session", Namespace="http://schemas.novell.com/2005/01/GroupWise/types")]
+    public partial class @string : System.Web.Services.Protocols.SoapHeader {
         [XmlText] public string Value { get; set; }
     }
 
     [XmlType(Namespace="http://schemas.novell.com/2005/01/GroupWise/types")]
-    public partial class boolean {
-        [XmlText] public bool Value { get; set; }
+    [XmlRoot("gwTrace", Namespace="http://schemas.novell.com/2005/01/GroupWise/types")]
+    public partial class boolean : System.Web.Services.Protocols.SoapHeader {
+        [XmlText] public string Value { get; set; }
     }
 
     [XmlType(Namespace="http://schemas.novell.com/2005/01/GroupWise/types")]

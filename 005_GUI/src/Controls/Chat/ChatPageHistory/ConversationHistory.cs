@@ -10,6 +10,7 @@ namespace GUI.Controls.Chat.ChatPageHistory
     using ElleLia.Common;
     using ElleLia.Providers;
     using GUI.Controls.Smiles;
+    using PelnoTro.Resources;
     using Tools.Common;
 
     public class ConversationHistory : WebBrowser

@@ -143,7 +143,7 @@ namespace GUI.WPF.CallHistory.ViewModel
         {
             get
             {
-                return GlobalLocalization.WaterMarkSearch;
+                return Locale.Localization.GetString("SearchLabel");
             }
         }
         #endregion

@@ -33,9 +33,8 @@ namespace GUI.WPF.Calls.ViewModel
         {
             switch (e.State)
             {
-                case EnuCallStates.Ready:
-                case EnuCallStates.ReadyLocalHold:
-                case EnuCallStates.ReadyRemoteHold:
+                case EnuCallStates.Connected:
+                case EnuCallStates.LocalHold:
                     {
                         if (_closeRequest != null)
                         {

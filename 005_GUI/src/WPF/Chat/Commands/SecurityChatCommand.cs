@@ -1,3 +1,4 @@
+using Localization = Locale.Localization;
 using GUI.Infrastructure;
 using GUI.WPF.MultiGroupChat;
 
@@ -126,7 +127,7 @@ namespace GUI.WPF.Chat.Commands
                     baseChat.AcceptSecureChat();
                 }
             }
-            else if (baseChat.SecureState == CryptModule.SecureChatState.CS_INITIATED)
+            else if (baseChat.SecureState == CryptModule.SecureChatState.RequestOut)
             {
                 baseChat.CancelSecureChat();
             }

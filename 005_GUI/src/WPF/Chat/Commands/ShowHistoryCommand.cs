@@ -1,3 +1,4 @@
+using Localization = Locale.Localization;
 using System;
 using System.Windows;
 using System.Windows.Input;

@@ -32,7 +32,7 @@ namespace GUI.WPF.Chat.Commands
 
         public void Execute(object parameter)
         {
-            _chat.ChatType = ChatType.GROUP_CHAT_IM;
+            _chat.ChatType = ChatType.GroupChat;
             GroupChatManager.Instance.OnNewChat(_chat);
         }
 

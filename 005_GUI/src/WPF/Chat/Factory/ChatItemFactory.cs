@@ -12,21 +12,21 @@ namespace GUI.WPF.Chat.Factory
             var type = chat.Type;
             switch (type)
             {
-                case BuddyType.GWIM:
+                case BuddyType.SKYPE:
                     return new ViewModel.SkypeItemViewModel(chat, notification,removeChat);
                 case BuddyType.XMPP:
                     return new ViewModel.XMPPItemViewModel(chat, notification, removeChat);
-                case BuddyType.EXCHANGE:
+                case BuddyType.NOVELL:
                     return new ViewModel.NovellItemViewModel(chat, notification, removeChat);
                 case BuddyType.ICQ:
                     return new ViewModel.ICQItemViewModel(chat, notification, removeChat);
-                case BuddyType.AOL:
+                case BuddyType.AIM:
                     return new ViewModel.AIMItemViewModel(chat, notification, removeChat);
-                case BuddyType.FACEBOOK:
+                case BuddyType.Facebook:
                     return new ViewModel.FacebookPyItemViewModel(chat, notification, removeChat);
-                case BuddyType.LYNC:
+                case BuddyType.Lync:
                     return new ViewModel.LyncItemViewModel(chat, notification, removeChat);
-                case BuddyType.TWITTER:
+                case BuddyType.Twitter:
                     return new ViewModel.TwitterItemViewModel(chat, notification, removeChat);
                 default:
                     return null;

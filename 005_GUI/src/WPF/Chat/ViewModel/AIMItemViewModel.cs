@@ -28,7 +28,7 @@ namespace GUI.WPF.Chat.ViewModel
             get { return _presence.GetPresence(Presence); }
         }
 
-        public override string OfflineProtocolIcon { get { return _presence.GetPresence(ElleLia.Enums.EnuBuddyStatus.eOffline); } }
+        public override string OfflineProtocolIcon { get { return _presence.GetPresence(ElleLia.Enums.EnuBuddyStatus.OFFLINE); } }
 
         #region Private Methods
 

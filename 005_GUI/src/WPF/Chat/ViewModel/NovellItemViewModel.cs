@@ -32,7 +32,7 @@ namespace GUI.WPF.Chat.ViewModel
             get { return _presence.GetPresence(_chat.OnlineStatus); }
         }
 
-        public override string OfflineProtocolIcon { get { return _presence.GetPresence(ElleLia.Enums.EnuBuddyStatus.eOffline); } }
+        public override string OfflineProtocolIcon { get { return _presence.GetPresence(ElleLia.Enums.EnuBuddyStatus.OFFLINE); } }
 
         /// <summary>
         /// Prepares account name for current account

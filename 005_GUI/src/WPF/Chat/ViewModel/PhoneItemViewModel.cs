@@ -1,6 +1,7 @@
 using System.Windows.Controls;
 using System.Windows.Input;
 using PelnoTro.UI.Control;
+using GUI.WPF.ViewModel;
 using ElleLia.Enums;
 
 namespace GUI.WPF.Chat.ViewModel

@@ -17,7 +17,7 @@ namespace GUI.WPF.Chat.ViewModel
     public TwitterItemViewModel(BaseChat chat, ChatNotification notification, Action<ChatItemViewModel> removeChat) : base(chat, notification, removeChat) { }
 
     public override String ProtocolIcon => _presence.GetPresence(Presence);
-    public override String OfflineProtocolIcon => _presence.GetPresence(EnuBuddyStatus.Offline);
+    public override String OfflineProtocolIcon => _presence.GetPresence(EnuBuddyStatus.OFFLINE);
 
     protected override String GetAcccountName()
     {

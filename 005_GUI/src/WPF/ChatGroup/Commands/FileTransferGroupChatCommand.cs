@@ -21,7 +21,7 @@ namespace GUI.WPF.ChatGroup.Commands
 
         public bool CanExecute(object parameter)
         {
-            return FileTransferManager.Instance.IsSendAllow(null, ElleLia.Enums.BuddyType.TYPE_GROUP_CHAT);
+            return FileTransferManager.Instance.IsSendAllow(null, ElleLia.Enums.BuddyType.MultiGroupChat);
         }
 
         public event EventHandler CanExecuteChanged;
@@ -29,7 +29,7 @@ namespace GUI.WPF.ChatGroup.Commands
         public void Execute(object parameter)
         {
             string msg = string.Empty;
-            if (FileTransferManager.Instance.CheckAllow(out msg, null, ElleLia.Enums.BuddyType.TYPE_GROUP_CHAT))
+            if (FileTransferManager.Instance.CheckAllow(out msg, null, ElleLia.Enums.BuddyType.MultiGroupChat))
             {
                 OpenFileDialog ofd = new OpenFileDialog();
                 bool? result = ofd.ShowDialog();

@@ -1,6 +1,7 @@
 namespace GUI.WPF.ChatGroup.Commands {
     #region Using Directives
 
+    using Localization = Locale.Localization;
     using System;
     using System.Windows;
     using System.Windows.Input;
@@ -38,7 +39,7 @@ namespace GUI.WPF.ChatGroup.Commands {
             HotKeyRegistrator.Instance.RegistrateRecipient(this);
         }
 
-        private void OnGroupChat_Ended(object sender, GroupChatEventArgs e) {
+        private void OnGroupChat_Ended(object sender, EventArgs e) {
             if (this._chatClose != null) {
                 this._chatClose(this, EventArgs.Empty);
             }
@@ -123,7 +124,7 @@ namespace GUI.WPF.ChatGroup.Commands {
         public void Dispose() {
             this._chat = null;
         }
-        public string GetProtocolIcon { get { return GUI.WPF.MultiGroupChat.ViewModel.ParticipantViewModel.GetFullPathProtocolIcon(ElleLia.Enums.BuddyType.GroupChatHistory, ""); } }
+        public string GetProtocolIcon { get { return GUI.WPF.MultiGroupChat.ViewModel.ParticipantViewModel.GetFullPathProtocolIcon(ElleLia.Enums.BuddyType.GroupChat, ""); } }
         public string GetName { get { return _chat.ChatName; } }
         public bool CanSend { get { return this.CanExecute(null) && this.FileTransferAllowed(); } }
 

@@ -1,5 +1,6 @@
 namespace GUI.WPF.ChatGroup.Model
 {
+    using Localization = Locale.Localization;
     using System;
     using System.Collections.ObjectModel;
     using System.ComponentModel;
@@ -11,7 +12,6 @@ namespace GUI.WPF.ChatGroup.Model
     using Locale;
     using NLog;
     using GUI.WPF.ChatGroup.Commands;
-    using GUI.WPF.ChatGroup.Model.Enums;
     using GUI.WPF.ChatGroup.Message;
 
     public class ConversationItemModel : IEditableObject, IDisposable, INotifyPropertyChanged

@@ -1,5 +1,6 @@
 namespace GUI.WPF.ChatGroup.View
 {
+    using Localization = Locale.Localization;
     using System;
     using System.ComponentModel;
     using System.Windows;

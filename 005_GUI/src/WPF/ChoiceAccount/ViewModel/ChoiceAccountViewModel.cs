@@ -15,6 +15,7 @@ namespace GUI.WPF.ChoiceAccount.ViewModel
     using NLog;
 
     using View;
+    using Localization = GUI.WPF.ChoiceAccount.Localization;
 
     #endregion
 

@@ -83,21 +83,24 @@ namespace GUI.WPF.CommunicationCheck.CheckThreads
 
             switch (_account.Type)
             {
-                case AccountType.FACEBOOK:
-                case AccountType.FBPAGE:
-                case AccountType.FACEBOOKIM:
-                case AccountType.FBGROUP:
-                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.FACEBOOK);
+                case AccountType.Facebook:
+                case AccountType.FacebookTimeLine:
+                case AccountType.Xmpp:
+                case AccountType.Vkontakte:
+                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.XMPP);
                     break;
-                case AccountType.SKYPE:
-                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.SKYPE);
+                case AccountType.Novell:
+                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.Novell);
                     break;
-                case AccountType.TWITTER:
-                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.TWITTER);
-                    return accounts.FirstOrDefault();
-                case AccountType.GOOGLE:
-                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.GTALK);
-                    return accounts.FirstOrDefault();
+                case AccountType.AIM:
+                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.AIM);
+                    return accounts.FirstOrDefault(p => p.AuthName == _account.DisplayName);
+                case AccountType.ICQ:
+                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.ICQ);
+                    return accounts.FirstOrDefault(p => p.AuthName == _account.DisplayName);
+                case AccountType.GoogleTalk:
+                    accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.XMPP);
+                    return accounts.FirstOrDefault(PurpleProvider.AccountIsGoogle);
                 default:
                     throw new NotImplementedException(string.Format("Protocol {0} is not known", _account.Type.ToString()));
             }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Net;
 using System.Threading.Tasks;
 using CommunicationProviders.Providers.CounterPath;
+using GUI.Accounts.Commanders;
 using GUI.WPF.CommunicationCheck.CheckThreads;
 using NLog;
 using ElleLia.Enums;
@@ -121,7 +122,7 @@ namespace GUI.WPF.CommunicationCheck.Model
 
             if (gwAccount != null && gwAccount.Enabled)
             {
-                AccountCommunicationCheck account = new AccountCommunicationCheck(AccountType.Gw, gwAccount.UserID, gwAccount.UserID,
+                AccountCommunicationCheck account = new AccountCommunicationCheck(AccountType.GroupWise, gwAccount.UserID, gwAccount.UserID,
                                                                                   gwAccount.Password, gwAccount.Port, gwAccount.Host,
                                                                                   gwAccount.UseSSL, gwAccount.Version);
 
@@ -221,9 +222,9 @@ namespace GUI.WPF.CommunicationCheck.Model
 
                     switch (accType)
                     {
-                        case AccountType.Deepen:
+                        case AccountType.Vkontakte:
                         case AccountType.Facebook:
-                        case AccountType.Google:
+                        case AccountType.GoogleTalk:
                             {
                                 displayName = imAccount.UserID;
                                 break;
@@ -295,7 +296,7 @@ namespace GUI.WPF.CommunicationCheck.Model
                 return;
             }
 
-            List<CommunicationProviders.Providers.LibPurple.LibPurpleAccount> accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.Xmpp);
+            List<CommunicationProviders.Providers.LibPurple.LibPurpleAccount> accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.XMPP);
 
             foreach (CommunicationProviders.Providers.LibPurple.LibPurpleAccount account in accounts)
             {
@@ -315,13 +316,13 @@ namespace GUI.WPF.CommunicationCheck.Model
                 return;
             }
 
-            List<CommunicationProviders.Providers.LibPurple.LibPurpleAccount> accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.Icq);
+            List<CommunicationProviders.Providers.LibPurple.LibPurpleAccount> accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.ICQ);
 
             foreach (CommunicationProviders.Providers.LibPurple.LibPurpleAccount account in accounts)
             {
                 if (IsICQAccountEnabledInSettings(account.AuthName))
                 {
-                    AccountCommunicationCheck aacc = new AccountCommunicationCheck(AccountType.Icq, account.AuthName, string.Empty, 0, string.Empty);
+                    AccountCommunicationCheck aacc = new AccountCommunicationCheck(AccountType.ICQ, account.AuthName, string.Empty, 0, string.Empty);
                     _accounts.Add(aacc);
                 }
             }
@@ -355,13 +356,13 @@ namespace GUI.WPF.CommunicationCheck.Model
                 return;
             }
 
-            List<CommunicationProviders.Providers.LibPurple.LibPurpleAccount> accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.Aim);
+            List<CommunicationProviders.Providers.LibPurple.LibPurpleAccount> accounts = _libpurple.AccountsByProtocol(EnumLibPurpleProtocol.AIM);
 
             foreach (CommunicationProviders.Providers.LibPurple.LibPurpleAccount account in accounts)
             {
                 if (IsAIMAccountEnabledInSettings(account.AuthName))
                 {
-                    AccountCommunicationCheck aacc = new AccountCommunicationCheck(AccountType.Aim, account.AuthName, string.Empty, 0, string.Empty);
+                    AccountCommunicationCheck aacc = new AccountCommunicationCheck(AccountType.AIM, account.AuthName, string.Empty, 0, string.Empty);
                     _accounts.Add(aacc);
                 }
             }
@@ -372,7 +373,7 @@ namespace GUI.WPF.CommunicationCheck.Model
             string password = _profiler.GWTalkAcc.Password;
             string userId = _profiler.GWTalkAcc.UserID;
 
-            AccountCommunicationCheck account = new AccountCommunicationCheck(AccountType.GWTalk, userId, userId, password);
+            AccountCommunicationCheck account = new AccountCommunicationCheck(AccountType.GwTalk, userId, userId, password);
             _accounts.Add(account);
         }
 
@@ -431,7 +432,7 @@ namespace GUI.WPF.CommunicationCheck.Model
                     thread = new SipCheckThread(account);
                     break;
 
-                case AccountType.Gw:
+                case AccountType.GroupWise:
                     thread = new GroupWiseCheckThread(account, webProxy);
                     break;
 
@@ -443,17 +444,17 @@ namespace GUI.WPF.CommunicationCheck.Model
                     thread = new SalesForceCheckThread(account, webProxy);
                     break;
 
-                case AccountType.GWTalk:
+                case AccountType.GwTalk:
                     thread = new GwTalkCheckThread(account, webProxy);
                     break;
 
-                case AccountType.Icq:
-                case AccountType.Aim:
+                case AccountType.ICQ:
+                case AccountType.AIM:
                 case AccountType.Novell:
-                case AccountType.Ralmeto:
-                case AccountType.Deepen:
+                case AccountType.Xmpp:
+                case AccountType.Vkontakte:
                 case AccountType.Facebook:
-                case AccountType.Google:
+                case AccountType.GoogleTalk:
                     thread = new LibPurpleCheckThread(account);
                     break;
 

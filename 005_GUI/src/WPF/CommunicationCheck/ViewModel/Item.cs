@@ -11,6 +11,7 @@ using GarviDex.UI;
 using System;
 using System.Windows;
 using System.Windows.Input;
+using Localization = GUI.WPF.CommunicationCheck.CommunicationCheckLocalization;
 
 namespace GUI.WPF.CommunicationCheck.ViewModel
 {
@@ -54,7 +55,7 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
             CreateCommandOpenDeteil();
             AccountTypeText = twitterManager.DisplayName;
             Description = twitterManager.LastStateMessage;
-            Icon = GetIconAccountType(AccountType.TWITTER);
+            Icon = GetIconAccountType(AccountType.Twitter);
             Title = Localization.AccountName;
             SetVisibil();
         }
@@ -69,7 +70,7 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
             CreateCommandOpenDeteil();
             AccountTypeText = account.Username;
             Description = Localization.OK;
-            Icon = GetIconAccountType(AccountType.FACEBOOK);
+            Icon = GetIconAccountType(AccountType.Facebook);
             Title = Localization.AccountName;
             SetVisibil();
         }
@@ -89,7 +90,7 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
             CreateCommandOpenDeteil();
             AccountTypeText = gPlusManager.DisplayName;
             Description = Localization.GPlusConnectionState;
-            Icon = GetIconAccountType(AccountType.GPLUS);
+            Icon = GetIconAccountType(AccountType.GoogleTimeLine);
             Title = Localization.AccountName;
             SetVisibil();
         }
@@ -109,7 +110,7 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
             CreateCommandOpenDeteil();
             AccountTypeText = dropboxManager.DisplayName;
             Description = Localization.DropboxConnectionState;
-            Icon = GetIconAccountType(AccountType.DROPBOX);
+            Icon = GetIconAccountType(AccountType.Dropbox);
             Title = Localization.AccountName;
             SetVisibil();
         }
@@ -221,61 +222,52 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
         {
             switch (accType)
             {
-                case AccountType.SKYPE:
+                case AccountType.Skype:
                     return (GUI.WPF.Resources.MyAssets.Items["Skype_xfer"]);
 
-                case AccountType.XMPP:
+                case AccountType.Xmpp:
+                case AccountType.Novell:
+                case AccountType.GoogleTalk:
+                case AccountType.Vkontakte:
                     return (GUI.WPF.Resources.MyAssets.Items["XMPP"]);
 
-                case AccountType.FACEBOOK:
+                case AccountType.LinkedIn:
+                    return (GUI.WPF.Resources.MyAssets.Items["LinkedIn"]);
+
+                case AccountType.Facebook:
                     return (GUI.WPF.Resources.MyAssets.Items["FavoritesSindicationTagFacebook"]);
 
-                case AccountType.EMAIL:
+                case AccountType.GroupWise:
                     return (GUI.WPF.Resources.MyAssets.Items["ItemPersonalInfoMail"]);
 
-                case AccountType.EXCHANGE_EMAIL:
+                case AccountType.MsExchange:
                     return (GUI.WPF.Resources.MyAssets.Items["ExchangeEmail"]);
 
                 case AccountType.AIM:
                     return (GUI.WPF.Resources.MyAssets.Items["AIM"]);
 
-                case AccountType.LIVE_ID:
+                case AccountType.Lync:
                     return (GUI.WPF.Resources.MyAssets.Items["LiveIDBase"]);
 
-                case AccountType.SFORCE:
+                case AccountType.SalesForce:
                     return (GUI.WPF.Resources.MyAssets.Items["salesforce_64"]);
 
-                case AccountType.YAHOO:
-                    return (GUI.WPF.Resources.MyAssets.Items["Yahoo"]);
-
-                case AccountType.LOCAL_MACHINE:
-                    return (GUI.WPF.Resources.MyAssets.Items["LocalMachine"]);
-
-                case AccountType.GWTALK:
+                case AccountType.GwTalk:
                     return (GUI.WPF.Resources.MyAssets.Items["IconGW"]);
-
-                case AccountType.CLOUD_ACCELERATOR:
-                    return (GUI.WPF.Resources.MyAssets.Items["CloudAcceleratorSaveToCloud"]);
 
                 case AccountType.ICQ:
                     return (GUI.WPF.Resources.MyAssets.Items["ICQ"]);
 
-                case AccountType.TWITTER:
+                case AccountType.Twitter:
                     return (GUI.WPF.Resources.MyAssets.Items["ConnectControl_Fav_Twitter"]);
 
-                case AccountType.SIP:
+                case AccountType.Sip:
                     return (GUI.WPF.Resources.MyAssets.Items["SIP"]);
 
-                case AccountType.FILE_SHARING:
-                    return (GUI.WPF.Resources.MyAssets.Items["FileTransferFileShareMKD"]);
-
-                case AccountType.GPLUS:
+                case AccountType.GoogleTimeLine:
                     return (GUI.WPF.Resources.MyAssets.Items["ConnectControl_Fav_GooglePlus"]);
 
-                case AccountType.GPRO:
-                    return (GUI.WPF.Resources.MyAssets.Items["GProSendToGproSmall"]);
-
-                case AccountType.DROPBOX:
+                case AccountType.Dropbox:
                     return (GUI.WPF.Resources.MyAssets.Items["Dropbox_logo_blue_square"]);
 
                 default:
@@ -287,34 +279,23 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
         {
             switch (accType)
             {
-                case AccountType.LOCAL_MACHINE:
-                    Title = Localization.IdentifierLocalMachine;
 
-                    return;
-
-                case AccountType.FACEBOOK:
+                case AccountType.Facebook:
                     Title = Localization.AccountName;
 
                     return;
 
-                case AccountType.YAHOO:
-                    Title = Localization.AccountName;
-
-                    return;
-
-                case AccountType.GWTALK:
-                case AccountType.XMPP:
+                case AccountType.GwTalk:
+                case AccountType.Xmpp:
+                case AccountType.Novell:
+                case AccountType.GoogleTalk:
+                case AccountType.Vkontakte:
                     Title = Localization.GroupwiseIdentifier;
 
                     return;
 
-                case AccountType.SFORCE:
+                case AccountType.SalesForce:
                     Title = Localization.IdentifierSalesforce;
-
-                    return;
-
-                case AccountType.CLOUD_ACCELERATOR:
-                    Title = Localization.AccountName;
 
                     return;
 
@@ -323,22 +304,22 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
 
                     return;
 
-                case AccountType.LIVE_ID:
+                case AccountType.Lync:
                     Title = Localization.AccountName;
 
                     return;
 
-                case AccountType.SKYPE:
+                case AccountType.Skype:
                     Title = Localization.IdentifierSkype;
 
                     return;
 
-                case AccountType.EMAIL:
+                case AccountType.GroupWise:
                     Title = Localization.EmailGateway;
 
                     return;
 
-                case AccountType.EXCHANGE_EMAIL:
+                case AccountType.MsExchange:
                     Title = Localization.ExchangeEmailGateway;
 
                     return;
@@ -348,22 +329,18 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
 
                     return;
 
-                case AccountType.TWITTER:
+                case AccountType.Twitter:
+                case AccountType.LinkedIn:
                     Title = Localization.AccountName;
 
                     return;
 
-                case AccountType.SIP:
+                case AccountType.Sip:
                     Title = Localization.AccountName;
 
                     return;
 
-                case AccountType.GPRO:
-                    Title = Localization.IdentifierGpro;
-
-                    return;
-
-                case AccountType.DROPBOX:
+                case AccountType.Dropbox:
                     Title = (Localization.AccountName);
 
                     return;

@@ -57,7 +57,7 @@ namespace GUI.WPF.ContactDetails.Model
         }
 
         /// <summary>
-        /// Types with no pattern, such as GroupSipAccount or PhoneOther, always pass. A null name
+        /// Types with no pattern, such as OtherPhone, always pass. A null name
         /// for a type that has a pattern makes IsMatch throw ArgumentNullException.
         /// </summary>
         public bool ValidateBuddyName(BuddyType type, string name)
@@ -117,7 +117,7 @@ namespace GUI.WPF.ContactDetails.Model
         
         
         /// <summary>
-        /// Always decrements, even past zero. For Phone starting at 3, three calls leave 2, 1 and 0
+        /// Always decrements, even past zero. For PHONE starting at 3, three calls leave 2, 1 and 0
         /// and return true, and a fourth leaves -1 and returns false. A type absent from the pool
         /// makes the indexer throw KeyNotFoundException.
         /// </summary>
@@ -146,22 +146,15 @@ namespace GUI.WPF.ContactDetails.Model
             // every limit check returns false.
             if (eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eIyZVkxnm(1564))
             {
-                _limitPool.Add(BuddyType.SipAccount, 9);
-                _limitPool.Add(BuddyType.GroupSipAccount, 3);
-                _limitPool.Add(BuddyType.Xmpp, 9);
-                _limitPool.Add(BuddyType.GroupFacebook, 3);
-                _limitPool.Add(BuddyType.Gtalk, 3);
-                _limitPool.Add(BuddyType.GroupGtalk, 9);
-                _limitPool.Add(BuddyType.GroupXmpp, 3);
-                _limitPool.Add(BuddyType.Phone, 3);
-                _limitPool.Add(BuddyType.PhoneHome, 3);
-                _limitPool.Add(BuddyType.PhoneWork, 3);
-                _limitPool.Add(BuddyType.PhoneMobile, 3);
-                _limitPool.Add(BuddyType.PhoneMain, 3);
-                _limitPool.Add(BuddyType.PhoneOther, 3);
-                _limitPool.Add(BuddyType.GroupPhoneHome, 3);
-                _limitPool.Add(BuddyType.GroupPhoneWork, 3);
-                _limitPool.Add(BuddyType.GroupPhoneOther, 3);
+                _limitPool.Add(BuddyType.SIP, 9);
+                _limitPool.Add(BuddyType.XMPP, 9);
+                _limitPool.Add(BuddyType.Facebook, 3);
+                _limitPool.Add(BuddyType.GoogleTalk, 3);
+                _limitPool.Add(BuddyType.PHONE, 3);
+                _limitPool.Add(BuddyType.HomePhone, 3);
+                _limitPool.Add(BuddyType.OfficePhone, 3);
+                _limitPool.Add(BuddyType.MobilePhone, 3);
+                _limitPool.Add(BuddyType.OtherPhone, 3);
             }
         }
 
@@ -169,18 +162,16 @@ namespace GUI.WPF.ContactDetails.Model
         {
             if (eRcOvOehnaOwWvffFI.eFWJQUKe0nZ4I7fibS.eIyZVkxnm(1568))
                 return;
-            // Group XMPP shares the XMPP pattern, and five phone types share one phone pattern, so
+            // Several types share one pattern (the phone types share the phone pattern), so
             // changing a shared regex changes all of them.
-            _regexps.Add(BuddyType.SipAccount, RSipRegular);
-            _regexps.Add(BuddyType.Xmpp, RNameAndDomainRegular);
-            _regexps.Add(BuddyType.GroupFacebook, RFacebookRegular);
-            _regexps.Add(BuddyType.Gtalk, RGtalkRegular);
-            _regexps.Add(BuddyType.GroupXmpp, RNameAndDomainRegular);
-            _regexps.Add(BuddyType.Phone, RPhoneRegular);
-            _regexps.Add(BuddyType.PhoneHome, RPhoneRegular);
-            _regexps.Add(BuddyType.PhoneWork, RPhoneRegular);
-            _regexps.Add(BuddyType.PhoneMobile, RPhoneRegular);
-            _regexps.Add(BuddyType.PhoneMain, RPhoneRegular);
+            _regexps.Add(BuddyType.SIP, RSipRegular);
+            _regexps.Add(BuddyType.XMPP, RNameAndDomainRegular);
+            _regexps.Add(BuddyType.Facebook, RFacebookRegular);
+            _regexps.Add(BuddyType.GoogleTalk, RGtalkRegular);
+            _regexps.Add(BuddyType.PHONE, RPhoneRegular);
+            _regexps.Add(BuddyType.HomePhone, RPhoneRegular);
+            _regexps.Add(BuddyType.OfficePhone, RPhoneRegular);
+            _regexps.Add(BuddyType.MobilePhone, RPhoneRegular);
         }
     }
 }

@@ -43,6 +43,17 @@ namespace GUI.WPF.ContactDetails.ViewModel
        
         #endregion
 
+        public BuddiesListBoxItem(string account, BuddyType buddyType, List<ComboBoxItemWithPicture> buddyTypeItems)
+        {
+            _account = account;
+            _buddyType = buddyType;
+            _originalBuddyName = account;
+            _originalBuddyType = buddyType;
+            _buddyTypeItems = buddyTypeItems;
+            _selectedType = Math.Max(0, buddyTypeItems.FindIndex(i => i.BuddyType == buddyType));
+            DeleteFromListClick = new DeleteFromListCommand(this);
+        }
+
         #region Properties
 
         /// <summary>
@@ -118,7 +129,7 @@ namespace GUI.WPF.ContactDetails.ViewModel
             get
             {
                 if (IsSelelectedXmppProtocol())
-                    return BuddyType.CHAT;
+                    return BuddyType.Chat;
                 return _buddyType;
             }
         }
@@ -146,7 +157,7 @@ namespace GUI.WPF.ContactDetails.ViewModel
 
         bool IsSelelectedXmppProtocol()
         {
-            return FullBuddyType == BuddyType.XMPP || FullBuddyType == BuddyType.CHAT;
+            return FullBuddyType == BuddyType.XMPP || FullBuddyType == BuddyType.Chat;
         }
 
         public void Delete()

@@ -13,7 +13,7 @@ namespace GUI.WPF.Controls.PopupPhoneBox
         public Phone()
         {
             PhoneNumber = string.Empty;
-            TypePhone = ElleLia.Enums.BuddyType.eMailUser;
+            TypePhone = ElleLia.Enums.BuddyType.Email;
         }
 
         public Phone(PhoneContact contact,string phone) : this()
@@ -72,7 +72,7 @@ namespace GUI.WPF.Controls.PopupPhoneBox
                 case ElleLia.Enums.BuddyType.OtherPhone:
                     ImagePhoneType = ImageConverter(ResourceMap.ROtherPhone);
                     break;
-                case ElleLia.Enums.BuddyType.eMailUser:
+                case ElleLia.Enums.BuddyType.Email:
                     ImagePhoneType = null;
                     break;
                 default:

@@ -12,6 +12,7 @@ using DataStore;
 using System.ComponentModel;
 using GUI.WPF.Controls.PhoneDataStorage;
 using GUI.WPF.Controls.PhoneDataStorage.Args;
+using Localization = Locale.Localization;
 
 
 namespace GUI.WPF.Controls.PopupPhoneBox

@@ -1,3 +1,4 @@
+using Localization = Locale.Localization;
 using System;
 using System.IO;
 using System.Security.Principal;
@@ -9,6 +10,7 @@ using GUI.WPF.FileTransferReceive.Commands;
 using GUI.WPF.FileTransferReceive.Model;
 using GUI.WPF.Interfaces;
 using PelnoTro.UI.Control;
+using GUI.WPF.ViewModel;
 using Locale;
 using NLog;
 using ElleLia.Common;

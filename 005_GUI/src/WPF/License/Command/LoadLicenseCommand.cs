@@ -12,6 +12,7 @@ using NLog;
 using GUI.WPF.StaticTools;
 using SkyLock;
 using Microsoft.Win32;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.License.Command
 {

@@ -9,6 +9,7 @@ using ElleLia.Common;
 using Microsoft.Win32;
 using NLog;
 using Locale;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.License.Command
 {

@@ -4,7 +4,6 @@ using GUI.WPF.License.ViewModel;
 using GUI.WPF.StaticTools;
 using SkyLock;
 
-using DialogViewModel = SkyLock.DialogViewModel;
 using System.ComponentModel;
 using NLog;
 

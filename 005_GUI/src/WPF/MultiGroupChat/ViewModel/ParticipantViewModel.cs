@@ -1,5 +1,6 @@
 namespace GUI.WPF.MultiGroupChat.ViewModel
 {
+    using Localization = Locale.Localization;
     using System;
     using System.ComponentModel;
     using System.Diagnostics.CodeAnalysis;
@@ -28,6 +29,47 @@ namespace GUI.WPF.MultiGroupChat.ViewModel
         private const string RSecureChatIconSmallLock = "pack://application:,,,/Garrivan;component/Icons/lock_red.png";
 
         private bool _isSecureMode;
+
+        public ParticipantViewModel(CommunicationProviders.MultiGroupChat.Participant participant, bool isCanClose)
+        {
+            _participant = participant;
+            IsCanClose = isCanClose;
+            _presence = GetPresenceOf(participant.RepBuddyType);
+            _buddyPresence = participant.BaseChat != null ? participant.BaseChat.OnlineStatus : EnuBuddyStatus.OFFLINE;
+            ProtocolIconPath = GetFullPathProtocolIcon(participant.RepBuddyType, participant.RepBuddy);
+            DeleteParticipantCommand = new DeleteParticipantCommand(this);
+            PrivateModeCommand = new PrivateModeCommand(this);
+            if (participant.BaseChat != null)
+            {
+                ParticipantSecureGChatCommand = new GUI.WPF.Chat.Commands.SecurityChatCommand(participant.BaseChat);
+                participant.BaseChat.OnBuddyPresenceChanged += this.BaseChat_OnBuddyPresenceChanged;
+                participant.BaseChat.SecureStateChanged += this.BaseChat_SecureStateChanged;
+            }
+            SubscribeOnsecureChatEvents();
+        }
+
+        private static Presence GetPresenceOf(BuddyType type)
+        {
+            switch (type)
+            {
+                case BuddyType.XMPP:
+                    return new XMPPPresence();
+                case BuddyType.ICQ:
+                    return new ICQPresence();
+                case BuddyType.AIM:
+                    return new AIMPresence();
+                case BuddyType.Facebook:
+                    return new FacebookPresence();
+                case BuddyType.Lync:
+                    return new LyncPresence();
+                case BuddyType.SKYPE:
+                    return new SkypePresence();
+                case BuddyType.Twitter:
+                    return new TwitterPresence(true);
+                default:
+                    return new NovellPresence();
+            }
+        }
 
         public ICommand ParticipantSecureGChatCommand { get; private set; }
 
@@ -64,7 +106,7 @@ namespace GUI.WPF.MultiGroupChat.ViewModel
         private void Participant_SecureChatAccepted(object sender, EventArgs e)
         {
             this.IsSecureMode = _participant.BaseChat.IsSecurityModeOn;
-            this.SecureState = SecureChatState.Success;
+            this.SecureState = SecureChatState.Secured;
         }
 
         private void Participant_SecureChatRequest(object sender, EventArgs e)
@@ -76,7 +118,7 @@ namespace GUI.WPF.MultiGroupChat.ViewModel
         private void ShowMsg(object sender, EventArgs e)
         {
             // ALWAYS PERFORM IN THE UI THREAD
-            this.SecureState = SecureChatState.WindowOpened;
+            this.SecureState = SecureChatState.RequestIn;
 
             int timeOut = ((CryptProvider)sender).ReceivedTimeOut;
 
@@ -99,7 +141,7 @@ namespace GUI.WPF.MultiGroupChat.ViewModel
                         Participant_SecureChatAccepted(sender, null);
                     }
                 }
-                else if (this.SecureState == SecureChatState.WindowOpened)
+                else if (this.SecureState == SecureChatState.RequestIn)
                 {
                     _participant.BaseChat.CancelSecureChat();
                 }
@@ -173,9 +215,9 @@ namespace GUI.WPF.MultiGroupChat.ViewModel
 
         private void Participant_SecureChatOurRequest(object sender, EventArgs e)
         {
-            if (this.SecureState != SecureChatState.WindowOpened)
+            if (this.SecureState != SecureChatState.RequestIn)
             {
-                this.SecureState = SecureChatState.WindowOpened;
+                this.SecureState = SecureChatState.RequestIn;
             }
         }
 

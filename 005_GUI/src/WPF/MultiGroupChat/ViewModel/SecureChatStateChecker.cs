@@ -14,13 +14,13 @@ namespace GUI.WPF.MultiGroupChat.ViewModel
         {
             switch (secureState)
             {
-                case SecureChatState.UnSecure:
-                case SecureChatState.RequestUnsecure:
+                case SecureChatState.Unsecure:
+                case SecureChatState.Discontinue:
                     return RUnsecuredState;
-                case SecureChatState.RequestSecure:
-                case SecureChatState.FingerprintVerified:
+                case SecureChatState.RequestOut:
+                case SecureChatState.RequestIn:
                     return RRequestSecureState;
-                case SecureChatState.Secure:
+                case SecureChatState.Secured:
                     return RSecureState;
                 default:
                     break;
@@ -30,17 +30,17 @@ namespace GUI.WPF.MultiGroupChat.ViewModel
 
         private static SecureChatState ValueToSecureChatState(int valueState)
         {
-            var secureState = SecureChatState.UnSecure;
+            var secureState = SecureChatState.Unsecure;
             switch (valueState)
             {
                 case RUnsecuredState:
-                    secureState = SecureChatState.UnSecure;
+                    secureState = SecureChatState.Unsecure;
                     break;
                 case RRequestSecureState:
-                    secureState = SecureChatState.RequestSecure;
+                    secureState = SecureChatState.RequestOut;
                     break;
                 case RSecureState:
-                    secureState = SecureChatState.Secure;
+                    secureState = SecureChatState.Secured;
                     break;
                 default:
                     break;

@@ -7,6 +7,7 @@ using GUI.WPF.Settings.View;
 using PelnoTro.SocialMedia.Dropbox;
 using Locale;
 using ElleLia.NetStatus;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Settings.Commands
 {

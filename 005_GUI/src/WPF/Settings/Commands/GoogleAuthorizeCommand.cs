@@ -6,6 +6,7 @@ using ElleLia.NetStatus;
 using System;
 using System.Windows;
 using System.Windows.Input;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Settings.Commands
 {

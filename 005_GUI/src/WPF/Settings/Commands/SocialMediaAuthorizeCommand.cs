@@ -6,6 +6,7 @@ using GUI.WPF.Settings.View;
 using Locale;
 using ElleLia.NetStatus;
 using ElleLia.SocialMedia;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Settings.Commands
 {

@@ -13,6 +13,7 @@ using ElleLia.Enums;
 using GarviDex;
 using GarviDex.Objects;
 using SkyLock;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Settings.View
 {

@@ -16,6 +16,7 @@ using Microsoft.Win32;
 using SkyLock;
 using GarviDex;
 using GarviDex.Objects;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Settings.View
 {

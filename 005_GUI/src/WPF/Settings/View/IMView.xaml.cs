@@ -11,6 +11,7 @@ using Microsoft.Win32;
 using GarviDex;
 using GarviDex.Objects;
 using Xceed.Wpf.Toolkit;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Settings.View
 {

@@ -11,6 +11,7 @@ namespace GUI.WPF.Settings.View
     using NLog;
     using ElleLia.Common;
     using ElleLia.SocialMedia;
+    using Localization = global::Locale.Localization;
 
     /// <summary>
     ///     Interaction logic for OAuthWindow.xaml

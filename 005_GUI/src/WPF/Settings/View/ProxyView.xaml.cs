@@ -82,7 +82,7 @@ namespace GUI.WPF.Settings.View
 
         private bool NoProxySelected()
         {
-            return this.uiProxySelector.SelectedIndex == (int) ProxyType.NoProxy;
+            return this.uiProxySelector.SelectedIndex == (int) TorbeLioProxyType.NoProxy;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Input;
 using GUI.SkypeAuth;
+using CommunicationProviders.Providers.Skype;
 
 namespace GUI.WPF.SkypeAuth.Commands
 {

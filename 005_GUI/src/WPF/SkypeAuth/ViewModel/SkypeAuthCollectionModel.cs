@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using CommunicationProviders;
 using CommunicationProviders.EventsHandling;
 using CommunicationProviders.Providers.Skype;
-using GUI.WPF.SkypeAuth.Args;
 using GUI.WPF.ViewModel;
 using NLog;
 using ElleLia;

@@ -6,6 +6,7 @@ using PelnoTro.Resources;
 using PelnoTro.UI;
 using Locale;
 using ElleLia.Providers;
+using ImageConverter = PelnoTro.UI.ImageConverter;
 
 namespace GUI.WPF.SkypeAuth.ViewModel
 {

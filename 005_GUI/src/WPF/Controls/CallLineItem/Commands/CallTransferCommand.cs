@@ -27,7 +27,7 @@ namespace GUI.WPF.Controls.CallLineItem.Commands
 
         private bool CheckCanCallTransfering(ElleLia.Enums.EnuLineState state)
         {
-            if (state == ElleLia.Enums.EnuLineState.Idle)
+            if (state == ElleLia.Enums.EnuLineState.Free)
             {
                 return false;
             }

@@ -41,12 +41,12 @@ namespace GUI.WPF.Controls.CallLineItem.Commands
             _menuItem.Visibility = IsConference(state)? Visibility.Collapsed : Visibility.Visible;
         }
 
-        private static bool IsConference(EnuLineState state) => state == EnuLineState.Conferenced || state == EnuLineState.WaitingConference;
+        private static bool IsConference(EnuLineState state) => state == EnuLineState.Conference || state == EnuLineState.HoldConference;
 
         private bool CheckLineCanConference(EnuLineState lineState)
         {
-            if(lineState == EnuLineState.Connected ||
-               lineState == EnuLineState.ConnectedLocaly)
+            if(lineState == EnuLineState.Active ||
+               lineState == EnuLineState.Up)
             {
                 if (!IsConference(lineState))
                 {

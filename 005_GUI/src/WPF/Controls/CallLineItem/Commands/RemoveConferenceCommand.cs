@@ -34,7 +34,7 @@ namespace GUI.WPF.Controls.CallLineItem.Commands
             return can;
         }
 
-        private bool CheckLineCanRemoveConference(EnuLineState state) => state == EnuLineState.Conferenced || state == EnuLineState.WaitingConference;
+        private bool CheckLineCanRemoveConference(EnuLineState state) => state == EnuLineState.Conference || state == EnuLineState.HoldConference;
         private void SetMenuItemState(EnuLineState state) => _menuItem.Visibility = CheckLineCanRemoveConference(state)? Visibility.Visible : Visibility.Collapsed;
 
         public void Execute(object parameter)

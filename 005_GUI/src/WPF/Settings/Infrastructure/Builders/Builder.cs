@@ -19,6 +19,28 @@ namespace GUI.WPF.Settings.Infrastructure.Builders
 
         #endregion
 
+        public Builder(TorbeLioManager profiler)
+        {
+            _profiler = profiler;
+            _accountController = new AccountController();
+            _accountsBuilder.Add(new KomnicatorBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new SipBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new IMBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new SkypeBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new LyncBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new AIMBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new ICQBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new GroupWiseBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new MsExchangeBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new SalesForceBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new FacebookAccountBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new TwitterBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new LinkedInAccountBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new GoogleTimeLineBuilder(profiler, _accountController));
+            _accountsBuilder.Add(new DropBoxBuilder(profiler, _accountController));
+            Init();
+        }
+
         #region Properties
         
         /// <summary>

@@ -4,7 +4,6 @@ using GUI.WPF.Settings.ViewModel.Accounts;
 using GarviDex;
 using GarviDex.Objects;
 using System.Linq;
-using GUI.WPF.Settings.Properties;
 
 namespace GUI.WPF.Settings.Infrastructure.Builders
 {

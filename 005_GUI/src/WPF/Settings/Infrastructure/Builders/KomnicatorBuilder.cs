@@ -4,7 +4,6 @@ using GUI.WPF.Settings.ViewModel.Accounts;
 using System.Linq;
 using GUI.WPF.Settings.Infrastructure.Protocols;
 using GarviDex.Objects;
-using GUI.WPF.Settings.Properties;
 
 namespace GUI.WPF.Settings.Infrastructure.Builders
 {

@@ -9,6 +9,7 @@ using ElleLia.SoapEngine.Interfaces;
 using GarviDex.Objects;
 using GarviDex;
 using SkyLock;
+using Localization = Locale.Localization;
 
 namespace GUI.WPF.Settings.View.Controls
 {

@@ -15,5 +15,14 @@ namespace GUI.WPF.Settings.View.Controls
         {
             InitializeComponent();
         }
+
+        private void PasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+        {
+            var viewModel = DataContext as GUI.WPF.Settings.ViewModel.Control.UserIdPasswordEditViewViewModel;
+            if (viewModel != null)
+            {
+                viewModel.Password = ((System.Windows.Controls.PasswordBox)sender).Password;
+            }
+        }
     }
 }

@@ -13,4 +13,13 @@ public partial class UserIdPasswordEditView
     {
         InitializeComponent();
     }
+
+    private void PasswordChanged(object sender, System.Windows.RoutedEventArgs e)
+    {
+        var viewModel = DataContext as GUI.WPF.Settings.ViewModel.Control.UserIdPasswordEditViewViewModel;
+        if (viewModel != null)
+        {
+            viewModel.Password = ((System.Windows.Controls.PasswordBox)sender).Password;
+        }
+    }
 }

@@ -8,7 +8,7 @@ using GUI.WPF.Settings.Attribytes;
 using GUI.WPF.Settings.Checks;
 using GUI.WPF.Settings.Enums;
 using GUI.WPF.Settings.Interface;
-using GUI.WPF.Settings.ViewModel.Account;
+using GUI.WPF.ViewModel;
 using PelnoTro.UI.Control;
 using GarviDex.Objects;
 
@@ -231,7 +231,7 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
                 throw new ArgumentException("Cannot apply changes. Incorrect oder");
             bool isChanged = false;
 
-            var properties = GetType().GetProperties().Where(p => Attribute.IsDefined(p, typeof(ApplyData)));
+            var properties = GetType().GetProperties().Where(p => Attribute.IsDefined(p, typeof(ApplyDataAttribute)));
             foreach (var property in properties)
             {
                 var thisVal = property.GetValue(this, null);

@@ -10,6 +10,11 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
     /// </summary>
     public class AccountEmpty : AbstractAccount
     {
+        public AccountEmpty()
+            : base(new AbstractAccount[0])
+        {
+        }
+
         /// <summary>
         /// name for serializing
         /// </summary>

@@ -26,6 +26,13 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
             _account = new TorbeLioDropbox {Enabled = true};
         }
 
+        public DropboxAccount(TorbeLioDropbox account, IEnumerable<AbstractAccount> accounts)
+            : base(account.Enabled, account.UserID, account.Token, accounts)
+        {
+            _account = account;
+            TokenSecret = account.TokenSecret;
+        }
+
         /// <summary>
         /// Indicator for posibility to add model
         /// </summary>

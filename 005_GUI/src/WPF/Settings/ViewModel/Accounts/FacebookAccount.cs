@@ -25,6 +25,13 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
             _account = new TorbeLioFB {Enabled = true};
         }
 
+        public FacebookAccount(TorbeLioFB account, IEnumerable<AbstractAccount> accounts)
+            : base(account.Enabled, account.UserID, accounts)
+        {
+            _account = account;
+            Password = account.Password;
+        }
+
         /// <summary>
         ///  Main icon resource
         /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Input;
-using GUI.WPF.TimeLine.LinkedIn.Command;
 using NLog;
 using ElleLia.SocialMedia;
 using ElleLia.SocialMedia.Twitter;

@@ -1,0 +1,8 @@
+using GUI.WPF.ViewModel;
+
+namespace GUI.WPF.SmsHistory.ViewModel
+{
+    public class SmsHistoryViewModel : ViewModelBase
+    {
+    }
+}
