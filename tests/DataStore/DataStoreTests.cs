@@ -23,8 +23,12 @@ namespace Tests.DataStore
 
         public StoreFixture()
         {
-            var folder = Path.Combine(Path.GetTempPath(), "DataStoreTests-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            var folder = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            if (folder == null || !folder.StartsWith(Path.GetTempPath()))
+            {
+                folder = Path.Combine(Path.GetTempPath(), "DataStoreTests-" + Guid.NewGuid().ToString("N"));
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            }
             if (!ApplicationFolders.DBPath.StartsWith(folder))
             {
                 throw new InvalidOperationException("The store would not use the temp folder.");
