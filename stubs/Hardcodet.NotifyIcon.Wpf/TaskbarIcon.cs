@@ -26,8 +26,19 @@ namespace Hardcodet.Wpf.TaskbarNotification
             {
                 if (e.Button == System.Windows.Forms.MouseButtons.Right && ContextMenu != null)
                     ContextMenu.IsOpen = true;
+                if (e.Button == System.Windows.Forms.MouseButtons.Left && TrayLeftMouseUp != null)
+                    TrayLeftMouseUp(this, new RoutedEventArgs());
+            };
+            _notifyIcon.MouseDoubleClick += (s, e) =>
+            {
+                if (TrayMouseDoubleClick != null)
+                    TrayMouseDoubleClick(this, new RoutedEventArgs());
             };
         }
+
+        public event RoutedEventHandler TrayLeftMouseUp;
+
+        public event RoutedEventHandler TrayMouseDoubleClick;
 
         public Icon Icon
         {

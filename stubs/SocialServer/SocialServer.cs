@@ -3,7 +3,7 @@
  * (API v1: OAuth 1.0 sign-in, account info) services,
  * as far as 011_PelnoTroSocialMedia calls them: OAuth 1.0a request token, authorize page with the
  * PIN, access token; the signed-in member; the LinkedIn network and own status updates; the
- * Twitter home timeline, credential check and user stream. Plain HTTP on 127.0.0.1; the clients
+ * Twitter home timeline, status update, credential check and user stream. Plain HTTP on 127.0.0.1; the clients
  * reach it through their settings (RestHelper.RApiUrl, TwitterGlobal.RTwitterApiUrl/RTwitterStreamUrl,
  * DropboxManager.RApiUrl/RWebUrl).
  * It keeps members, who follows whom, their posts, tokens and a per-token request budget.
@@ -204,6 +204,11 @@ namespace SocialServer
                         case "/1.1/statuses/home_timeline.json":
                             if (!Spend(token)) { Send(response, 429, "Too Many Requests", TwitterError(88, "Rate limit exceeded")); return; }
                             Send(response, 200, "OK", HomeTimeline(me, query).ToString());
+                            return;
+                        case "/1.1/statuses/update.json":
+                            var status = HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd())["status"];
+                            var id = Publish(me.ScreenName, status);
+                            Send(response, 200, "OK", TweetJson(_posts.First(p => p.Id == id)).ToString());
                             return;
                         case "/1.1/user.json":
                             OpenStream(response, me);

@@ -1,6 +1,8 @@
 // Stand-in for the vendor's account and SMS SOAP services (GWTalkRegistration.asmx and SKySMSService.asmx)
-// that 005_GUI's WebHelper clients call. It signs in the users its data file holds, registers new ones,
-// hands the community members to a signed-in user encrypted with the key the client sends, and records every SMS.
+// that 005_GUI's WebHelper clients call, and for its statistics/token REST service (JSON under .../v1/) that
+// 005_GUI's StatisticServiceManager calls. It signs in the users its data file holds, registers new ones,
+// hands the community members to a signed-in user encrypted with the key the client sends, records every SMS,
+// gives a signed-in user a token, and answers the signals and active-account counts sent with a token it gave.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -9,6 +11,7 @@ using System.Net;
 using System.Text;
 using System.Xml.Linq;
 using ElleLia.Security;
+using Newtonsoft.Json.Linq;
 
 namespace VendorServices
 {
@@ -21,8 +24,9 @@ namespace VendorServices
         private readonly XDocument _data;
         private readonly string _dataFile;
         private readonly object _lock = new object();
+        private readonly Dictionary<string, string> _tokens = new Dictionary<string, string>();
 
-        /// <param name="prefix">Address to listen on, e.g. http://127.0.0.1:8731/ (the client's service settings point here).</param>
+        /// <param name="prefix">Address to listen on, e.g. http://127.0.0.1:8741/ (the client's service settings point here).</param>
         /// <param name="dataFile">XML file with User and Customer elements; registrations and sent SMS are written back to it.</param>
         public VendorServer(string prefix, string dataFile)
         {
@@ -64,6 +68,11 @@ namespace VendorServices
             {
                 try
                 {
+                    if (context.Request.Url.AbsolutePath.Contains("/v1/"))
+                    {
+                        AnswerStatistic(context.Request, response);
+                        return;
+                    }
                     var request = XDocument.Load(context.Request.InputStream).Root.Element(RSoap + "Body").Elements().First();
                     var args = request.Elements().ToDictionary(e => e.Name.LocalName, e => e.Value);
                     XElement answer;
@@ -81,6 +90,37 @@ namespace VendorServices
                         new XElement(RSoap + "Fault", new XElement("faultcode", "soap:Server"), new XElement("faultstring", ex.Message)))));
                 }
             }
+        }
+
+        /// <summary>The statistics service: GetToken signs in (Email, Password); a signal or the account counts carry the token.</summary>
+        private void AnswerStatistic(HttpListenerRequest request, HttpListenerResponse response)
+        {
+            var body = JObject.Parse(new StreamReader(request.InputStream).ReadToEnd());
+            var method = request.Url.AbsolutePath.Substring(request.Url.AbsolutePath.IndexOf("/v1/", StringComparison.Ordinal) + 4);
+            string token = (string)body["Token"] ?? string.Empty, status;
+            lock (_lock)
+            {
+                switch (method)
+                {
+                    case "Token/GetToken":
+                        token = SignIn((string)body["Email"], (string)body["Password"]) != null ? Guid.NewGuid().ToString("N") : string.Empty;
+                        status = token.Length > 0 ? "Ok" : "Error";
+                        if (token.Length > 0) _tokens[token] = (string)body["Email"];
+                        break;
+                    case "Token/PostTokenSignal":
+                        status = _tokens.ContainsKey(token) ? "Alive" : "Notfound";
+                        break;
+                    case "Accounts/GetCountActiveAccountsByProtocol":
+                        status = _tokens.ContainsKey(token) ? "Ok" : "Notfound";
+                        break;
+                    default:
+                        response.StatusCode = 404;
+                        return;
+                }
+            }
+            var bytes = Encoding.UTF8.GetBytes(new JObject { ["Token"] = status == "Notfound" ? string.Empty : token, ["Status"] = status }.ToString());
+            response.ContentType = "application/json; charset=utf-8";
+            response.OutputStream.Write(bytes, 0, bytes.Length);
         }
 
         private static void Write(HttpListenerResponse response, int status, XElement envelope)

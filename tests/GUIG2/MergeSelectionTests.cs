@@ -10,7 +10,8 @@ namespace Tests.GUIG2
 {
     /// <summary>
     /// The merge dialog of 005_GUI (which values two merged contacts keep), opened on screen (Xvfb) and answered by clicking.
-    /// FilterForm is not tested here: its OK handler calls the WPF MessageBox, which Mono cannot load.
+    /// FilterForm is not tested: its OK handler, the only code that applies a filter, names the WPF MessageBox in its
+    /// error branch, and Mono cannot compile the handler at all without PresentationFramework, so no branch of it runs.
     /// </summary>
     public class MergeSelectionTests
     {

@@ -1,3 +1,6 @@
+using System.IO;
+using System.Reflection;
+using ElleLia.Common;
 using KomnikatorService;
 using Xunit;
 
@@ -15,15 +18,29 @@ namespace Tests.KomnikatorService
         }
 
         [Fact]
-        public void TheTimerIsArmedAgainOnceACheckIsOver()
+        public void TheTimerIsArmedAgainAfterACheckThatFailed()
         {
+            // The users' profiles folder the service searches is gone: listing the users fails inside the check.
+            // (Instance first: the folders stay those of this user, where the other tests keep the store.)
+            var searcher = typeof(UsersSystemFolders).GetField("_userFolderSearcher", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsersSystemFolders.Instance);
+            var folder = typeof(UserFolderSearcher).GetField("_commonUserFolder", BindingFlags.Instance | BindingFlags.NonPublic);
+            var profiles = folder.GetValue(searcher);
+            folder.SetValue(searcher, Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
             var service = new Service();
             service.Start();
+            try
+            {
+                Assert.ThrowsAny<IOException>(() => UsersSystemFolders.InstanceForService.UserNamesWithKomnicatorData);
 
-            service.Tick();
+                service.Tick();
 
-            Assert.True(service.TimerStateForTesting);
-            service.Halt();
+                Assert.True(service.TimerStateForTesting);
+            }
+            finally
+            {
+                folder.SetValue(searcher, profiles);
+                service.Halt();
+            }
         }
     }
 }

@@ -10,6 +10,8 @@ namespace GUI.Import
     using DataStore;
     using DataStore.Operations;
 
+    using ElleLia.Abstract;
+
     using GUI.Forms;
 
     using Locale;
@@ -33,6 +35,15 @@ namespace GUI.Import
         private ProgressForm _formExportProgress;
         private ProgressForm _formImportProgress;
         private bool _cancelExport;
+
+        /// <summary>The wizard's column names (less their number) and the store's keys for them.</summary>
+        private static readonly Dictionary<string, string> RWizardColumnKeys = new Dictionary<string, string>
+        {
+            { "Sip URI", "SIP" }, { "Skype ID", "SKYPE" }, { "Extensible Messaging and Presence Protocol", "XMPP" },
+            { "Novell GroupWise ID", "NOVELL" }, { "Facebook ID", "Facebook" }, { "Google Talk ID", "GoogleTalk" },
+            { "Mobile", "MobilePhone" }, { "Phone (Home)", "HomePhone" }, { "Phone (Business)", "OfficePhone" },
+            { "Fax (Business)", "Fax" }, { "Email Address", "Email" }
+        };
         #endregion
 
         #region Events
@@ -60,6 +71,7 @@ namespace GUI.Import
             _workerImport.DoWork += ImportDoWork;
             _workerImport.ProgressChanged += bgwImport_ProgressChanged;
             _workerImport.RunWorkerCompleted += bgwImport_RunWorkerCompleted;
+            OnShowWizard += ImportThroughWizard;
 
             SetText();
         }
@@ -302,6 +314,48 @@ namespace GUI.Import
             catch (Exception ex)
             {
                 _logger.Log(LogLevel.Error, ex);
+            }
+        }
+
+        /// <summary>
+        /// Matches the file's columns in the wizard, asks for the category and adds the contacts to the store.
+        /// </summary>
+        private void ImportThroughWizard(List<string> lines)
+        {
+            var rightColumns = new DataTable();
+            rightColumns.Columns.Add("Display Name");
+            rightColumns.Columns.Add("Last Name");
+            rightColumns.Columns.Add("Email Address");
+            using (var wizard = new FrmExtendedImport { RightColumns = rightColumns.Columns })
+            using (var category = new FrmImportedCategory { AllCategories = ContactListMethods.Instance.GetCategoriesTitles(false) })
+            {
+                if (wizard.ShowWizard(lines) == DialogResult.OK && category.ShowDialog() == DialogResult.OK && !string.IsNullOrEmpty(category.CategoryName))
+                {
+                    new ExternalContactsImport(wizard).ImportExternalContacts(GetContacts(wizard.DataSet), category.CategoryName);
+                }
+            }
+        }
+
+        private static IEnumerable<ContactImportInformation> GetContacts(DataTable table)
+        {
+            foreach (DataRow row in table.Rows)
+            {
+                var info = new Dictionary<string, string>();
+                foreach (DataColumn column in table.Columns)
+                {
+                    string name = column.ColumnName.TrimEnd("0123456789".ToCharArray());
+                    string key;
+                    if (RWizardColumnKeys.TryGetValue(name, out key))
+                    {
+                        key += column.ColumnName.Substring(name.Length);
+                    }
+                    else
+                    {
+                        key = column.ColumnName.Replace(" ", string.Empty);
+                    }
+                    info[key] = Convert.ToString(row[column]);
+                }
+                yield return new ContactImportInformation(info, null);
             }
         }
 

@@ -169,6 +169,7 @@ namespace GUI.Infrastructure
             _accountsState.KomnicatorIsEnabled = !Instance.Profile.RegistrationSkipped;
 
             _accountsState.LyncIsEnabled = _instance.Lync.Any(account => account.Enabled);
+            _accountsState.SkypeIsEnabled = _instance.Skype.Any(account => account.Enabled);
             _accountsState.ICQIsEnabled = _instance.ICQ.Any(account => account.Enabled);
             _accountsState.DropboxIsEnabled = _instance.Dropbox.Any(account => account.Enabled);
             var state = DropboxManager.Instance.IsUseDropbox != _instance.Profile.App.UseDropbox;

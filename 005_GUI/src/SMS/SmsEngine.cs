@@ -255,13 +255,7 @@ namespace GUI.SMS
                 strb.AppendFormat(nb, box.Phone);
             }
 
-            var result = strb.ToString();
-            if (!string.IsNullOrEmpty(result))
-            {
-                result = result.Remove(result.Length - 1);
-            }
-
-            return result;
+            return strb.ToString();
         }
 
         private void ResolvePhoneNumbersOfRecipients(System.Collections.Generic.IList<PhoneBox> items)

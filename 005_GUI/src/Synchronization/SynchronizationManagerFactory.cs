@@ -50,6 +50,8 @@ namespace GUI.Synchronization
         private SynchronizationManagerFactory()
         {
             _storage = ContactListMethods.Instance;
+            OnEventAddToHistoryForSynchronization = (sender, e) => _synchManager.AddHistoryItemToSynch(e.HistoryId);
+            OnEventAddToGChatHistoryForSynchronization = (sender, e) => _synchManager.AddGChatHistoryToSynch(e.HistoryId);
         }
 
         public static SynchronizationManagerFactory Instance

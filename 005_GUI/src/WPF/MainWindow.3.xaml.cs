@@ -267,7 +267,7 @@ namespace GUI.WPF
 
         public void MinimizeOnStart()
         {
-            if (GwtalkProfile.Instance.Profile.App.MinimizeOnStart || (GwtalkProfile.Instance.Profile.App.StartSKwithGW && GwtalkProfile.Instance.Profile.App.StartMinGW))
+            if (StartHidden || GwtalkProfile.Instance.Profile.App.MinimizeOnStart || (GwtalkProfile.Instance.Profile.App.StartSKwithGW && GwtalkProfile.Instance.Profile.App.StartMinGW))
             {
                 WindowState = WindowState.Minimized;
                 Hide();
@@ -368,7 +368,7 @@ namespace GUI.WPF
                 cHistoryId = _storage.HistoryMap.AddCall(GwtalkProfile.Instance.Profile.FullName, type, phoneNumber, userId, beginTime, duration, callType.ToUpper());
                 if (call.RemoteParty.NeedPhoneSelect && contacts.Count > 1)
                 {
-                    addTask = () => new GUI.WPF.ContactSelector.HistoryContactSelectorImpl().UpdateContactInHistory(call, phoneNumber, beginTime, contacts, cHistoryId, null, GUI.Enums.HistoryItemType.Call);
+                    addTask = () => _historyContactSelector.UpdateContactInHistory(call, phoneNumber, beginTime, contacts, cHistoryId, null, GUI.Enums.HistoryItemType.Call);
 
                     Action action = addTask;
                     Dispatcher.Invoke(action);
@@ -427,7 +427,7 @@ namespace GUI.WPF
         {
             IAbstractChat chat = sender as IAbstractChat;
             BuddyType type = GetBuddyTypeFromIAbstractChat(chat);
-            string messageType = message.StartsWith("[[IN]]") ? EnuCallTypes.Incoming.ToString() : EnuCallTypes.Outgoing.ToString();
+            string messageType = message.StartsWith("[IN]") ? EnuCallTypes.Incoming.ToString() : EnuCallTypes.Outgoing.ToString();
             if (chat.SaveSecureChat)
             {
                 AddSecureChatImToHistory(type, chat.RemoteAddress, chat.ContactId, messageType, eventTime, message.Substring(message.IndexOf(']') + 1));
@@ -502,11 +502,11 @@ namespace GUI.WPF
         private string GetSavedMessageTypeName(string message)
         {
             string messageType = MessageType.Outgoing.ToString();
-            if (message.StartsWith("[[IN]]"))
+            if (message.StartsWith("[IN]"))
             {
                 messageType = MessageType.Incoming.ToString();
             }
-            else if (message.StartsWith("[--------]"))
+            else if (message.StartsWith("[SYSTEM]"))
             {
                 messageType = MessageType.System.ToString();
             }

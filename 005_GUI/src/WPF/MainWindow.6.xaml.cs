@@ -164,6 +164,8 @@ namespace GUI.WPF
             Resources["SysTrayMenu"] = trayMenu;
 
             NotifyIcon = new TaskbarIcon { ContextMenu = trayMenu };
+            NotifyIcon.TrayLeftMouseUp += (sender, e) => NotifyIconOnClick();
+            NotifyIcon.TrayMouseDoubleClick += (sender, e) => NotifyIconOnDoubleClick();
 
             MainMenu = new KomnicatorMenu();
 

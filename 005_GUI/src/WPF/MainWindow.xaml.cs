@@ -450,6 +450,8 @@ namespace GUI.WPF {
             _timeLine = new GUI.WPF.SocialMedia.SocialTimeLine();
             InitDataStorage();
             InitProfiler();
+            _devicesManagment = AudioDeviceProxy.Init(GwtalkProfile.Instance.Profile);
+            _historyContactSelector = new HistoryContactSelectorImpl();
             InitMainMenu();
             InitOldDevice();
             InitTrayIcon();
@@ -469,8 +471,20 @@ namespace GUI.WPF {
 
         private void InitProviders() {
             _libPurpleGod = new LibPurpleGod(_chatCommandsFactory, AccountStatusCommandFactory.Instance);
+            _libPurpleGod.InvokeChecker = CheckInvoke;
+            _libPurpleGod.GuiShowMessage = RequsetShowMessage;
+            _libPurpleGod.OnHistory += OnHistoryCallback;
+            _libPurpleGod.OnSecureChatHistory += OnSecureChatHistoryCallback;
+            _libPurpleGod.OnGroupChatHistory += OnGroupChatHistoryCallback;
+            _libPurpleGod.AccountConnected += UIContactList.EventAccountConnected;
             _libPurpleGod.Init();
             _lyncAccount = new LyncAccounts();
+            _lyncAccount.OnHistory += OnHistoryCallback;
+            _lyncAccount.OnSecureChatHistory += OnSecureChatHistoryCallback;
+            MainViewModel.Instance.SalesForceGod.OnStatusChanged += OnSalesForceStatusChanged;
+            MainViewModel.Instance.SalesForceGod.Init();
+            _cloudWebConnector = GUI.CloudWeb.HistoryServiceImplFactory.HistoryService();
+            _synchronizationFactory = SynchronizationManagerFactory.Instance;
             InitCountPath();
             InitSkypeProvider();
             InitGroupWiseProvider();

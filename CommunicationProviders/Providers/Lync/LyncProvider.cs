@@ -139,7 +139,7 @@ namespace CommunicationProviders.Providers.Lync
                 return;
             }
             var status = e.State == ConnectionState.Connected ? ConnectionsStatusAccount.Connected : ConnectionsStatusAccount.Disconnected;
-            Status = _accounts.Any(a => a.Connected) ? EnuProviderStatus.Connected : EnuProviderStatus.Offline;
+            Status = _accounts.Any(a => a.Connected) ? EnuProviderStatus.Connected : EnuProviderStatus.Inited;
             ChangedNetworkStatus(account, new NetworkConnectionStateArgs(status, e.Reason, e.HasError ? 1 : 0));
             PresenceChanged(account, account.Status);
         }

@@ -127,7 +127,7 @@ namespace CommunicationProviders.Providers.Skype
         private void ClientStatusChanged(SkypeClient.Client client)
         {
             var account = _accounts.FirstOrDefault(a => a.IsConnected);
-            Status = account != null ? EnuProviderStatus.Connected : EnuProviderStatus.Offline;
+            Status = account != null ? EnuProviderStatus.Connected : EnuProviderStatus.Inited;
             if (account != null)
             {
                 AccountConnected(account.AuthName);

@@ -14,23 +14,20 @@ namespace GUI.Infrastructure.SystemStatistic
 
         private static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
         private static int RRequesrTimeout = 30000;
-        private static readonly string RSchemaStatisticService = "https";
-        private static readonly string RHostStatisticServise = "ws.statistics.example";
-        private static readonly int RPortStatisticService = 443;
-        private static readonly string RPathStatisticServise = "/public_ws";
+        // The service's address is the client's setting StatisticServiceUrl, read at each request.
+        private static Uri RStatisticServiceUrl => new Uri(GUI.Properties.Settings.Default.StatisticServiceUrl);
+        private static string RSchemaStatisticService => RStatisticServiceUrl.Scheme;
+        private static string RHostStatisticServise => RStatisticServiceUrl.Host;
+        private static int RPortStatisticService => RStatisticServiceUrl.Port;
+        private static string RPathStatisticServise => RStatisticServiceUrl.AbsolutePath.TrimEnd('/');
         private static readonly string REndpointGetToken = "v1/Token/GetToken";
         private static readonly string REndpointPostSignal = "v1/Token/PostTokenSignal";
         private static readonly string REndpointActiveAccounts = "v1/Accounts/GetCountActiveAccountsByProtocol";
-        private static readonly UriBuilder RCurrentServiceAdress;
+        private static UriBuilder RCurrentServiceAdress => new UriBuilder(RSchemaStatisticService, RHostStatisticServise,
+                RPortStatisticService, string.Empty);
 
 
         #endregion
-
-        static StatisticServiceManager()
-        {
-            RCurrentServiceAdress = new UriBuilder(RSchemaStatisticService, RHostStatisticServise,
-                RPortStatisticService, string.Empty);
-        } 
 
         #region Private
 

@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public AimAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public AimAccount(TorbeLioAIM account, IEnumerable<AbstractAccount> accounts)

@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public GroupWiseAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public GroupWiseAccount(TorbeLioGW account, IEnumerable<AbstractAccount> accounts)

@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public ICQAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public ICQAccount(TorbeLioICQ account, IEnumerable<AbstractAccount> accounts)

@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public KomnicatorAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public KomnicatorAccount(TorbeLioGwTalk account, IEnumerable<AbstractAccount> accounts)

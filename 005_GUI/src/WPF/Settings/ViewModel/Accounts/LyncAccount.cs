@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public LyncAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public LyncAccount(TorbeLioLync account, IEnumerable<AbstractAccount> accounts)

@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public MsExchangeAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public MsExchangeAccount(TorbeLioMsExchange account, IEnumerable<AbstractAccount> accounts)

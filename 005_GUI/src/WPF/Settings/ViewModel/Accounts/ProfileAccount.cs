@@ -22,6 +22,7 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
             : base(accounts)
         {
             _account = new T();
+            IsEnabled = true;
         }
 
         protected ProfileAccount(T account, IEnumerable<AbstractAccount> accounts)

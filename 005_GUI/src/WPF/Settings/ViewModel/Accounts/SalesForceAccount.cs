@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public SalesForceAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public SalesForceAccount(TorbeLioSalesForce account, IEnumerable<AbstractAccount> accounts)

@@ -17,7 +17,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public SkypeAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public SkypeAccount(TorbeLioSkype account, IEnumerable<AbstractAccount> accounts)

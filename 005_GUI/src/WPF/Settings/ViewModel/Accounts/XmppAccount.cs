@@ -1,23 +1,18 @@
 using System.Collections.Generic;
-using System.Windows.Controls;
-using GUI.WPF.Settings.Attribytes;
 using GUI.WPF.Settings.Enums;
-using GUI.WPF.Settings.View.Controls;
-using GUI.WPF.Settings.ViewModel.Control;
 using GarviDex.Common;
 using GarviDex.Objects;
 using SkyLock;
 
 namespace GUI.WPF.Settings.ViewModel.Accounts
 {
-    public class XmppAccount : ProfileAccount<TorbeLioIM>, IHostAccount
+    public class XmppAccount : ImServerAccount
     {
         private const int RWeight = 30;
 
         public XmppAccount(IEnumerable<AbstractAccount> accounts)
             : base(accounts)
         {
-            IsEnabled = true;
         }
 
         public XmppAccount(TorbeLioIM account, IEnumerable<AbstractAccount> accounts)
@@ -33,22 +28,6 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
         public override int Weight
         {
             get { return RWeight; }
-        }
-
-        [ApplyData]
-        public int Port { get; set; }
-
-        [ApplyData]
-        public bool UseSsl { get; set; }
-
-        protected override void Prepare(UserIdPasswordEditViewViewModel editViewModel)
-        {
-            editViewModel.Port = Port;
-        }
-
-        protected override void Saved(UserIdPasswordEditViewViewModel editViewModel)
-        {
-            Port = editViewModel.Port;
         }
 
         public XmppAccount(IEnumerable<AbstractAccount> accounts, XmppSubAccount subType)
@@ -87,23 +66,8 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
 
         protected override void Load(TorbeLioIM account)
         {
-            UserId = account.UserID;
-            Password = account.Password;
-            Host = account.Host;
-            IsEnabled = account.Enabled;
-            Port = account.Port;
-            UseSsl = account.UseSSL;
+            base.Load(account);
             SubType = ResolveSubType(account.Host);
-        }
-
-        protected override void Write(TorbeLioIM account)
-        {
-            account.UserID = UserId;
-            account.Password = Password;
-            account.Host = Host;
-            account.Enabled = IsEnabled;
-            account.Port = Port;
-            account.UseSSL = UseSsl;
         }
     }
 }

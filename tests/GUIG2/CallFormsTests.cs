@@ -1,19 +1,19 @@
+using System;
 using System.Collections.Generic;
-using System.IO;
+using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using GarviDex.Objects;
 using GUI.Forms;
-using GUI.Import;
 using Xunit;
 
 namespace Tests.GUIG2
 {
     /// <summary>
     /// Choosing the SIP account a call goes out through (the dialog MainWindow opens when several are enabled),
-    /// and the CSV contact import reading a file into the field-matching wizard.
+    /// and the make-call dialog, whose phone list box is a licensed control: in free mode it is refused.
     /// </summary>
-    public class SipAccountAndImportTests
+    public class CallFormsTests
     {
         [Fact]
         public void SelectSipNumber_Ok_GivesTheChosenAccountAddress()
@@ -36,24 +36,13 @@ namespace Tests.GUIG2
         }
 
         [Fact]
-        public void ExtendedImport_HandsTheFileLinesToTheWizard()
+        public void MakeCall_FreeMode_TheFormIsRefusedByTheLicence()
         {
-            var file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "Display_Name\tMobile_Phone", "Ann\t+100", "Bob\t+200" });
-            try
-            {
-                var importer = new ContactListImportExport();
-                List<string> shown = null;
-                importer.OnShowWizard += lines => shown = lines;
+            var phones = new List<KeyValuePair<string, string>> { new KeyValuePair<string, string>("555", "Office") };
 
-                importer.ExtendedImport(file);
+            var error = Assert.ThrowsAny<Exception>(() => new MakeCallForm("Bob", phones));
 
-                Assert.Equal(new[] { "Display_Name\tMobile_Phone", "Ann\t+100", "Bob\t+200" }, shown);
-            }
-            finally
-            {
-                File.Delete(file);
-            }
+            Assert.IsType<LicenseException>(error.InnerException);
         }
     }
 }

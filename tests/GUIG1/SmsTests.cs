@@ -1,0 +1,102 @@
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Configuration;
+using ElleLia.Enums;
+using GUI.SMS;
+using GUI.WPF.Controls.PopupPhoneBox;
+using GUI.WPF.SMSForm;
+using Xunit;
+
+namespace Tests.GUIG1
+{
+    /// <summary>An SMS sent by the client's engine to the vendor's SMS service (its stand-in), as the SMS window sends it.</summary>
+    public class SmsTests : System.IDisposable
+    {
+        private readonly VendorServices.VendorServer _server;
+        private readonly string _data = Path.GetTempFileName();
+        private readonly global::GarviDex.Objects.TorbeLioGwTalk _account;
+
+        public SmsTests()
+        {
+            _account = Tests.GUIG3.ClientProfile.Load().KomnicatorAccount;
+            if (string.IsNullOrEmpty(_account.UserID))
+            {
+                _account.UserID = "sms.user@vendor.test";
+                _account.Password = "sms-pw";
+            }
+            File.WriteAllText(_data, $"<Vendor><User Email='{_account.UserID}' Password='{_account.Password}'/></Vendor>");
+
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            var url = $"http://127.0.0.1:{((IPEndPoint)probe.LocalEndpoint).Port}/";
+            probe.Stop();
+            _server = new VendorServices.VendorServer(url, _data);
+            _server.Start();
+            var settings = (ApplicationSettingsBase)typeof(GUI.WebHelper).Assembly.GetType("GUI.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["GUI_eu_ralrelix_sms_SMSService"] = url + "SKySMSService.asmx";
+        }
+
+        public void Dispose()
+        {
+            _server.Dispose();
+            File.Delete(_data);
+        }
+
+        private static SmsMessage Message(params PhoneBox[] recipients)
+        {
+            var message = new SmsMessage { Text = "See you at 5", SmsType = SmsTypes.KomnicatorSMS };
+            foreach (var box in recipients) message.Recipients.Add(box);
+            return message;
+        }
+
+        [Fact]
+        public void Sent_TheServiceHoldsSenderRecipientsAndText()
+        {
+            var result = new SmsEngine().SendSMS(Message(new PhoneBox("Ann", "<Ann> +100 200"), new PhoneBox("300400")));
+
+            Assert.True(result.Result, result.Error);
+            var sms = _server.SentSms.Single();
+            Assert.Equal(_account.UserID, (string)sms.Attribute("Sender"));
+            Assert.Equal("<number> 00100200 </number><number> 300400 </number>", (string)sms.Attribute("Recipients"));
+            Assert.Equal("See you at 5", sms.Value);
+        }
+
+        [Fact]
+        public void WrongSignIn_GivesTheServicesAnswerAsTheError()
+        {
+            var password = _account.Password;
+            _account.Password = "wrong";
+            try
+            {
+                var result = new SmsEngine().SendSMS(Message(new PhoneBox("300400")));
+
+                Assert.False(result.Result);
+                Assert.Equal("Login or password is wrong", result.Error);
+                Assert.Empty(_server.SentSms);
+            }
+            finally
+            {
+                _account.Password = password;
+            }
+        }
+
+        [Fact]
+        public void NumberWithLetters_SentOnlyWhenTheUserAllowsIt()
+        {
+            var engine = new SmsEngine();
+            string asked = null;
+            var allow = false;
+            engine.WrongCharsInPhoneNumber += (s, e) => { asked = e.Caption; e.AllowSendSms = allow; };
+
+            Assert.False(engine.SendSMS(Message(new PhoneBox("Bob", "CALL-ME"))).Result);
+            Assert.NotNull(asked);
+            Assert.Empty(_server.SentSms);
+
+            allow = true;
+            Assert.True(engine.SendSMS(Message(new PhoneBox("Bob", "CALL-ME"))).Result);
+            Assert.Single(_server.SentSms);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using GUI.Infrastructure.SystemStatistic;
+using Xunit;
+
+namespace Tests.GUIG5
+{
+    /// <summary>
+    /// The vendor account's sign-in against the statistics/token stand-in. Its end, KomnicatorAccountChecked, is
+    /// raised only after the WPF main view model shows the account's presence, which Mono can't load: the test
+    /// stops at the token status that GwtalkProfile turns into OK or Error.
+    /// </summary>
+    [Collection("DataStore")]
+    public class SignInTests
+    {
+        public SignInTests(Tests.DataStore.StoreFixture fixture)
+        {
+        }
+
+        [Fact]
+        public void AWrongPasswordIsRefusedAndAHeldUserGetsAToken()
+        {
+            using (var vendor = new VendorSignIn())
+            {
+                Assert.Equal(TokenStatus.Error, vendor.Check("wrong"));
+                Assert.Equal(TokenStatus.Ok, vendor.Check(VendorSignIn.Password));
+            }
+        }
+    }
+}
