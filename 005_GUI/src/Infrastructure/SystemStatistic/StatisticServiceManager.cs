@@ -14,20 +14,25 @@ namespace GUI.Infrastructure.SystemStatistic
 
         private static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
         private static int RRequesrTimeout = 30000;
-        // The service's address is the client's setting StatisticServiceUrl, read at each request.
-        private static Uri RStatisticServiceUrl => new Uri(GUI.Properties.Settings.Default.StatisticServiceUrl);
-        private static string RSchemaStatisticService => RStatisticServiceUrl.Scheme;
-        private static string RHostStatisticServise => RStatisticServiceUrl.Host;
-        private static int RPortStatisticService => RStatisticServiceUrl.Port;
-        private static string RPathStatisticServise => RStatisticServiceUrl.AbsolutePath.TrimEnd('/');
+        // The service's address is the client's setting StatisticServiceUrl.
+        private static readonly Uri RStatisticServiceUrl = new Uri(GUI.Properties.Settings.Default.StatisticServiceUrl);
+        private static readonly string RSchemaStatisticService = RStatisticServiceUrl.Scheme;
+        private static readonly string RHostStatisticServise = RStatisticServiceUrl.Host;
+        private static readonly int RPortStatisticService = RStatisticServiceUrl.Port;
+        private static readonly string RPathStatisticServise = RStatisticServiceUrl.AbsolutePath.TrimEnd('/');
         private static readonly string REndpointGetToken = "v1/Token/GetToken";
         private static readonly string REndpointPostSignal = "v1/Token/PostTokenSignal";
         private static readonly string REndpointActiveAccounts = "v1/Accounts/GetCountActiveAccountsByProtocol";
-        private static UriBuilder RCurrentServiceAdress => new UriBuilder(RSchemaStatisticService, RHostStatisticServise,
-                RPortStatisticService, string.Empty);
+        private static readonly UriBuilder RCurrentServiceAdress;
 
 
         #endregion
+
+        static StatisticServiceManager()
+        {
+            RCurrentServiceAdress = new UriBuilder(RSchemaStatisticService, RHostStatisticServise,
+                RPortStatisticService, string.Empty);
+        } 
 
         #region Private
 
