@@ -1,6 +1,6 @@
 // Stand-in for the Skype desktop client, the host program the Skype provider attaches to. It holds
 // the network's users, the signed-in account's contacts, chats and calls in memory; the other side
-// of the network (a user who writes, asks for authorization or answers a call) is played by the
+// of the network (a user who writes, asks for authorization, answers a call or calls) is played by the
 // caller through the Remote* members. Nothing goes over a network and no media is carried.
 using System;
 using System.Collections.Generic;
@@ -49,6 +49,7 @@ namespace SkypeClient
         internal Call(string partner) { Partner = partner; }
         public string Partner { get; private set; }
         public CallStatus Status { get; internal set; }
+        public bool IsIncoming { get; internal set; }
     }
 
     public class Client
@@ -257,6 +258,20 @@ namespace SkypeClient
         public void RemoteAnswer(Call call)
         {
             SetCallStatus(call, CallStatus.InProgress);
+        }
+
+        public Call RemoteCall(string from)
+        {
+            var call = new Call(from) { IsIncoming = true };
+            _calls.Add(call);
+            SetCallStatus(call, CallStatus.Ringing);
+            return call;
+        }
+
+        /// <summary>The other side hangs up: an incoming call not yet answered is missed.</summary>
+        public void RemoteHangUp(Call call)
+        {
+            SetCallStatus(call, call.IsIncoming && call.Status == CallStatus.Ringing ? CallStatus.Missed : CallStatus.Finished);
         }
     }
 }

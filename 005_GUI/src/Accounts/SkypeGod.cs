@@ -111,6 +111,22 @@ namespace GUI.Accounts
 
         internal void Init()
         {
+            _skypeProvide = ProviderFactory.Skype;
+            _skypeProvide.CoreInitComplite += ProviderCoreInited;
+            _skypeProvide.BuddyChange += BuddyChange;
+            _skypeProvide.NewChat += CreatedNewChat;
+            _skypeProvide.CreatingCall += CreatingCall;
+            _skypeProvide.AccountConnected += SkypeProviderAccountConnected;
+            _skypeProvide.AddNotAuthorizedBuddy += SkypeProvide_AutharizationRequest;
+            _skypeProvide.OnHistory += SkypeProvide_OnHistory;
+            _skypeProvide.OnSecureChatHistory += SkypeProvide_OnSecureChatHistory;
+            _skypeProvide.ChangedNetworkStatus += SkypeProvide_ChangedNetworkStatus;
+            _skypeProvide.OnIncomingCall += SkypeProvide_OnIncomingCall;
+            _skypeProvide.EventCallMissed += SkypeProvide_EventCallMissed;
+            _skypeProvide.CallStatusChanged += CallStatusChanged;
+            _skypeProvide.PresenceChanged += AccountPresenceChanged;
+            _skypeProvide.ChangeDisplayName += OnChangeDisplayNameEventHandler;
+            _skypeProvide.Init(false);
         }
 
       

@@ -47,11 +47,12 @@ namespace GUI.ChatManagement
                 case BuddyType.ICQ:
                     return GetLibPurpleOpenChatCommand(e.BuddyType, e.BuddyId, e.AccountID, e.ContactId, e.IsGroupChatEvent);
                 case BuddyType.SKYPE:
-                    return GetTLyncOpenChatCommand(e.DisplayName, e.BuddyId, e.ContactId, e.IsGroupChatEvent);
+                    return GetSkypeOpenChatCommand(e.BuddyId, e.ContactId);
                 case BuddyType.Facebook:
                     return GetFacebookOpenChatCommand(e.DisplayName, e.BuddyId, e.ContactId, e.IsGroupChatEvent);
                 case BuddyType.Twitter:
                     return GetTwitterOpenChatCommand(e.DisplayName, e.BuddyId, e.ContactId);
+                case BuddyType.Lync:
                 case BuddyType.MSN:
                     return GetTLyncOpenChatCommand(e.DisplayName, e.BuddyId, e.ContactId, e.IsGroupChatEvent);
                 default:

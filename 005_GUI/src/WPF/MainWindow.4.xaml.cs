@@ -518,6 +518,9 @@ namespace GUI.WPF {
 				if (settingData.IsNeedReconnectLyncAccount) {
 					ReconnectLync ();
 				}
+				if (settingData.IsNeedReconnectSkype && _skypeGod != null) {
+					_skypeGod.Reconnect ();
+				}
 				Statistican.Instance.SendActiveAccounts ();
 			}
 			if (_communicationCheckViewModel != null) {

@@ -30,6 +30,12 @@ namespace CommunicationProviders.Providers.Skype
         public event NewChat NewChat = delegate { };
         public event CallEventDelegate CreatingCall = delegate { };
         public event EventsHandling.EventHandlerContactOnline AccountConnected = delegate { };
+        public event NetworkStatusChanged ChangedNetworkStatus = delegate { };
+        public event AccountPresenceChanged PresenceChanged = delegate { };
+        public event EventHandler<SkypeEventArgs> ChangeDisplayName = delegate { };
+        public event CallEventDelegate OnIncomingCall = delegate { };
+        public event CallEventDelegate EventCallMissed = delegate { };
+        public event Action<object, string> CallStatusChanged = delegate { };
 
         internal SkypeClient.Client Client { get; private set; }
 
@@ -127,10 +133,15 @@ namespace CommunicationProviders.Providers.Skype
         private void ClientStatusChanged(SkypeClient.Client client)
         {
             var account = _accounts.FirstOrDefault(a => a.IsConnected);
-            Status = account != null ? EnuProviderStatus.Connected : EnuProviderStatus.Inited;
             if (account != null)
             {
                 AccountConnected(account.AuthName);
+            }
+            account = account ?? _accounts.FirstOrDefault();
+            if (account != null)
+            {
+                ChangedNetworkStatus(account, new NetworkConnectionStateArgs(account.IsConnected ? ConnectionsStatusAccount.Connected : ConnectionsStatusAccount.Disconnected, string.Empty, 0));
+                PresenceChanged(account, account.Status);
             }
         }
 
@@ -165,6 +176,7 @@ namespace CommunicationProviders.Providers.Skype
             if (account != null && contact.User != null)
             {
                 BuddyChange(account, new BuddyChangedArgs(new SkypeBuddy(contact, this), BuddyState.DontContain));
+                ChangeDisplayName(this, new SkypeEventArgs(new SkypeBuddy(contact, this)));
             }
         }
 
@@ -253,16 +265,26 @@ namespace CommunicationProviders.Providers.Skype
         private void ClientCallStatusChanged(SkypeClient.Call clientCall)
         {
             SkypeCall call;
-            if (!CallList.TryGetValue(clientCall, out call))
+            var isNew = !CallList.TryGetValue(clientCall, out call);
+            if (isNew)
             {
-                call = new SkypeCall(Client, clientCall, EnuCallTypes.Outgoing);
+                call = new SkypeCall(Client, clientCall, clientCall.IsIncoming ? EnuCallTypes.Incoming : EnuCallTypes.Outgoing);
                 CallList[clientCall] = call;
             }
             call.Update();
+            if (isNew && clientCall.IsIncoming)
+            {
+                OnIncomingCall(this, call);
+            }
+            if (clientCall.Status == SkypeClient.CallStatus.Missed)
+            {
+                EventCallMissed(this, call);
+            }
             if (call.State == EnuCallStates.Finished || call.State == EnuCallStates.Error)
             {
                 CallList.Remove(clientCall);
             }
+            CallStatusChanged(call, string.Format("{0}: {1}", clientCall.Partner, clientCall.Status));
         }
 
         public void SetMute(AudioDeviceType audioDeviceType, bool state)
