@@ -2,10 +2,11 @@
  * Stand-in for the LinkedIn (v1 REST, XML), Twitter (REST 1.1 and user stream, JSON) and Dropbox
  * (API v1: OAuth 1.0 sign-in, account info) services,
  * as far as 011_PelnoTroSocialMedia calls them: OAuth 1.0a request token, authorize page with the
- * PIN, access token; the signed-in member; the LinkedIn network and own status updates; the
- * Twitter home timeline, status update, credential check and user stream. Plain HTTP on 127.0.0.1; the clients
+ * PIN, access token; the signed-in member; the LinkedIn network and own status updates, shares; the
+ * Twitter home timeline, status update, retweet, favourite, credential check and user stream. Plain HTTP on 127.0.0.1; the clients
  * reach it through their settings (RestHelper.RApiUrl, TwitterGlobal.RTwitterApiUrl/RTwitterStreamUrl,
- * DropboxManager.RApiUrl/RWebUrl).
+ * DropboxManager.RApiUrl/RWebUrl); and Google's OAuth 2.0 sign-in (authorize page with the code, token
+ * exchange and refresh) and Google+ people/me, as GPlusManager calls them (GPlusManager.RAuthUrl/RApiUrl).
  * It keeps members, who follows whom, their posts, tokens and a per-token request budget.
  * OAuth signatures are not checked; consumer key and token are.
  */
@@ -33,6 +34,7 @@ namespace SocialServer
             public string Name;
             public byte[] Avatar;
             public readonly HashSet<Member> Follows = new HashSet<Member>();
+            public readonly HashSet<Post> Favorites = new HashSet<Post>();
         }
 
         private class Post
@@ -42,6 +44,7 @@ namespace SocialServer
             public DateTime Created;
             public Member Author;
             public string Text;
+            public Post RetweetOf;
         }
 
         private class Token
@@ -59,6 +62,9 @@ namespace SocialServer
         private readonly Dictionary<string, Member> _members = new Dictionary<string, Member>(StringComparer.OrdinalIgnoreCase);
         private readonly List<Post> _posts = new List<Post>();
         private readonly Dictionary<string, Token> _tokens = new Dictionary<string, Token>();
+        private readonly Dictionary<string, KeyValuePair<string, Member>> _googleCodes = new Dictionary<string, KeyValuePair<string, Member>>();
+        private readonly Dictionary<string, KeyValuePair<string, Member>> _googleRefresh = new Dictionary<string, KeyValuePair<string, Member>>();
+        private readonly Dictionary<string, Member> _googleAccess = new Dictionary<string, Member>();
         private readonly List<KeyValuePair<Member, HttpListenerResponse>> _streams = new List<KeyValuePair<Member, HttpListenerResponse>>();
         private readonly Random _random = new Random();
         private HttpListener _listener;
@@ -98,6 +104,17 @@ namespace SocialServer
                 var access = NewSecret();
                 _tokens[access] = new Token { Secret = NewSecret(), Consumer = consumerKey, Member = _members[screenName], IsAccess = true };
                 return new[] { access, _tokens[access].Secret };
+            }
+        }
+
+        /// <summary>A Google refresh token the member gave the client earlier (a saved account).</summary>
+        public string GrantGoogle(string clientId, string screenName)
+        {
+            lock (_lock)
+            {
+                var refresh = NewSecret();
+                _googleRefresh[refresh] = new KeyValuePair<string, Member>(clientId, _members[screenName]);
+                return refresh;
             }
         }
 
@@ -182,6 +199,9 @@ namespace SocialServer
                     if (path == "/oauth/authorize" || path == "/uas/oauth/authorize" || path == "/1/oauth/authorize") { Authorize(response, query["oauth_token"], path); return; }
                     if (path == "/oauth/access_token" || path == "/uas/oauth/accessToken" || path == "/1/oauth/access_token") { AccessToken(response, oauth); return; }
                     if (path.StartsWith("/avatars/")) { Avatar(response, path.Substring(9)); return; }
+                    if (path == "/o/oauth2/auth") { GoogleAuthorize(response, query["client_id"]); return; }
+                    if (path == "/o/oauth2/token") { GoogleToken(response, HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd())); return; }
+                    if (path == "/plus/v1/people/me") { GooglePerson(response, context.Request.Headers["Authorization"]); return; }
 
                     bool linkedIn = path.StartsWith("/v1/");
                     Token token;
@@ -210,6 +230,12 @@ namespace SocialServer
                             var id = Publish(me.ScreenName, status);
                             Send(response, 200, "OK", TweetJson(_posts.First(p => p.Id == id)).ToString());
                             return;
+                        case "/1.1/favorites/create.json":
+                            var favorite = FindPost(HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd())["id"]);
+                            if (favorite == null) { Send(response, 404, "Not Found", TwitterError(144, "No status found with that ID.")); return; }
+                            if (!me.Favorites.Add(favorite)) { Send(response, 403, "Forbidden", TwitterError(139, "You have already favorited this status.")); return; }
+                            Send(response, 200, "OK", TweetJson(favorite, me).ToString());
+                            return;
                         case "/1.1/user.json":
                             OpenStream(response, me);
                             return;
@@ -219,6 +245,12 @@ namespace SocialServer
                         case "/v1/people/~:(id)":
                             Send(response, 200, "OK", new XElement("person", new XElement("id", me.Id)).ToString());
                             return;
+                        case "/v1/people/~/shares":
+                            var comment = (string)XElement.Parse(new StreamReader(context.Request.InputStream).ReadToEnd()).Element("comment");
+                            if (string.IsNullOrEmpty(comment)) { Send(response, 400, "Bad Request", Error(400, "Share must contain a comment.")); return; }
+                            var shared = Publish(me.ScreenName, comment);
+                            Send(response, 201, "Created", new XElement("update", new XElement("update-key", "STAT-" + shared)).ToString());
+                            return;
                         case "/v1/people/~/network/updates":
                         case "/v1/people/~/updates":
                             if (!Spend(token)) { Send(response, 403, "Forbidden", Error(403, "Throttle limit for calls to this resource is reached.")); return; }
@@ -227,6 +259,19 @@ namespace SocialServer
                             var updates = Updates(posts, query);
                             Send(response, 200, "OK", query["format"] == "json" ? Json(updates).ToString() : updates.ToString());
                             return;
+                    }
+
+                    var retweet = Regex.Match(path, @"^/1.1/statuses/retweet/(\d+)\.json$");
+                    if (retweet.Success)
+                    {
+                        var original = FindPost(retweet.Groups[1].Value);
+                        if (original == null) { Send(response, 404, "Not Found", TwitterError(144, "No status found with that ID.")); return; }
+                        if (_posts.Any(p => p.Author == me && p.RetweetOf == original)) { Send(response, 403, "Forbidden", TwitterError(327, "You have already retweeted this Tweet.")); return; }
+                        var retweetId = Publish(me.ScreenName, "RT @" + original.Author.ScreenName + ": " + original.Text);
+                        var copy = _posts.First(p => p.Id == retweetId);
+                        copy.RetweetOf = original;
+                        Send(response, 200, "OK", TweetJson(copy, me).ToString());
+                        return;
                     }
 
                     var key = Regex.Match(path, @"^/v1/people/~/network/updates/key=STAT-(\d+)$");
@@ -343,22 +388,33 @@ namespace SocialServer
             };
         }
 
-        private JObject TweetJson(Post post)
+        private Post FindPost(string id)
         {
-            return new JObject
+            return _posts.FirstOrDefault(p => p.Id.ToString(CultureInfo.InvariantCulture) == id);
+        }
+
+        /// <summary>A tweet as the viewer sees it (whether he favourited or retweeted it).</summary>
+        private JObject TweetJson(Post post, Member viewer = null)
+        {
+            var json = new JObject
             {
                 ["id"] = post.Id,
                 ["id_str"] = post.Id.ToString(CultureInfo.InvariantCulture),
                 ["created_at"] = post.Created.ToString("ddd MMM dd HH:mm:ss +0000 yyyy", CultureInfo.InvariantCulture),
                 ["text"] = post.Text,
                 ["truncated"] = false,
-                ["favorited"] = false,
-                ["retweeted"] = false,
+                ["favorited"] = viewer != null && viewer.Favorites.Contains(post),
+                ["retweeted"] = viewer != null && _posts.Any(p => p.Author == viewer && p.RetweetOf == post),
                 ["in_reply_to_status_id"] = null,
                 ["in_reply_to_user_id"] = null,
                 ["in_reply_to_screen_name"] = null,
                 ["user"] = UserJson(post.Author)
             };
+            if (post.RetweetOf != null)
+            {
+                json["retweeted_status"] = TweetJson(post.RetweetOf, viewer);
+            }
+            return json;
         }
 
         private JArray HomeTimeline(Member me, System.Collections.Specialized.NameValueCollection query)
@@ -368,7 +424,7 @@ namespace SocialServer
             int count = query["count"] != null ? int.Parse(query["count"], CultureInfo.InvariantCulture) : 20;
             var posts = _posts.Where(p => (p.Author == me || me.Follows.Contains(p.Author)) && p.Id > sinceId && p.Id <= maxId)
                 .OrderByDescending(p => p.Id).Take(count);
-            return new JArray(posts.Select(TweetJson));
+            return new JArray(posts.Select(p => TweetJson(p, me)));
         }
 
         private void OpenStream(HttpListenerResponse response, Member me)
@@ -413,6 +469,62 @@ namespace SocialServer
             response.ContentLength64 = member.Avatar.Length;
             response.OutputStream.Write(member.Avatar, 0, member.Avatar.Length);
             response.Close();
+        }
+
+        #endregion
+
+        #region Google
+
+        private void GoogleAuthorize(HttpListenerResponse response, string clientId)
+        {
+            Member member;
+            if (clientId == null || !_consumers.ContainsKey(clientId) || BrowserUser == null || !_members.TryGetValue(BrowserUser, out member))
+            {
+                Send(response, 400, "Bad Request", "<html><body>Unknown client, or nobody is signed in.</body></html>");
+                return;
+            }
+            var code = NewSecret();
+            _googleCodes[code] = new KeyValuePair<string, Member>(clientId, member);
+            Send(response, 200, "OK", "<html><body>Please copy this code: <input id=\"code\" value=\"" + code + "\"></body></html>");
+        }
+
+        private void GoogleToken(HttpListenerResponse response, System.Collections.Specialized.NameValueCollection form)
+        {
+            string secret;
+            var clientId = form["client_id"] ?? string.Empty;
+            if (!_consumers.TryGetValue(clientId, out secret) || secret != form["client_secret"])
+            {
+                Send(response, 401, "Unauthorized", new JObject { ["error"] = "invalid_client" }.ToString());
+                return;
+            }
+            var grants = form["grant_type"] == "authorization_code" ? _googleCodes : form["grant_type"] == "refresh_token" ? _googleRefresh : null;
+            var value = form["grant_type"] == "authorization_code" ? form["code"] : form["refresh_token"];
+            KeyValuePair<string, Member> grant;
+            if (grants == null || value == null || !grants.TryGetValue(value, out grant) || grant.Key != clientId)
+            {
+                Send(response, 400, "Bad Request", new JObject { ["error"] = "invalid_grant" }.ToString());
+                return;
+            }
+            var answer = new JObject { ["access_token"] = NewSecret(), ["token_type"] = "Bearer", ["expires_in"] = 3600 };
+            _googleAccess[(string)answer["access_token"]] = grant.Value;
+            if (grants == _googleCodes)
+            {
+                _googleCodes.Remove(value);
+                answer["refresh_token"] = NewSecret();
+                _googleRefresh[(string)answer["refresh_token"]] = grant;
+            }
+            Send(response, 200, "OK", answer.ToString());
+        }
+
+        private void GooglePerson(HttpListenerResponse response, string authorization)
+        {
+            Member member;
+            if (authorization == null || !authorization.StartsWith("Bearer ") || !_googleAccess.TryGetValue(authorization.Substring(7), out member))
+            {
+                Send(response, 401, "Unauthorized", new JObject { ["error"] = new JObject { ["code"] = 401, ["message"] = "Invalid Credentials" } }.ToString());
+                return;
+            }
+            Send(response, 200, "OK", new JObject { ["id"] = member.Id, ["displayName"] = member.Name, ["url"] = _url + "/profile/" + member.Id }.ToString());
         }
 
         #endregion

@@ -46,6 +46,9 @@ namespace PelnoTro.SocialMedia.GPlus
 
         public string UserId { get; private set; }
 
+        /// <summary>The Google+ timeline's posts.</summary>
+        public GPlusPostCollection Items { get; } = new GPlusPostCollection();
+
         private static Uri AuthUri
         {
             get

@@ -1,3 +1,6 @@
+using System.Net;
+using System.Xml.Linq;
+using RestSharp;
 using ElleLia.SocialMedia;
 using ElleLia.SocialMedia.Manager;
 
@@ -39,6 +42,22 @@ namespace PelnoTro.SocialMedia.LinkedIn
             };
             IsStarted = true;
             _processor.UpdateTimeline();
+        }
+
+        /// <summary>Shares the message as the account's post; true when LinkedIn took it.</summary>
+        public bool Post(string message)
+        {
+            var helper = new RestHelper(_consumerKey, _consumerSecret) { AccessToken = AuthToken };
+            var request = helper.CreatePostRequest("v1/people/~/shares");
+            request.AddParameter("application/xml", new XElement("share", new XElement("comment", message),
+                new XElement("visibility", new XElement("code", "anyone"))).ToString(), ParameterType.RequestBody);
+            var response = helper.CreateRestClient().Execute(request);
+            if (response.StatusCode == HttpStatusCode.Created)
+            {
+                return true;
+            }
+            helper.ProcessError(response);
+            return false;
         }
 
         public void Stop()

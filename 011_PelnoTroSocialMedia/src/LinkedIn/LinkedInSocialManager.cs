@@ -11,5 +11,11 @@ namespace PelnoTro.SocialMedia.LinkedIn
             client.AuthToken = token;
             return client;
         }
+
+        /// <summary>Posts the message through a client of the account's token; true when LinkedIn took it.</summary>
+        public bool Post(AccessToken token, string message)
+        {
+            return ((LinkedInConnector)CreateClient(token)).Post(message);
+        }
     }
 }

@@ -2,7 +2,6 @@ namespace GUI.Accounts.Commanders
 {
     using System;
     using System.Linq;
-    using Base;
 
     using GUI.Infrastructure;
     using GUI.WPF.ViewModel;
@@ -16,7 +15,7 @@ namespace GUI.Accounts.Commanders
 
     using GarviDex.Objects;
 
-    public class GPTimelineAccountCommander : BaseAccountCommnader, IStatusCommander
+    public partial class GPTimelineAccountCommander : BaseAccountCommnader, IStatusCommander
     {
         #region Fields
 
@@ -40,27 +39,10 @@ namespace GUI.Accounts.Commanders
 
         #region Public methods
 
-        public void SetAccountsOnline()
-        {
-            this.SetUp();
-        }
-
         public void SetAccountsOffline()
         {
             this.SetDown();
 
-        }
-
-        public void ReconnectAccounts()
-        {
-            this.SetDown();
-            this.SetUp();
-
-        }
-
-        public void CorrelateAccounts()
-        {
-            throw new NotImplementedException();
         }
 
         public void SetStatus(EnuBuddyStatus status)
@@ -75,11 +57,6 @@ namespace GUI.Accounts.Commanders
                     this.SetDown();
                     break;
             }
-        }
-
-        public void RemoveOldAccounts()
-        {
-            throw new NotImplementedException();
         }
 
         #endregion

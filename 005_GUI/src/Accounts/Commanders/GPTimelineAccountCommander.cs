@@ -13,21 +13,19 @@ using GUI.Infrastructure;
 using GUI.Accounts.StatusFactories;
 using SkyLock;
 using IntegrationHelpers;
+using Google.Apis.Plus.v1.Data;
+using Newtonsoft.Json.Linq;
+using PelnoTro.SocialMedia.GPlus;
 
 namespace GUI.Accounts.Commanders
 {
-    public class GPTimelineAccountCommander : BaseAccountCommnader, ElleLia.Abstract.IStatusCommander
+    public partial class GPTimelineAccountCommander : BaseAccountCommnader, ElleLia.Abstract.IStatusCommander
     {
-        static readonly Logger RLogger = LogManager.GetCurrentClassLogger();
+        private readonly GPlusParser _parser = new GPlusParser();
 
         public void SetAccountsOnline()
         {
             SetGPAccountsStartup();
-        }
-
-        public void SetAccountsOffline()
-        {
-            SetOffline(AccountStatusCommandFactory.Instance.GPTimelineStatusCommandFactory);
         }
 
         public void ReconnectAccounts()
@@ -38,18 +36,6 @@ namespace GUI.Accounts.Commanders
 
         public void CorrelateAccounts()
         {
-        }
-
-        public void SetStatus(EnuBuddyStatus status)
-        {
-            RLogger.Log(LogLevel.Trace, "setting status on GPpap");
-
-            var GPTimelineAccount = ProviderFactory.GPTimelineProvider.TimelineAccounts.FirstOrDefault();
-            if (GPTimelineAccount == null)
-            {
-                return;
-            }
-            GPTimelineAccount.SetStatus(status);
         }
 
         public void RemoveOldAccounts()
@@ -100,6 +86,8 @@ namespace GUI.Accounts.Commanders
         void HandleGPTimelineItems(GarviDex.Objects.TorbeLioSocialAccount profile)
         {
             var GPTimelineAccount = CommunicationProviders.ProviderFactory.GPTimelineProvider.CreateGPTimelineAccount(profile.UserID, profile.Password);
+            GPTimelineAccount.HubMessage -= HandleHubMessage;
+            GPTimelineAccount.HubMessage += HandleHubMessage;
 
             var dispatcher = VisualLoggerWindow.Instance.Dispatcher;
 
@@ -146,6 +134,24 @@ namespace GUI.Accounts.Commanders
             DeleteDisabledAccounts(CommunicationProviders.ProviderFactory.GPTimelineProvider.TimelineAccounts);
             var signalRServerAddress = GUI.Infrastructure.GwtalkProfile.Instance.Profile.SignalR.AriaServerAddress;
             GPTimelineAccount.StartHubConnection(signalRServerAddress, GarviDex.Common.ApplicationProxy.CreateProxyFromProfile(GUI.Infrastructure.GwtalkProfile.Instance.Profile.Proxy));
+        }
+
+        /// <summary>A timeline event of the hub: the activity and its author's person, parsed into the Google+ posts.</summary>
+        void HandleHubMessage(string data)
+        {
+            try
+            {
+                var message = JObject.Parse(data);
+                var post = _parser.Parse(message["activity"].ToObject<Activity>(), message["person"].ToObject<Person>());
+                if (post != null)
+                {
+                    GPlusManager.Instance.Items.Add(post);
+                }
+            }
+            catch (Exception ex)
+            {
+                RLogger.Log(LogLevel.Error, ex);
+            }
         }
 
         bool sendHubMessage(GPTimelineAccount GPTimelineAccount)

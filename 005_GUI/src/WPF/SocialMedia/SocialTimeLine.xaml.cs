@@ -1,21 +1,25 @@
 using System.ComponentModel;
 using System.Windows;
+using PelnoTro.SocialMedia.Infrastructure;
 using PelnoTro.SocialMedia.Twitter;
 
 namespace GUI.WPF.SocialMedia
 {
     /// <summary>
-    /// The social timeline window: the Twitter account's posts with their commands. Closing only hides it,
+    /// The social timeline window: the Twitter account's posts with their commands, and the LinkedIn accounts'
+    /// posts (taken from the start, as the accounts' connectors are added). Closing only hides it,
     /// unless the program is shutting down (NeedClose).
     /// </summary>
     public partial class SocialTimeLine : Window
     {
         private TwitterContainer _twitter;
+        private readonly LinkedInContainer _linkedIn = new LinkedInContainer(SocialManagerFactory.GetManager("linkedin"));
 
         public SocialTimeLine()
         {
             InitializeComponent();
             UpdateText();
+            UILinkedInTimeLineControl.Items = _linkedIn.Items;
             IsVisibleChanged += (s, e) =>
             {
                 if (IsVisible && _twitter == null)

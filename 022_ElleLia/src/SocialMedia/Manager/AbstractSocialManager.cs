@@ -25,9 +25,10 @@ namespace ElleLia.SocialMedia.Manager
             {
                 foreach (var key in _clients.Keys.Where(k => list.All(t => t.Token != k)).ToList())
                 {
-                    _clients[key].Stop();
+                    var removed = _clients[key];
+                    removed.Stop();
                     _clients.Remove(key);
-                    OnConnectorRemoved(this, new SocialManagerEventArgs());
+                    OnConnectorRemoved(this, new SocialManagerEventArgs(removed));
                 }
 
                 foreach (var token in list.Where(t => !_clients.ContainsKey(t.Token)))
@@ -38,7 +39,7 @@ namespace ElleLia.SocialMedia.Manager
                     {
                         client.Start();
                     }
-                    OnConnectorAdded(this, new SocialManagerEventArgs());
+                    OnConnectorAdded(this, new SocialManagerEventArgs(client));
                 }
             }
         }

@@ -3,10 +3,14 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading;
+using CommunicationProviders;
+using CommunicationProviders.Providers.LinkedIn;
 using DataStore;
+using ElleLia.SocialMedia;
 using ElleLia.SocialMedia.Twitter;
 using GUI.WPF.TimeLine.SchedulePost.Model;
 using NLog;
+using PelnoTro.SocialMedia.LinkedIn;
 using PelnoTro.SocialMedia.Twitter;
 
 namespace GUI.WPF.TimeLine.SchedulePost.DataHelpers
@@ -136,6 +140,8 @@ namespace GUI.WPF.TimeLine.SchedulePost.DataHelpers
                 {
                     case "twitter":
                         return PostThrough(TwitterManager.Instance, post);
+                    case "linkedin":
+                        return PostThrough(ProviderFactory.LinkedinTimelineProvider, post);
                     default:
                         return String.Format("No client posts to {0}", accountType);
                 }
@@ -165,6 +171,17 @@ namespace GUI.WPF.TimeLine.SchedulePost.DataHelpers
                 return "The post timed out";
             }
             return posted ? null : "The network refused the post";
+        }
+
+        private static string PostThrough(LinkedinTimelineProvider linkedIn, PostInfo post)
+        {
+            var account = linkedIn.TimelineAccounts.FirstOrDefault(a => a.Enabled);
+            if (account == null)
+            {
+                return "The account is not signed in";
+            }
+            var manager = (LinkedInSocialManager)linkedIn.Manager;
+            return manager.Post(new AccessToken(account.AccessToken, account.SecretToken, account.ID), post.Message) ? null : "The network refused the post";
         }
 
         private void RaiseChanged()
