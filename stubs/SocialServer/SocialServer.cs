@@ -6,7 +6,10 @@
  * Twitter home timeline, status update, retweet, favourite, credential check and user stream. Plain HTTP on 127.0.0.1; the clients
  * reach it through their settings (RestHelper.RApiUrl, TwitterGlobal.RTwitterApiUrl/RTwitterStreamUrl,
  * DropboxManager.RApiUrl/RWebUrl); and Google's OAuth 2.0 sign-in (authorize page with the code, token
- * exchange and refresh) and Google+ people/me, as GPlusManager calls them (GPlusManager.RAuthUrl/RApiUrl).
+ * exchange and refresh) and Google+ people/me, as GPlusManager calls them (GPlusManager.RAuthUrl/RApiUrl); and the
+ * program's Google+ timeline hub under /hub/ (a SignalR persistent connection over long polling, as the
+ * GPTimelineAccount's client opens it: negotiate, connect, start, poll, send, abort): a connection that sends the
+ * "subscribe" event is a listener, and each activity published then goes to every listener.
  * It keeps members, who follows whom, their posts, tokens and a per-token request budget.
  * OAuth signatures are not checked; consumer key and token are.
  */
@@ -57,6 +60,13 @@ namespace SocialServer
             public int Calls;
         }
 
+        private class HubConnection
+        {
+            public bool Listener;
+            public HttpListenerResponse Poll;
+            public readonly List<JObject> Queue = new List<JObject>();
+        }
+
         private readonly object _lock = new object();
         private readonly Dictionary<string, string> _consumers = new Dictionary<string, string>();
         private readonly Dictionary<string, Member> _members = new Dictionary<string, Member>(StringComparer.OrdinalIgnoreCase);
@@ -65,6 +75,8 @@ namespace SocialServer
         private readonly Dictionary<string, KeyValuePair<string, Member>> _googleCodes = new Dictionary<string, KeyValuePair<string, Member>>();
         private readonly Dictionary<string, KeyValuePair<string, Member>> _googleRefresh = new Dictionary<string, KeyValuePair<string, Member>>();
         private readonly Dictionary<string, Member> _googleAccess = new Dictionary<string, Member>();
+        private readonly Dictionary<string, HubConnection> _hubConnections = new Dictionary<string, HubConnection>();
+        private int _hubMessages;
         private readonly List<KeyValuePair<Member, HttpListenerResponse>> _streams = new List<KeyValuePair<Member, HttpListenerResponse>>();
         private readonly Random _random = new Random();
         private HttpListener _listener;
@@ -141,6 +153,26 @@ namespace SocialServer
             }
         }
 
+        /// <summary>Publishes a Google+ activity of the member; the hub's listeners get it as a timeline event.</summary>
+        public void PublishActivity(string screenName, string text)
+        {
+            lock (_lock)
+            {
+                var member = _members[screenName];
+                var id = "act-" + NewSecret();
+                var message = new JObject
+                {
+                    ["activity"] = new JObject { ["id"] = id, ["title"] = text, ["url"] = _url + "/activities/" + id, ["updated"] = DateTime.UtcNow.ToString("o"), ["object"] = new JObject { ["content"] = text } },
+                    ["person"] = new JObject { ["id"] = member.Id, ["displayName"] = member.Name, ["url"] = _url + "/profile/" + member.Id }
+                };
+                foreach (var connection in _hubConnections.Values.Where(c => c.Listener))
+                {
+                    connection.Queue.Add(message);
+                    HubFlush(connection);
+                }
+            }
+        }
+
         public void Start(int port)
         {
             _url = "http://127.0.0.1:" + port;
@@ -153,6 +185,12 @@ namespace SocialServer
                 lock (_lock)
                 {
                     foreach (var stream in _streams.ToList()) WriteLine(stream, string.Empty);
+                    foreach (var hub in _hubConnections.Values.Where(c => c.Poll != null))
+                    {
+                        // A long poll is answered within the connection timeout, empty when nothing came.
+                        try { Send(hub.Poll, 200, "OK", new JObject { ["M"] = new JArray() }.ToString()); } catch (Exception) { }
+                        hub.Poll = null;
+                    }
                 }
             }, null, 10000, 10000);
         }
@@ -164,6 +202,8 @@ namespace SocialServer
             {
                 foreach (var stream in _streams) stream.Value.Abort();
                 _streams.Clear();
+                foreach (var hub in _hubConnections.Values.Where(c => c.Poll != null)) hub.Poll.Abort();
+                _hubConnections.Clear();
             }
             _listener.Close();
         }
@@ -199,6 +239,7 @@ namespace SocialServer
                     if (path == "/oauth/authorize" || path == "/uas/oauth/authorize" || path == "/1/oauth/authorize") { Authorize(response, query["oauth_token"], path); return; }
                     if (path == "/oauth/access_token" || path == "/uas/oauth/accessToken" || path == "/1/oauth/access_token") { AccessToken(response, oauth); return; }
                     if (path.StartsWith("/avatars/")) { Avatar(response, path.Substring(9)); return; }
+                    if (path.StartsWith("/hub/")) { Hub(context, path.Substring(5)); return; }
                     if (path == "/o/oauth2/auth") { GoogleAuthorize(response, query["client_id"]); return; }
                     if (path == "/o/oauth2/token") { GoogleToken(response, HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd())); return; }
                     if (path == "/plus/v1/people/me") { GooglePerson(response, context.Request.Headers["Authorization"]); return; }
@@ -525,6 +566,78 @@ namespace SocialServer
                 return;
             }
             Send(response, 200, "OK", new JObject { ["id"] = member.Id, ["displayName"] = member.Name, ["url"] = _url + "/profile/" + member.Id }.ToString());
+        }
+
+        #endregion
+
+        #region Google+ hub
+
+        private void Hub(HttpListenerContext context, string action)
+        {
+            var response = context.Response;
+            var query = context.Request.QueryString;
+            var token = query["connectionToken"];
+            if (action == "negotiate")
+            {
+                var id = NewSecret();
+                _hubConnections[id] = new HubConnection();
+                Send(response, 200, "OK", new JObject
+                {
+                    ["Url"] = "/hub", ["ConnectionToken"] = id, ["ConnectionId"] = id, ["KeepAliveTimeout"] = null, ["DisconnectTimeout"] = 30.0,
+                    ["ConnectionTimeout"] = 110.0, ["TryWebSockets"] = false, ["ProtocolVersion"] = query["clientProtocol"], ["TransportConnectTimeout"] = 5.0, ["LongPollDelay"] = 0.0
+                }.ToString());
+                return;
+            }
+            HubConnection connection;
+            if (token == null || !_hubConnections.TryGetValue(token, out connection))
+            {
+                Send(response, 404, "Not Found", "Unknown connection.");
+                return;
+            }
+            if (query["transport"] != "longPolling")
+            {
+                Send(response, 400, "Bad Request", "Only long polling is served.");
+                return;
+            }
+            switch (action)
+            {
+                case "connect":
+                    Send(response, 200, "OK", new JObject { ["C"] = "s-0", ["S"] = 1, ["M"] = new JArray() }.ToString());
+                    return;
+                case "start":
+                    Send(response, 200, "OK", new JObject { ["Response"] = "started" }.ToString());
+                    return;
+                case "poll":
+                    connection.Poll = response;
+                    HubFlush(connection);
+                    return;
+                case "send":
+                    var message = JObject.Parse(HttpUtility.ParseQueryString(new StreamReader(context.Request.InputStream).ReadToEnd())["data"]);
+                    connection.Listener |= (string)message["event"] == "subscribe" && (string)message["role"] == "listener";
+                    Send(response, 200, "OK", string.Empty);
+                    return;
+                case "abort":
+                    _hubConnections.Remove(token);
+                    if (connection.Poll != null) connection.Poll.Abort();
+                    Send(response, 200, "OK", string.Empty);
+                    return;
+            }
+            Send(response, 404, "Not Found", "Unknown hub request " + action);
+        }
+
+        /// <summary>Answers the connection's waiting poll with the messages queued for it.</summary>
+        private void HubFlush(HubConnection connection)
+        {
+            if (connection.Poll == null || connection.Queue.Count == 0)
+            {
+                return;
+            }
+            _hubMessages++;
+            var frame = new JObject { ["C"] = "d-" + _hubMessages, ["M"] = new JArray(connection.Queue) };
+            connection.Queue.Clear();
+            var poll = connection.Poll;
+            connection.Poll = null;
+            try { Send(poll, 200, "OK", frame.ToString()); } catch (Exception) { }
         }
 
         #endregion

@@ -103,6 +103,45 @@ namespace Tests.GUISocial
         }
     }
 
+    [Collection("SocialServer")]
+    public class GPlusHubTests : IClassFixture<SocialFixture>
+    {
+        private readonly SocialFixture _f;
+
+        public GPlusHubTests(SocialFixture fixture)
+        {
+            _f = fixture;
+        }
+
+        /// <summary>
+        /// The timeline account's hub connection as GPTimelineAccountCommander opens and subscribes it; the commander's own
+        /// run of it logs through a WPF window, and its hand-on to GPlusManager.Items goes through the WPF dispatcher.
+        /// </summary>
+        [Fact]
+        public void GPlus_HubEventsReachTheTimelineAccount()
+        {
+            var account = ProviderFactory.GPTimelineProvider.CreateGPTimelineAccount("g-hub", string.Empty);
+            var events = new System.Collections.Concurrent.BlockingCollection<string>();
+            account.HubMessage += events.Add;
+            try
+            {
+                account.StartHubConnection(_f.Url + "/hub", null);
+                for (int i = 0; i < 100 && !account.GetConnected(); i++) Thread.Sleep(100);
+                account.SendHubMessage("{ \"auth_email\" : \"carol@test\", \"event\": \"subscribe\", \"role\": \"listener\" }");
+
+                _f.Server.PublishActivity("carol", "Carol on Google+");
+
+                string data;
+                Assert.True(events.TryTake(out data, 15000));
+                Assert.Equal("Carol on Google+", (string)Newtonsoft.Json.Linq.JObject.Parse(data)["activity"]["object"]["content"]);
+            }
+            finally
+            {
+                ProviderFactory.GPTimelineProvider.DestroyGPTimelineAccount("g-hub");
+            }
+        }
+    }
+
     [Collection("DataStore")]
     public class ScheduledLinkedInPostTests
     {
