@@ -187,12 +187,12 @@ namespace VendorServices
             return new XElement("Customer",
                 new XElement("Name", (string)user.Attribute("Email")),
                 new XElement("FullName", (string)user.Attribute("FullName")),
-                new XElement("XMPPUserName", (string)user.Attribute("XmppUser")),
-                new XElement("XMPPDomain", (string)user.Attribute("XmppDomain") ?? "127.0.0.1"),
-                new XElement("XMPPPort", "5222"),
-                new XElement("XMPPUseSSL", "false"),
-                new XElement("SIPUserName", (string)user.Attribute("SipUser")),
-                new XElement("SIPDomain", (string)user.Attribute("SipDomain") ?? "127.0.0.1"));
+                new XElement("Jabber", (string)user.Attribute("XmppUser")),
+                new XElement("JabberDomain", (string)user.Attribute("XmppDomain") ?? "127.0.0.1"),
+                new XElement("JabberPort", "5222"),
+                new XElement("JabberSSL", "false"),
+                new XElement("VOIP", (string)user.Attribute("SipUser")),
+                new XElement("VOIPDomain", (string)user.Attribute("SipDomain") ?? "127.0.0.1"));
         }
 
         /// <summary>The community members, each field encrypted with the key the client sent; nothing for a wrong sign-in.</summary>

@@ -182,6 +182,16 @@ namespace Tests.DataStore
         }
 
         [Fact]
+        public void AContactWithoutNamesOrBuddyFromTheDetailsFormIsStored()
+        {
+            var details = new GUI.WPF.ContactDetails.ViewModel.ContactDetailsViewModel();
+
+            details.AddContact();
+
+            Assert.False(details.IsNewContact);
+        }
+
+        [Fact]
         public void TheSeedDatabaseNeedsNoConversion()
         {
             Func<string> schema = () =>

@@ -6,6 +6,7 @@ using DataStore.Operations;
 using ElleLia.Enums;
 using GUI.Forms;
 using GUI.Import;
+using Tools.Base.GUI;
 using Xunit;
 
 namespace Tests.GUIG2
@@ -17,27 +18,47 @@ namespace Tests.GUIG2
     [Collection("DataStore")]
     public class ImportFromFileTests
     {
-        [Fact]
-        public void ImportFromFile_ContactsEndUpInTheChosenCategory()
+        /// <summary>Imports the file through the client's import, answering the category dialog with the category and a replace question with No; gives the questions asked.</summary>
+        private static int Import(string file, string category)
         {
-            var tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-            var file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "First Name\tLast Name\tEmail Address0\tMobile0", "Ann\t" + tag + "\tann@" + tag + "\t+100", "Bob\t" + tag + "\t\t+200" });
+            var asked = 0;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var dialog = Application.OpenForms.OfType<FrmImportedCategory>().FirstOrDefault();
-                if (dialog != null && dialog.Visible)
+                var dialog = Application.OpenForms.OfType<FrmImportedCategory>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
                 {
-                    timer.Stop();
-                    dialog.Controls.Find("cbxCategories", true).Single().Text = "Imported " + tag;
+                    dialog.Controls.Find("cbxCategories", true).Single().Text = category;
                     ((Button)dialog.Controls.Find("btnOk", true).Single()).PerformClick();
+                }
+                var question = Application.OpenForms.OfType<MessageBoxEx>().FirstOrDefault(f => f.Visible);
+                if (question != null)
+                {
+                    asked++;
+                    question.DialogResult = DialogResult.No;
                 }
             };
             try
             {
                 timer.Start();
                 new ContactListImportExport().ExtendedImport(file);
+                return asked;
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void ImportFromFile_ContactsEndUpInTheChosenCategory()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "First Name\tLast Name\tEmail Address0\tMobile0", "Ann\t" + tag + "\tann@" + tag + "\t+100", "Bob\t" + tag + "\t\t+200" });
+            try
+            {
+                Import(file, "Imported " + tag);
 
                 var ann = ContactListMethods.Instance.GetContactsWithEmail("ann@" + tag).Single();
                 Assert.Equal("Ann " + tag, ann.Display_Name);
@@ -47,7 +68,25 @@ namespace Tests.GUIG2
             }
             finally
             {
-                timer.Dispose();
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ImportingTheSameFileAgain_AsksBeforeAddingItsContactsTwice()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 8);
+            var file = Path.GetTempFileName();
+            File.WriteAllLines(file, new[] { "First Name\tExtensible Messaging and Presence Protocol0\tEmail Address0", "Cid\tcid@" + tag + "\tcid@" + tag });
+            try
+            {
+                Assert.Equal(0, Import(file, "Imported " + tag));
+                Assert.Equal(1, Import(file, "Imported " + tag));
+
+                Assert.Single(ContactListMethods.Instance.GetContactsWithEmail("cid@" + tag));
+            }
+            finally
+            {
                 File.Delete(file);
             }
         }

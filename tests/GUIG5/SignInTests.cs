@@ -1,4 +1,6 @@
+using GUI.Enums;
 using GUI.Infrastructure.SystemStatistic;
+using GUI.WPF.Registration;
 using Xunit;
 
 namespace Tests.GUIG5
@@ -22,6 +24,19 @@ namespace Tests.GUIG5
             {
                 Assert.Equal(TokenStatus.Error, vendor.Check("wrong"));
                 Assert.Equal(TokenStatus.Ok, vendor.Check(VendorSignIn.Password));
+            }
+        }
+
+        [Fact]
+        public void ARegistrationSignInFillsTheProfilesXmppAndSipAccounts()
+        {
+            using (new VendorSignIn())
+            {
+                var profile = new global::GarviDex.TorbeLioManager();
+                var result = RegistrationResult.Retry;
+
+                Assert.Equal(EnuSignInResult.OK, RegistrationStaticMethods.NewServiceSignIn(ref profile, ref result, VendorSignIn.User, VendorSignIn.Password));
+                Assert.Equal(new[] { "g5", "127.0.0.1", "g5", "127.0.0.1" }, new[] { profile.ImList[0].UserID, profile.ImList[0].Host, profile.Sip[0].UserID, profile.Sip[0].Host });
             }
         }
     }

@@ -13,7 +13,7 @@ using GUI.Infrastructure.SystemStatistic;
 namespace Tests.GUIG5
 {
     /// <summary>
-    /// The vendor's statistics/token stand-in on 127.0.0.1 holding one user, the client's StatisticServiceUrl
+    /// The vendor's stand-in on 127.0.0.1 holding one user, the client's StatisticServiceUrl and registration/SMS addresses
     /// pointed at it, and the client's profile loaded as at its start; each check signs in with that user's vendor account.
     /// GwtalkProfile's own handler of the token status goes on into the WPF main view model (presence, visual
     /// log), which Mono can't load: the exception there would end the test process. It is detached for good,
@@ -28,7 +28,7 @@ namespace Tests.GUIG5
 
         public VendorSignIn()
         {
-            File.WriteAllText(_data, "<Vendor><User Email=\"" + User + "\" Password=\"" + Password + "\" /></Vendor>");
+            File.WriteAllText(_data, "<Vendor><User Email=\"" + User + "\" Password=\"" + Password + "\" XmppUser=\"g5\" SipUser=\"g5\" /></Vendor>");
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -37,6 +37,8 @@ namespace Tests.GUIG5
             _server.Start();
             var settings = (ApplicationSettingsBase)typeof(GwtalkProfile).Assembly.GetType("GUI.Properties.Settings").GetProperty("Default").GetValue(null);
             settings["StatisticServiceUrl"] = "http://127.0.0.1:" + port + "/public_ws";
+            settings["GUI_eu_ralrelix_gwtalk_GWTalkService"] = "http://127.0.0.1:" + port + "/GWTalkRegistration.asmx";
+            settings["GUI_eu_ralrelix_sms_SMSService"] = "http://127.0.0.1:" + port + "/SKySMSService.asmx";
 
             Tests.GUIG3.ClientProfile.Load();
             var wpfBound = typeof(GwtalkProfile).GetMethod("OnTokenStatusChanged", BindingFlags.Instance | BindingFlags.NonPublic);

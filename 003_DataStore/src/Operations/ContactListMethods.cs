@@ -277,7 +277,7 @@ namespace DataStore.Operations
                 {
                     AddBuddy(dataStore, contact, buddyType, buddy);
                 }
-                if (string.IsNullOrEmpty(contact.Display_Name))
+                if (string.IsNullOrEmpty(contact.Display_Name) && buddy != null)
                 {
                     contact.Display_Name = buddy;
                 }

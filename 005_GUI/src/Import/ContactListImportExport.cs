@@ -36,7 +36,7 @@ namespace GUI.Import
         private ProgressForm _formImportProgress;
         private bool _cancelExport;
 
-        /// <summary>The wizard's column names (less their number) and the store's keys for them.</summary>
+        /// <summary>The wizard's column names (less their number) and the store's keys for them; the first column (number 0) takes the bare key.</summary>
         private static readonly Dictionary<string, string> RWizardColumnKeys = new Dictionary<string, string>
         {
             { "Sip URI", "SIP" }, { "Skype ID", "SKYPE" }, { "Extensible Messaging and Presence Protocol", "XMPP" },
@@ -347,7 +347,7 @@ namespace GUI.Import
                     string key;
                     if (RWizardColumnKeys.TryGetValue(name, out key))
                     {
-                        key += column.ColumnName.Substring(name.Length);
+                        key += column.ColumnName.Substring(name.Length).TrimStart('0');
                     }
                     else
                     {

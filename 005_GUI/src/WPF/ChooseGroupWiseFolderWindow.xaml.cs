@@ -30,6 +30,7 @@ namespace GUI.WPF
 
         private void CancelButton_OnClick(object sender, RoutedEventArgs e)
         {
+            DialogResult = false;
         }
 
         private void OkButton_OnClick(object sender, RoutedEventArgs e)

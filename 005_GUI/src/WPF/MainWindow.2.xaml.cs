@@ -456,6 +456,7 @@ namespace GUI.WPF
 
         private void InitTrayIcon()
         {
+            NotifyIcon.Icon = new System.Drawing.Icon(System.Windows.Application.GetResourceStream(new Uri("pack://application:,,,/Komnicator;component/Icons/Komnicator.ico")).Stream);
         }
 
         #endregion

@@ -446,6 +446,7 @@ namespace GUI.WPF {
         public MainWindow() {
             _threadAudioDeviceChange = new BackgroundWorker();
             InitializeComponent();
+            InitTrayIcon();
             _trayNotificator = new WpfTrayNotificator(NotifyIcon);
             _timeLine = new GUI.WPF.SocialMedia.SocialTimeLine();
             InitDataStorage();
@@ -454,7 +455,6 @@ namespace GUI.WPF {
             _historyContactSelector = new HistoryContactSelectorImpl();
             InitMainMenu();
             InitOldDevice();
-            InitTrayIcon();
             InitContactList();
             InitFileTransfer();
             InitChangeLanguageAbility();

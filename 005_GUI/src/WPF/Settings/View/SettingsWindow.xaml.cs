@@ -2,6 +2,7 @@ namespace GUI.WPF.Settings.View
 {
     using System.Windows;
     using CommunicationProviders.Rington;
+    using GUI.Import;
     using GUI.WPF.Settings.ViewModel;
     using SaveWindowPosition;
 
@@ -27,6 +28,7 @@ namespace GUI.WPF.Settings.View
 
         private void ImportButton_Click(object sender, RoutedEventArgs e)
         {
+            new ContactListImportExport().ImportContacts();
         }
 
         private void CancelButton_Click(object sender, RoutedEventArgs e)
@@ -37,6 +39,7 @@ namespace GUI.WPF.Settings.View
 
         private void ExportButton_Click(object sender, RoutedEventArgs e)
         {
+            new ContactListImportExport().ExportContacts();
         }
 
         private void SaveButton_Click(object sender, RoutedEventArgs e)
