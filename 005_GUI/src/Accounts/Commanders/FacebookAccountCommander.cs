@@ -5,6 +5,7 @@ using System.Windows;
 using NLog;
 using ElleLia.Enums;
 using GarviDex.Common;
+using PelnoTro.SocialMedia.Facebook;
 
 namespace GUI.Accounts.Commanders
 {
@@ -21,6 +22,7 @@ namespace GUI.Accounts.Commanders
             {
                 return;
             }
+            FacebookProvider.GetInstance.Manager = FacebookManager.Instance;
             FacebookAccount account = FacebookProvider.GetInstance.CreateFacebookAccount(fbAccount.UserID, fbAccount.Password);
             if (account.Connected == false)
             {
