@@ -1,7 +1,8 @@
 // Stand-in for the Skype desktop client, the host program the Skype provider attaches to. It holds
 // the network's users, the signed-in account's contacts, chats and calls in memory; the other side
 // of the network (a user who writes, asks for authorization, answers a call or calls) is played by the
-// caller through the Remote* members. Nothing goes over a network and no media is carried.
+// caller through the Remote* members, or by another client of the process signed in as that user, which
+// receives the messages written to it. Nothing goes over a network and no media is carried.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -56,6 +57,8 @@ namespace SkypeClient
     {
         // The users of the network, by handle: a directory shared by every client in the process.
         private static readonly Dictionary<string, User> Network = new Dictionary<string, User>(StringComparer.OrdinalIgnoreCase);
+        // The clients signed in, by handle.
+        private static readonly Dictionary<string, Client> SignedIn = new Dictionary<string, Client>(StringComparer.OrdinalIgnoreCase);
 
         private readonly Dictionary<string, Contact> _contacts = new Dictionary<string, Contact>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Chat> _chats = new Dictionary<string, Chat>(StringComparer.OrdinalIgnoreCase);
@@ -96,6 +99,7 @@ namespace SkypeClient
                 return false;
             }
             CurrentUser = user;
+            lock (Network) SignedIn[handle] = this;
             user.Status = OnlineStatus.Online;
             StatusChanged(this);
             foreach (var contact in _contacts.Values)
@@ -112,6 +116,7 @@ namespace SkypeClient
                 return;
             }
             CurrentUser.Status = OnlineStatus.Offline;
+            lock (Network) SignedIn.Remove(CurrentUser.Handle);
             CurrentUser = null;
             StatusChanged(this);
         }
@@ -190,6 +195,12 @@ namespace SkypeClient
                 return false;
             }
             chat.Messages.Add(new ChatMessage { From = CurrentUser.Handle, Body = body });
+            Client partner;
+            lock (Network) SignedIn.TryGetValue(chat.Partner, out partner);
+            if (partner != null && partner != this)
+            {
+                partner.RemoteMessage(CurrentUser.Handle, body);
+            }
             return true;
         }
 

@@ -170,6 +170,7 @@ namespace ElleLia.Providers {
             // если не в защищенном режиме
             if (IsSecurityModeOn == false) {
                 message = _cryptProvider.Create(timeout);
+                SecureState = SecureChatState.RequestOut;
             } else {
                 message = _cryptProvider.StopSecretChat();
             }
@@ -223,6 +224,7 @@ namespace ElleLia.Providers {
         }
 
         private void CryptProviderAccepted(object sender, EventArgs e) {
+            SecureState = SecureChatState.Secured;
             SecureChatAccepted(this, e);
         }
 
@@ -273,6 +275,7 @@ namespace ElleLia.Providers {
             bool isSendOuterSide = SendMessageByProtocol(message);
             if (isSendOuterSide) {
                 IsSecurityModeOn = true;
+                SecureState = SecureChatState.Secured;
                 SecureChatAccepted(this, new EventArgs());
             }
             Active();
