@@ -1,8 +1,9 @@
 // Stand-in for the SIP/phone engine's ActiveX control (a COM device-and-network host that can't be
 // had here). It is found by the control's ProgId, keeps accounts and calls in memory, and raises the
 // control's events (phone started, account ready, incoming call, call status, call disconnected)
-// through the wrapper's own event sink. It registers with no server and carries no media: a remote
-// party is played by the caller through Ring and RemoteAnswer.
+// through the wrapper's own event sink, and serves its device configuration (one speaker, one
+// microphone, one camera). It registers with no server and carries no media: a remote party is
+// played by the caller through Ring, RemoteAnswer and RemoteHangup.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -19,6 +20,7 @@ namespace PhoneEngine
         private readonly AxPhoneEventMulticaster _events;
         private readonly AccountList _accounts;
         private readonly CallList _calls;
+        private readonly DeviceConfiguration _devices = new DeviceConfiguration();
 
         public StandInPhone()
         {
@@ -36,6 +38,8 @@ namespace PhoneEngine
         public override IAccountList Accounts { get { return _accounts; } }
 
         public override ICallList Calls { get { return _calls; } }
+
+        public override IDeviceConfiguration DeviceConfiguration { get { return _devices; } }
 
         public override void Start()
         {
@@ -97,6 +101,12 @@ namespace PhoneEngine
         public void RemoteAnswer(ICall call)
         {
             ((Call)call).SetStatus(ECallStatus.ECS_Connected);
+        }
+
+        /// <summary>The remote party hangs up, before or after the call was answered.</summary>
+        public void RemoteHangup(ICall call)
+        {
+            ((Call)call).SetStatus(ECallStatus.ECS_Disconnected);
         }
 
         internal void AccountChanged(Account account, EAccountStatus status)
@@ -301,5 +311,78 @@ namespace PhoneEngine
         {
             Items.Remove(call);
         }
+    }
+
+    /// <summary>The engine's devices (one output, one input, one camera) and the one chosen for each role.</summary>
+    public class DeviceConfiguration : IDeviceConfiguration
+    {
+        private readonly DeviceList _system = new DeviceList();
+
+        internal DeviceConfiguration()
+        {
+            _system.Items.Add(new Device("Speakers", EDeviceType.EDT_AudioOut));
+            _system.Items.Add(new Device("Microphone", EDeviceType.EDT_AudioIn));
+            _system.Items.Add(new Device("Camera", EDeviceType.EDT_Camera));
+            AutoConfig();
+        }
+
+        public IDeviceList SystemDevices { get { return _system; } }
+        public IDevice HeadsetSpeaker { get; set; }
+        public IDevice HeadsetMicrophone { get; set; }
+        public IDevice SpeakerphoneSpeaker { get; set; }
+        public IDevice SpeakerphoneMicrophone { get; set; }
+        public IDevice Ringer { get; set; }
+        public IDevice Camera { get; set; }
+
+        public bool DeviceConfigValid
+        {
+            get { return HeadsetSpeaker != null && HeadsetMicrophone != null; }
+        }
+
+        /// <summary>Each role left empty takes the first device of its type.</summary>
+        public void AutoConfig()
+        {
+            HeadsetSpeaker = Pick(HeadsetSpeaker, EDeviceType.EDT_AudioOut);
+            HeadsetMicrophone = Pick(HeadsetMicrophone, EDeviceType.EDT_AudioIn);
+            SpeakerphoneSpeaker = Pick(SpeakerphoneSpeaker, EDeviceType.EDT_AudioOut);
+            SpeakerphoneMicrophone = Pick(SpeakerphoneMicrophone, EDeviceType.EDT_AudioIn);
+            Ringer = Pick(Ringer, EDeviceType.EDT_AudioOut);
+            Camera = Pick(Camera, EDeviceType.EDT_Camera);
+        }
+
+        public void AutoConfigDeviceChanged()
+        {
+            AutoConfig();
+        }
+
+        public void Apply()
+        {
+        }
+
+        private IDevice Pick(IDevice current, EDeviceType type)
+        {
+            return current ?? _system.Items.FirstOrDefault(d => d.Type == type);
+        }
+    }
+
+    public class Device : IDevice
+    {
+        internal Device(string name, EDeviceType type)
+        {
+            Name = name;
+            Type = type;
+        }
+
+        public string Name { get; private set; }
+        public EDeviceType Type { get; private set; }
+    }
+
+    internal class DeviceList : IDeviceList
+    {
+        internal readonly List<IDevice> Items = new List<IDevice>();
+
+        public IEnumerator GetEnumerator() { return Items.ToList().GetEnumerator(); }
+        public IDevice this[int index] { get { return Items[index - 1]; } }
+        public int Count { get { return Items.Count; } }
     }
 }

@@ -3,6 +3,7 @@ using System.Windows;
 using NLog;
 using CommunicationProviders;
 using CommunicationProviders.EventsHandling;
+using CommunicationProviders.MultiGroupChat;
 using CommunicationProviders.Providers.Lync;
 using LyncWrapper.Args;
 using DataStore.Operations;
@@ -78,6 +79,7 @@ namespace GUI.Accounts {
       _provider.ConversationInvite += ConversationInvite;
       _provider.OnHistory += IMOnHistory;
       _provider.OnSecureChatHistory += IMOnSecureChatHistory;
+      _provider.NewChat += GroupChatManager.Instance.OnNewChat;
     }
 
     /// <summary>Processing secure chat messages.</summary>

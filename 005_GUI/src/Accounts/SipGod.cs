@@ -86,6 +86,7 @@ namespace GUI.Accounts
 			_counterPath = ProviderFactory.CounterPath;
 			_counterPath.Init(false);
 			_counterPath.EventCallDisconnect += CounterPathEventCallDisconnect;
+			_counterPath.EventCallMissed += EventCallMissed;
 			_counterPath.OnAccountLogout += SipOnAccountLogout;
 			_counterPath.GetBuddiesWithDomainFromDataBase = GetBuddiesWithDomain;
 			var phone = (AxPhone)_counterPath.ClientClass;

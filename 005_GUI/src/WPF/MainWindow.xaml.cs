@@ -481,6 +481,7 @@ namespace GUI.WPF {
             _lyncAccount = new LyncAccounts();
             _lyncAccount.OnHistory += OnHistoryCallback;
             _lyncAccount.OnSecureChatHistory += OnSecureChatHistoryCallback;
+            _lyncAccount.EnableAccounts();
             MainViewModel.Instance.SalesForceGod.OnStatusChanged += OnSalesForceStatusChanged;
             MainViewModel.Instance.SalesForceGod.Init();
             _cloudWebConnector = GUI.CloudWeb.HistoryServiceImplFactory.HistoryService();

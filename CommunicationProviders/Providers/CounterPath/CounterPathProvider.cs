@@ -39,6 +39,7 @@ namespace CommunicationProviders.Providers.CounterPath
         public event CallEventDelegate CreatingCall = delegate { };
         public event Action<object, string> CallStatusChanged = delegate { };
         public event Action<int, string> EventCallDisconnect = delegate { };
+        public event CallEventDelegate EventCallMissed = delegate { };
         public event EventHandler<AccountLogoutArgs> OnAccountLogout = delegate { };
         public event EventsHandling.EventHandlerContactOnline AccounttConnected = delegate { };
 
@@ -311,6 +312,12 @@ namespace CommunicationProviders.Providers.CounterPath
 
         public void CallStart(long historyRecordId, byte line, string address)
         {
+            SipCall call;
+            if (CallList.TryGetValue(line, out call))
+            {
+                call.HistoryId = historyRecordId;
+                return;
+            }
             CallStart(historyRecordId, line, address, new RemoteContact(address, string.Empty));
         }
 
@@ -371,6 +378,11 @@ namespace CommunicationProviders.Providers.CounterPath
             {
                 return;
             }
+            if (call.CallType == EnuCallTypes.Missed)
+            {
+                EventCallMissed(this, call);
+            }
+            History.SaveHistory(call, string.Empty, DateTime.Now.AddSeconds(-call.Duration), call.CallType != EnuCallTypes.Outgoing);
             CallList.Remove(call.Line);
             if (IsRecordingNow && LinesManager.Instance.ActiveLine == call.Line)
             {

@@ -67,6 +67,10 @@ namespace CommunicationProviders.Providers.CounterPath
             {
                 return;
             }
+            if (state == EnuCallStates.Finished && State == EnuCallStates.Incoming)
+            {
+                CallType = EnuCallTypes.Missed;
+            }
             State = state.Value;
             _time.Update(State);
             CallStateChanged(this, new CallStateChangedEventArgs(this, State));
