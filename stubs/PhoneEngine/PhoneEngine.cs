@@ -2,7 +2,7 @@
 // had here). It is found by the control's ProgId, keeps accounts and calls in memory, and raises the
 // control's events (phone started, account ready, incoming call, call status, call disconnected)
 // through the wrapper's own event sink, and serves its device configuration (one speaker, one
-// microphone, one camera). It registers with no server and carries no media: a remote party is
+// microphone, one camera) and its settings (named values in memory). It registers with no server and carries no media: a remote party is
 // played by the caller through Ring, RemoteAnswer and RemoteHangup.
 using System;
 using System.Collections;
@@ -21,6 +21,7 @@ namespace PhoneEngine
         private readonly AccountList _accounts;
         private readonly CallList _calls;
         private readonly DeviceConfiguration _devices = new DeviceConfiguration();
+        private readonly Settings _settings = new Settings();
 
         public StandInPhone()
         {
@@ -40,6 +41,8 @@ namespace PhoneEngine
         public override ICallList Calls { get { return _calls; } }
 
         public override IDeviceConfiguration DeviceConfiguration { get { return _devices; } }
+
+        public override ISettings Settings { get { return _settings; } }
 
         public override void Start()
         {
@@ -384,5 +387,49 @@ namespace PhoneEngine
         public IEnumerator GetEnumerator() { return Items.ToList().GetEnumerator(); }
         public IDevice this[int index] { get { return Items[index - 1]; } }
         public int Count { get { return Items.Count; } }
+    }
+
+    /// <summary>The engine's settings: named values kept in memory, one "name=value" line each when saved to a string.</summary>
+    public class Settings : ISettings
+    {
+        private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+
+        public string this[string field]
+        {
+            get { string value; return _values.TryGetValue(field, out value) ? value : string.Empty; }
+            set { _values[field] = value; }
+        }
+
+        public void SetValueEx(string field, string value, bool persist = true, bool encrypted = false)
+        {
+            _values[field] = value;
+        }
+
+        public bool Exists(string field)
+        {
+            return _values.ContainsKey(field);
+        }
+
+        public void Apply()
+        {
+        }
+
+        public void LoadFromString(string value, bool persist = true)
+        {
+            foreach (var line in value.Split('\n').Where(l => l.Contains("=")))
+            {
+                _values[line.Substring(0, line.IndexOf('='))] = line.Substring(line.IndexOf('=') + 1);
+            }
+        }
+
+        public string SaveToString()
+        {
+            return string.Join("\n", _values.Select(v => v.Key + "=" + v.Value));
+        }
+
+        public void Merge(ISettings value)
+        {
+            LoadFromString(value.SaveToString());
+        }
     }
 }

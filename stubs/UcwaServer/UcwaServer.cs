@@ -30,7 +30,6 @@ namespace UcwaServer
         private readonly Dictionary<string, App> _apps = new Dictionary<string, App>();
         private readonly Dictionary<string, Conv> _convs = new Dictionary<string, Conv>();
         private HttpListener _listener;
-        private int _nextId;
 
         /// <summary>Adds a user who can sign in; id is the sign-in address without "sip:".</summary>
         public void AddUser(string id, string password, string name)
@@ -449,7 +448,7 @@ namespace UcwaServer
 
         private string NextId()
         {
-            return (++_nextId).ToString();
+            return Guid.NewGuid().ToString("N");
         }
 
         private static string StripSip(string uri)
