@@ -93,29 +93,12 @@ namespace SocialServer
             _listener = new HttpListener();
             _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
             _listener.Start();
-            new Thread(Listen) { IsBackground = true, Name = "FacebookService" }.Start();
+            new Thread(() => SocialServer.Listen(_listener, Serve)) { IsBackground = true, Name = "FacebookService" }.Start();
         }
 
         public void Stop()
         {
             _listener.Close();
-        }
-
-        private void Listen()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = _listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                ThreadPool.QueueUserWorkItem(state => Serve(context));
-            }
         }
 
         private void Serve(HttpListenerContext context)

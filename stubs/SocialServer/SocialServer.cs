@@ -179,7 +179,7 @@ namespace SocialServer
             _listener = new HttpListener();
             _listener.Prefixes.Add(_url + "/");
             _listener.Start();
-            new Thread(Listen) { IsBackground = true, Name = "SocialServer" }.Start();
+            new Thread(() => Listen(_listener, Serve)) { IsBackground = true, Name = "SocialServer" }.Start();
             _keepAlive = new Timer(state =>
             {
                 lock (_lock)
@@ -208,20 +208,21 @@ namespace SocialServer
             _listener.Close();
         }
 
-        private void Listen()
+        // Serves each request of the listener on the pool until it is closed.
+        internal static void Listen(HttpListener listener, Action<HttpListenerContext> serve)
         {
-            while (_listener.IsListening)
+            while (listener.IsListening)
             {
                 HttpListenerContext context;
                 try
                 {
-                    context = _listener.GetContext();
+                    context = listener.GetContext();
                 }
                 catch (Exception)
                 {
                     return;
                 }
-                ThreadPool.QueueUserWorkItem(state => Serve(context));
+                ThreadPool.QueueUserWorkItem(state => serve(context));
             }
         }
 
