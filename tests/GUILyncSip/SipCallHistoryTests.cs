@@ -72,5 +72,16 @@ namespace Tests.GUILyncSip
             Assert.Same(missed, _history.Single());
             Assert.Equal(EnuCallTypes.Missed, missed.CallType);
         }
+
+        /// <summary>At engine start SipGod (ComPhoneOnPhoneStartedinThread) fills each profile's unset devices from the engine's.</summary>
+        [Fact]
+        public void EngineStart_FillsTheProfilesDevicesFromTheEngine()
+        {
+            global::GarviDex.TorbeLioManager.COM_Phone = (AxVellaNix.AxPhone)_provider.ClientClass;
+            var audio = new global::GarviDex.Objects.TorbeLioAudioVideo();
+            audio.SetDefaultDevices();
+            Assert.False(string.IsNullOrEmpty(audio.HeadsetSpeaker));
+            Assert.False(string.IsNullOrEmpty(audio.HeadsetMicrophone));
+        }
     }
 }
