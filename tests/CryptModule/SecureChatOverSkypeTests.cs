@@ -25,6 +25,8 @@ namespace Tests.CryptModule
             var bob = new SkypeProvider();
             BaseChat aliceChat = null, bobChat = null;
             var requested = false;
+            var history = new System.Collections.Generic.List<string>();
+            alice.OnHistory += (s, m, t) => history.Add(m);
             alice.NewChat += c => aliceChat = c;
             bob.NewChat += c => { bobChat = c; c.SecuringRequest += (s, e) => requested = true; };
             SignIn(alice, "sc.alice");
@@ -46,6 +48,7 @@ namespace Tests.CryptModule
             Assert.Equal("hello alice", atAlice);
             var wire = new[] { alice, bob }.SelectMany(p => ((SkypeClient.Client)p.ClientClass).Chats).SelectMany(c => c.Messages);
             Assert.DoesNotContain(wire, m => m.Body.Contains("hello"));
+            Assert.DoesNotContain(history, m => m.Contains("<"));
         }
     }
 }

@@ -80,7 +80,8 @@ namespace CommunicationProviders.Providers.Lync
                 _account.Account.CreateChat(RemoteAddress, message);
                 sent = true;
             }
-            if (sent)
+            // Secure-chat protocol messages stay out of the plain history, as BaseChat keeps our own.
+            if (sent && !CryptModule.CryptProvider.IsSecurityProtocol(message))
             {
                 OutgoingMessageHandler(message, DateTime.Now);
             }

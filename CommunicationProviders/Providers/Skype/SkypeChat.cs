@@ -70,7 +70,11 @@ namespace CommunicationProviders.Providers.Skype
             {
                 return false;
             }
-            OutgoingMessageHandler(message, DateTime.Now);
+            // Secure-chat protocol messages stay out of the plain history, as BaseChat keeps our own.
+            if (!CryptModule.CryptProvider.IsSecurityProtocol(message))
+            {
+                OutgoingMessageHandler(message, DateTime.Now);
+            }
             return true;
         }
 
