@@ -2,8 +2,8 @@
 // had here). It is found by the control's ProgId, keeps accounts and calls in memory, and raises the
 // control's events (phone started, account ready, incoming call, call status, call disconnected)
 // through the wrapper's own event sink, and serves its device configuration (one speaker, one
-// microphone, one camera) and its settings (named values in memory). It registers with no server and carries no media: a remote party is
-// played by the caller through Ring, RemoteAnswer and RemoteHangup.
+// microphone, one camera) and its settings (named values in memory). It registers with no server and
+// carries no media: a remote party is played by the caller through Ring, RemoteAnswer and RemoteHangup.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -44,7 +44,7 @@ namespace Tests.CommunicationProviders2
             _server.Stop();
         }
 
-        private static void WaitFor(Func<bool> condition)
+        internal static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
             while (!condition() && watch.ElapsedMilliseconds < 15000)

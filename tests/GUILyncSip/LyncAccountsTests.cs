@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 using CommunicationProviders;
 using CommunicationProviders.MultiGroupChat;
 using CommunicationProviders.Providers.Lync;
@@ -17,6 +15,7 @@ using GUI.ChatManagement;
 using LyncWrapper;
 using LyncWrapper.Args;
 using LyncWrapper.Enums;
+using Tests.CommunicationProviders2;
 using Xunit;
 
 namespace Tests.GUILyncSip
@@ -74,14 +73,6 @@ namespace Tests.GUILyncSip
             _server.Stop();
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition() && watch.ElapsedMilliseconds < 15000)
-                Thread.Sleep(50);
-            Assert.True(condition());
-        }
-
         /// <summary>Behind the account gate: what LyncAccountCommander does with the profile's enabled account.</summary>
         private void SignInBehindTheGate()
         {
@@ -89,7 +80,7 @@ namespace Tests.GUILyncSip
             var account = ProviderFactory.LyncProvider.CreateAccount(_profileAccount.UserID, _profileAccount.Password,
                 _profileAccount.Host, _profileAccount.ExternalDomain, false);
             account.Login();
-            WaitFor(() => _facade.Connected && account.Connected && ContactListMethods.Instance.IsBuddyExist("ben@lync.test", BuddyType.Lync));
+            LyncProviderTests.WaitFor(() => _facade.Connected && account.Connected && ContactListMethods.Instance.IsBuddyExist("ben@lync.test", BuddyType.Lync));
         }
 
         [Fact]
@@ -122,15 +113,15 @@ namespace Tests.GUILyncSip
             try
             {
                 ben.Enable = true;
-                WaitFor(() => ben.IsConnected());
+                LyncProviderTests.WaitFor(() => ben.IsConnected());
 
                 new LyncOpenChatCommand("sip:ben@lync.test", -1, false).Execute();
                 Assert.Equal("ben@lync.test", shown.RemoteAddress);
                 Assert.True(shown.SendMessage("Hello Ben"));
-                WaitFor(() => benSide != null && benSide.State == MessagingState.Connected);
+                LyncProviderTests.WaitFor(() => benSide != null && benSide.State == MessagingState.Connected);
                 Assert.True(benSide.SendMessage("Hi Ann"));
 
-                WaitFor(() => { lock (saved) return saved.Contains("[IN]Hi Ann"); });
+                LyncProviderTests.WaitFor(() => { lock (saved) return saved.Contains("[IN]Hi Ann"); });
                 Assert.Contains("[OT]Hello Ben", saved);
             }
             finally
