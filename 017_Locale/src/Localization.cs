@@ -380,9 +380,10 @@ namespace Locale
             "Text",
         };
 
-        // Resource manager.
+        // Resource manager. The built table keeps one name of a pair differing in case only (CONNECTED and
+        // Connected), so the lookup ignores case to find both.
         private static ResourceManager _resourceManager =
-            new ResourceManager("Locale.strings", Assembly.GetExecutingAssembly());
+            new ResourceManager("Locale.strings", Assembly.GetExecutingAssembly()) { IgnoreCase = true };
 
         /// <summary>
         /// GetCurrentClassLogger names the logger after this class; both unsupported-culture
