@@ -77,13 +77,15 @@ namespace Tests.GUIG2
         {
             var tag = Guid.NewGuid().ToString("N").Substring(0, 8);
             var file = Path.GetTempFileName();
-            File.WriteAllLines(file, new[] { "First Name\tExtensible Messaging and Presence Protocol0\tEmail Address0", "Cid\tcid@" + tag + "\tcid@" + tag });
+            // Cid's XMPP address is also his e-mail, Emil's is not: both are looked up where the import stores them.
+            File.WriteAllLines(file, new[] { "First Name\tExtensible Messaging and Presence Protocol0\tEmail Address0", "Cid\tcid@" + tag + "\tcid@" + tag, "Emil\temil.s@" + tag + "\temil@" + tag });
             try
             {
                 Assert.Equal(0, Import(file, "Imported " + tag));
-                Assert.Equal(1, Import(file, "Imported " + tag));
+                Assert.Equal(2, Import(file, "Imported " + tag));
 
                 Assert.Single(ContactListMethods.Instance.GetContactsWithEmail("cid@" + tag));
+                Assert.Single(ContactListMethods.Instance.GetContactsWithEmail("emil@" + tag));
             }
             finally
             {

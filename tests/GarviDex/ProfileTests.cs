@@ -84,6 +84,7 @@ namespace Tests.GarviDex
 
                 Assert.True(profile.NeedCreateNewProfile);
                 Assert.NotNull(profile.ActiveProfile.AudioVideo);
+                Assert.True(profile.App.ShowHistory);
                 profile.SaveProfiler(path);
                 Assert.Contains("<GWTalk>", File.ReadAllText(path));
             }

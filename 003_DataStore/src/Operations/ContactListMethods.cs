@@ -246,7 +246,7 @@ namespace DataStore.Operations
 
         public Contact GetContactWithEmailForImport(ObvoRiaEntities dataStore, string email, bool includeOnline)
         {
-            return GetContactsForBuddy(dataStore, email, BuddyType.Email)
+            return GetContactsForBuddy(dataStore, email, BuddyType.XMPP)
                 .FirstOrDefault(p => includeOnline || !IsOnlineCategory(p.Category));
         }
 

@@ -66,6 +66,7 @@ namespace GUI.Import
             _workerExport.DoWork += ExportDoWork;
             _workerExport.ProgressChanged += bgwExport_ProgressChanged;
             _workerExport.RunWorkerCompleted += bgwImportExport_RunWorkerCompleted;
+            OnNeedShowExportProgress += _workerExport.ReportProgress;
 
             _workerImport = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             _workerImport.DoWork += ImportDoWork;
@@ -108,8 +109,8 @@ namespace GUI.Import
             {
                 _cancelExport = true;
                 _workerExport.CancelAsync();
-                _formExportProgress = null;
             }
+            _formExportProgress = null;
         }
 
         private void bgwExport_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -412,6 +413,10 @@ namespace GUI.Import
 
         private void bgwImportExport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (_formExportProgress != null)
+            {
+                _formExportProgress.Close();
+            }
         }
     }
 }

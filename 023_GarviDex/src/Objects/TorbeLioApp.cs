@@ -59,7 +59,7 @@ namespace GarviDex.Objects
         public bool ShowNotesWindowOnCallStart;
 
         [DataSourceField(DBFieldName = "ShowHistory", DirectoryFieldName = "ShowHistory")]
-        public bool ShowHistory;
+        public bool ShowHistory = true;
 
         [DataSourceField(DBFieldName = "SignalTOS", DirectoryFieldName = "SignalTOS")]
         public int SignalTOS;
