@@ -163,7 +163,7 @@ namespace SocialServer
                 var message = new JObject
                 {
                     ["activity"] = new JObject { ["id"] = id, ["title"] = text, ["url"] = _url + "/activities/" + id, ["updated"] = DateTime.UtcNow.ToString("o"), ["object"] = new JObject { ["content"] = text } },
-                    ["person"] = new JObject { ["id"] = member.Id, ["displayName"] = member.Name, ["url"] = _url + "/profile/" + member.Id }
+                    ["person"] = GooglePersonJson(member)
                 };
                 foreach (var connection in _hubConnections.Values.Where(c => c.Listener))
                 {
@@ -566,7 +566,17 @@ namespace SocialServer
                 Send(response, 401, "Unauthorized", new JObject { ["error"] = new JObject { ["code"] = 401, ["message"] = "Invalid Credentials" } }.ToString());
                 return;
             }
-            Send(response, 200, "OK", new JObject { ["id"] = member.Id, ["displayName"] = member.Name, ["url"] = _url + "/profile/" + member.Id }.ToString());
+            Send(response, 200, "OK", GooglePersonJson(member).ToString());
+        }
+
+        /// <summary>A Google+ person resource: its image is the member's avatar.</summary>
+        private JObject GooglePersonJson(Member member)
+        {
+            return new JObject
+            {
+                ["id"] = member.Id, ["displayName"] = member.Name, ["url"] = _url + "/profile/" + member.Id,
+                ["image"] = new JObject { ["url"] = _url + "/avatars/" + member.ScreenName }
+            };
         }
 
         #endregion

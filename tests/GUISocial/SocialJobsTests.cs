@@ -10,6 +10,7 @@ using DataStore;
 using ElleLia.SocialMedia;
 using ElleLia.SocialMedia.Manager;
 using ElleLia.SocialMedia.Twitter;
+using Google.Apis.Plus.v1.Data;
 using GUI.WPF.TimeLine.SchedulePost.DataHelpers;
 using GUI.WPF.TimeLine.Twitter;
 using GUI.WPF.TimeLine.Twitter.Command;
@@ -114,11 +115,13 @@ namespace Tests.GUISocial
         }
 
         /// <summary>
-        /// The timeline account's hub connection as GPTimelineAccountCommander opens and subscribes it; the commander's own
-        /// run of it logs through a WPF window, and its hand-on to GPlusManager.Items goes through the WPF dispatcher.
+        /// The timeline account's hub connection as GPTimelineAccountCommander drives it: opened and subscribed
+        /// (sendHubMessage), then started again at the end of HandleGPTimelineItems; each event parsed as its
+        /// HandleHubMessage does. Under Mono the commander's own run stops at its WPF visual log before it subscribes,
+        /// and its hand-on to GPlusManager.Items goes through the WPF dispatcher.
         /// </summary>
         [Fact]
-        public void GPlus_HubEventsReachTheTimelineAccount()
+        public void GPlus_HubActivitiesBecomePostsAfterTheClosingStart()
         {
             var account = ProviderFactory.GPTimelineProvider.CreateGPTimelineAccount("g-hub", string.Empty);
             var events = new System.Collections.Concurrent.BlockingCollection<string>();
@@ -127,13 +130,21 @@ namespace Tests.GUISocial
             {
                 account.StartHubConnection(_f.Url + "/hub", null);
                 for (int i = 0; i < 100 && !account.GetConnected(); i++) Thread.Sleep(100);
-                account.SendHubMessage("{ \"auth_email\" : \"carol@test\", \"event\": \"subscribe\", \"role\": \"listener\" }");
+                account.SendHubMessage("{ \"auth_email\" : \"alice@test\", \"event\": \"subscribe\", \"role\": \"listener\" }");
+                account.StartHubConnection(_f.Url + "/hub", null);
 
-                _f.Server.PublishActivity("carol", "Carol on Google+");
+                _f.Server.PublishActivity("alice", "Alice on Google+");
 
                 string data;
                 Assert.True(events.TryTake(out data, 15000));
-                Assert.Equal("Carol on Google+", (string)Newtonsoft.Json.Linq.JObject.Parse(data)["activity"]["object"]["content"]);
+                var message = Newtonsoft.Json.Linq.JObject.Parse(data);
+                var post = new GPlusParser().Parse(message["activity"].ToObject<Activity>(), message["person"].ToObject<Person>());
+                Assert.Equal("Alice on Google+", post.Text);
+                Assert.Equal("Alice Able", post.User.FullName);
+                Assert.Equal(new byte[] { 1, 2, 3 }, post.User.Avatar);
+                _f.Server.PublishActivity("alice", "Alice again");
+                Assert.True(events.TryTake(out data, 15000));
+                Assert.Contains("Alice again", data);
             }
             finally
             {

@@ -63,16 +63,21 @@ namespace Tests.PelnoTroSocialMedia
         }
 
         [Fact]
-        public void AWrongTokenIsRefusedAndTheAccountStaysOffline()
+        public void AWrongTokenIsRefusedAndTheTokenFixedInTheProfileSignsInOnReconnect()
         {
             int refused = 0;
             FacebookManager.Instance.OnInvalidToken += (s, e) => refused++;
-            SaveAccount("fiona.wrong", "forged");
+            SaveAccount("fiona", "forged");
 
             _commander.SetAccountsOnline();
 
             Assert.Equal(1, refused);
-            Assert.False(FacebookProvider.GetInstance.GetFacebookAccount("fiona.wrong").Connected);
+            Assert.False(FacebookProvider.GetInstance.GetFacebookAccount("fiona").Connected);
+
+            SaveAccount("fiona", _service.Grant("fiona"));
+            _commander.ReconnectAccounts();
+
+            Assert.True(FacebookProvider.GetInstance.GetFacebookAccount("fiona").Connected);
         }
     }
 }

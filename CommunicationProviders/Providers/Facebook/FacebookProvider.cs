@@ -61,6 +61,7 @@ namespace CommunicationProviders.Providers.Facebook
                 account = new FacebookAccount(this, userId, token);
                 _accounts.Add(account);
             }
+            account.SetToken(token);
             return account;
         }
 
@@ -130,6 +131,12 @@ namespace CommunicationProviders.Providers.Facebook
             : base(EnuProtocols.Facebook, userId, token, "facebook.com", 0, userId)
         {
             _provider = provider;
+        }
+
+        /// <summary>Takes the token the account signs in with from then on.</summary>
+        internal void SetToken(string token)
+        {
+            Password = token;
         }
 
         public bool Connected

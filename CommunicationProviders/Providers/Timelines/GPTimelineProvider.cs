@@ -45,6 +45,7 @@ namespace CommunicationProviders.Providers.GooglePlus
     public class GPTimelineAccount
     {
         private Connection _hub;
+        private string _address;
 
         internal GPTimelineAccount(string id)
         {
@@ -74,9 +75,15 @@ namespace CommunicationProviders.Providers.GooglePlus
             RefreshToken = refreshToken;
         }
 
+        /// <summary>Opens the hub connection; a running one to the same address is kept, with its subscription.</summary>
         public void StartHubConnection(string address, Proxy proxy)
         {
+            if (_hub != null && _hub.State != ConnectionState.Disconnected && address == _address)
+            {
+                return;
+            }
             StopHubConnection();
+            _address = address;
             _hub = new Connection(address);
             if (proxy != null && !string.IsNullOrEmpty(proxy.Host))
             {
