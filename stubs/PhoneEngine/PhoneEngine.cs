@@ -120,7 +120,8 @@ namespace PhoneEngine
 
         internal void CallChanged(Call call, ECallStatus status)
         {
-            _events.OnCallStatus(call, status);
+            // As a COM event source, the engine goes on whatever the client's handler answers, a failure included.
+            try { _events.OnCallStatus(call, status); } catch (Exception) { }
             if (status == ECallStatus.ECS_Disconnected)
             {
                 _calls.Items.Remove(call);

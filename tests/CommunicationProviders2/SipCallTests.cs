@@ -50,7 +50,7 @@ namespace Tests.CommunicationProviders2
             IAbstractCall created = null;
             var states = new List<EnuCallStates>();
             int? disconnectCode = null;
-            _provider.CreatingCall += (s, c) => { created = c; ((SipCall)c).CallStateChanged += (o, e) => states.Add(e.State); };
+            _provider.CreatingCall += (s, c) => { created = c; states.Add(c.State); ((SipCall)c).CallStateChanged += (o, e) => states.Add(e.State); };
             _provider.EventCallDisconnect += (code, reason) => disconnectCode = code;
 
             _provider.CallTo(new RemoteContact("555", "Bob"));

@@ -55,28 +55,34 @@ namespace Tests.GUISkype
         /// <summary>The facade's handlers leave the shared provider, and its account signs out, for the other tests.</summary>
         public void Dispose()
         {
-            for (var type = typeof(SkypeProvider); type != typeof(object); type = type.BaseType)
-                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
-                {
-                    var handlers = field.GetValue(ProviderFactory.Skype) as Delegate;
-                    if (handlers == null)
-                        continue;
-                    foreach (var handler in handlers.GetInvocationList().Where(h => h.Target == _god))
-                        handlers = Delegate.Remove(handlers, handler);
-                    field.SetValue(ProviderFactory.Skype, handlers);
-                }
+            LeaveProvider(ProviderFactory.Skype, _god);
             foreach (var account in ProviderFactory.Skype.GetListAccounts.ToArray())
                 ProviderFactory.Skype.DeleteAccount(account);
             ProviderFactory.Skype.Shutdown();
         }
 
-        private static void EndsInWpf(Action action)
+        /// <summary>Takes a facade's handlers off a shared provider's events.</summary>
+        internal static void LeaveProvider(object provider, object god)
+        {
+            for (var type = provider.GetType(); type != typeof(object); type = type.BaseType)
+                foreach (var field in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly))
+                {
+                    var handlers = field.GetValue(provider) as Delegate;
+                    if (handlers == null)
+                        continue;
+                    foreach (var handler in handlers.GetInvocationList().Where(h => h.Target == god))
+                        handlers = Delegate.Remove(handlers, handler);
+                    field.SetValue(provider, handlers);
+                }
+        }
+
+        internal static void EndsInWpf(Action action)
         {
             try
             {
                 action();
             }
-            catch (Exception e) when (e.Message.Contains("assembly 'Presentation"))
+            catch (Exception e) when (e.ToString().Contains("assembly 'Presentation"))
             {
             }
         }
@@ -88,6 +94,15 @@ namespace Tests.GUISkype
             Assert.True(_god.IsInited);
             Assert.True(_god.AccountIsConnected());
             Assert.Same(ProviderFactory.Skype, _chatCommands.SkypeProvider);
+        }
+
+        /// <summary>The volume the settings set through the client's audio devices reaches Skype once it is signed in.</summary>
+        [Fact]
+        public void SpeakerVolume_ReachesTheSkypeClient()
+        {
+            GUI.DeviceController.AudioDeviceProxy.Instance.VolumeSpeaker = 40;
+
+            Assert.Equal(40, _client.SpeakerVolume);
         }
 
         [Fact]

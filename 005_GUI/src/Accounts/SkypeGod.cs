@@ -432,7 +432,7 @@ namespace GUI.Accounts
         public bool IsInited
         {
             get { return _skypeProvide != null && 
-                _skypeProvide.Status == EnuProviderStatus.Inited; }
+                _skypeProvide.Status == EnuProviderStatus.Connected; }
         }
         public int ChatsCount
         {
@@ -505,7 +505,7 @@ namespace GUI.Accounts
             if (!IsInited)
                 return;
 
-            if (_skypeProvide != null && _skypeProvide.Status == EnuProviderStatus.Inited)
+            if (_skypeProvide != null && _skypeProvide.Status == EnuProviderStatus.Connected)
             {
                 _skypeProvide.SetProxy(enable, port, domain,
                     userName,

@@ -342,8 +342,8 @@ namespace CommunicationProviders.Providers.CounterPath
             var call = new SipCall(_phone.Calls.Add(), line, historyRecordId, EnuCallTypes.Outgoing, remoteParty);
             CallList[line] = call;
             LinesManager.Instance.ActiveLine = line;
-            CreatingCall(this, call);
             call.Call.Dial(account, address);
+            CreatingCall(this, call);
         }
 
         private void PhoneOnIncomingCall(object sender, _IPhoneEvents_OnIncomingCallEvent e)

@@ -73,7 +73,7 @@ namespace CommunicationProviders.Providers.Skype
             Client.AuthorizationRequested += ClientAuthorizationRequested;
             Client.MessageReceived += ClientMessageReceived;
             Client.CallStatusChanged += ClientCallStatusChanged;
-            Status = EnuProviderStatus.Inited;
+            Status = EnuProviderStatus.Connected;
             RaiseCoreInitComplite(InitializationState.Successful);
         }
 
