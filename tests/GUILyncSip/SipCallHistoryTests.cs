@@ -11,8 +11,8 @@ using Xunit;
 namespace Tests.GUILyncSip
 {
     /// <summary>
-    /// Calls' history as SipGod hands it on to MainWindow.OnHistoryCallback, over the engine's stand-in. SipGod itself
-    /// can't take part under Mono: its call pop-ups are WPF windows. SIP accounts stay behind the licence
+    /// Calls' history as SipGod hands it on to MainWindow.OnHistoryCallback, over the engine's stand-in. SipGod's own
+    /// dialling is in SipGodTests. SIP accounts stay behind the licence
     /// (SipAccountCommander.IsAllowed): the account is logged in at the provider, behind it.
     /// </summary>
     [Collection("DataStore")]
