@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using GUI.Forms;
 using GUI.Import;
@@ -19,8 +20,11 @@ namespace Tests.GUIG2
         [Fact]
         public void Export_ClosesItsProgress_AndASecondExportWritesItsFile()
         {
+            // The Export button runs on the UI thread, whose context takes the worker's completion; xunit's own does not.
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
-            var timer = new Timer { Interval = 50 };
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null);
@@ -49,6 +53,7 @@ namespace Tests.GUIG2
             finally
             {
                 timer.Dispose();
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
     }
