@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -20,9 +21,10 @@ namespace Tests.GUIG2
         [Fact]
         public void Export_ClosesItsProgress_AndASecondExportWritesItsFile()
         {
-            // The Export button runs on the UI thread, whose context takes the worker's completion; xunit's own does not.
+            // The Export button runs on the UI thread, whose dispatcher runs the worker's completion there. Mono's dialog
+            // installs a WinForms context that posts to the thread of an earlier test, so the test's own stands in for it.
             var context = SynchronizationContext.Current;
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            var uiThread = new UiThreadContext();
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -31,6 +33,7 @@ namespace Tests.GUIG2
                 if (dialog != null)
                 {
                     dialog.Controls.OfType<ComboBox>().Single(c => c.Text == "GWContacts.csv").Text = file;
+                    SynchronizationContext.SetSynchronizationContext(uiThread);
                     ((Button)dialog.AcceptButton).PerformClick();
                 }
             };
@@ -44,6 +47,7 @@ namespace Tests.GUIG2
                     while (Application.OpenForms.OfType<ProgressForm>().Any(f => f.Visible) && watch.ElapsedMilliseconds < 10000)
                     {
                         Application.DoEvents();
+                        uiThread.RunPosted();
                     }
                     Assert.False(Application.OpenForms.OfType<ProgressForm>().Any(f => f.Visible));
                     Assert.NotEmpty(File.ReadAllText(file));
@@ -54,6 +58,25 @@ namespace Tests.GUIG2
             {
                 timer.Dispose();
                 SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        private class UiThreadContext : SynchronizationContext
+        {
+            private readonly ConcurrentQueue<Action> _posted = new ConcurrentQueue<Action>();
+
+            public override void Post(SendOrPostCallback callback, object state)
+            {
+                _posted.Enqueue(() => callback(state));
+            }
+
+            public void RunPosted()
+            {
+                Action action;
+                while (_posted.TryDequeue(out action))
+                {
+                    action();
+                }
             }
         }
     }
