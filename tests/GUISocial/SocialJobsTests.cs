@@ -6,7 +6,6 @@ using System.Net.Sockets;
 using System.Threading;
 using CommunicationProviders;
 using CommunicationProviders.Providers.LinkedIn;
-using DataStore;
 using ElleLia.SocialMedia;
 using ElleLia.SocialMedia.Manager;
 using ElleLia.SocialMedia.Twitter;
@@ -180,20 +179,7 @@ namespace Tests.GUISocial
             {
                 account.AccessToken = grant[0];
                 account.SecretToken = grant[1];
-                PostInfo post;
-                using (var store = new ObvoRiaEntities(Constants.DefaultConnectionString))
-                {
-                    post = PostInfo.CreatePostInfo(0, "due " + Guid.NewGuid(), string.Empty, DateTime.Now.AddMinutes(-1), "public");
-                    var scheduled = ScheduledPost.CreateScheduledPost(0, Guid.NewGuid().ToString(), SPDataManager.RStatusWaiting);
-                    scheduled.AccountType = "LinkedIn";
-                    post.ScheduledPosts.Add(scheduled);
-                    store.AddToPostInfoes(post);
-                    store.SaveChanges();
-                }
-
-                SPDataManager.Instance.ImmediatelyPost(new List<int> { (int)post.Id });
-
-                Assert.Equal(SPDataManager.RStatusPosted, SPDataManager.Instance.GetAllPostAccounts_SQL(post).Single().Status);
+                Assert.Equal(SPDataManager.RStatusPosted, Tests.KomnikatorService.ScheduledPostingTests.PostDueNow("LinkedIn"));
             }
             finally
             {

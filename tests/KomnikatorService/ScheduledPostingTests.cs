@@ -41,26 +41,32 @@ namespace Tests.KomnikatorService
             try
             {
                 TwitterManager.Instance.Login(new AccessToken { Token = grant[0], TokenSecret = grant[1] });
-                PostInfo post;
-                using (var store = new ObvoRiaEntities(Constants.DefaultConnectionString))
-                {
-                    post = PostInfo.CreatePostInfo(0, "due " + Guid.NewGuid(), string.Empty, DateTime.Now.AddMinutes(-1), "public");
-                    var account = ScheduledPost.CreateScheduledPost(0, Guid.NewGuid().ToString(), SPDataManager.RStatusWaiting);
-                    account.AccountType = "Twitter";
-                    post.ScheduledPosts.Add(account);
-                    store.AddToPostInfoes(post);
-                    store.SaveChanges();
-                }
-
-                SPDataManager.Instance.ImmediatelyPost(new List<int> { (int)post.Id });
-
-                Assert.Equal(SPDataManager.RStatusPosted, SPDataManager.Instance.GetAllPostAccounts_SQL(post).Single().Status);
+                Assert.Equal(SPDataManager.RStatusPosted, PostDueNow("Twitter"));
             }
             finally
             {
                 TwitterManager.Instance.Logout();
                 server.Stop();
             }
+        }
+
+        /// <summary>Stores a post due a minute ago for one account of the type, posts the due posts, and gives that account's status.</summary>
+        internal static int PostDueNow(string accountType)
+        {
+            PostInfo post;
+            using (var store = new ObvoRiaEntities(Constants.DefaultConnectionString))
+            {
+                post = PostInfo.CreatePostInfo(0, "due " + Guid.NewGuid(), string.Empty, DateTime.Now.AddMinutes(-1), "public");
+                var account = ScheduledPost.CreateScheduledPost(0, Guid.NewGuid().ToString(), SPDataManager.RStatusWaiting);
+                account.AccountType = accountType;
+                post.ScheduledPosts.Add(account);
+                store.AddToPostInfoes(post);
+                store.SaveChanges();
+            }
+
+            SPDataManager.Instance.ImmediatelyPost(new List<int> { (int)post.Id });
+
+            return SPDataManager.Instance.GetAllPostAccounts_SQL(post).Single().Status;
         }
     }
 }
