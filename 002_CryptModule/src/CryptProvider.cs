@@ -331,7 +331,7 @@ namespace CryptModule
                         if (this.SecureState == SecureChatState.RequestOut)
                         {
                             OnAcceptedKey();
-                            ReceivedPublicKey = xdoc.Descendants(RAccepted).FirstOrDefault().FirstNode.ToString(SaveOptions.DisableFormatting);
+                            ReceivedPublicKey = xdoc.Descendants(RAccepted).Descendants(RPublicKey).FirstOrDefault().FirstNode.ToString(SaveOptions.DisableFormatting);
                         }
                         break;
 
@@ -362,7 +362,7 @@ namespace CryptModule
                     case RFileTransferAccept:
                         if (this.SecureState != SecureChatState.Secured)
                         {
-                            ReceivedPublicKey = xdoc.Descendants(RFileTransferAccept).FirstOrDefault().FirstNode.ToString(SaveOptions.DisableFormatting);
+                            ReceivedPublicKey = xdoc.Descendants(RFileTransferAccept).Descendants(RPublicKey).FirstOrDefault().FirstNode.ToString(SaveOptions.DisableFormatting);
                         }
                         OnAcceptedKeyFileTransfer();
                         break;
@@ -430,7 +430,7 @@ namespace CryptModule
         {
             try
             {
-                ReceivedTimeOut = Convert.ToInt32(document.Descendants(ROpen).Attributes(RTimeout).FirstOrDefault().Value);
+                ReceivedTimeOut = Convert.ToInt32(document.Descendants().Attributes(RTimeout).FirstOrDefault().Value);
             }
             catch (Exception e)
             {
