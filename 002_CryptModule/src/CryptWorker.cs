@@ -84,7 +84,7 @@ namespace CryptModule
             catch (Exception ex)
             {
                 RLogger.Log(LogLevel.Error, ex);
-                return string.Empty;
+                throw;
             }
         }
 
@@ -183,7 +183,6 @@ namespace CryptModule
                     {
                         Cancel();
                         fileWriter.Close();
-                        ClearData(path);
                         ClearData(outputFileName);
                         return;
                     }
@@ -214,7 +213,6 @@ namespace CryptModule
                         Cancel();
                         OnError(ex, fileReader, fileWriter,
                             Locale.Localization.GetString("CannotDecryptFile"));
-                        ClearData(path);
                         ClearData(outputFileName);
                         return;
                     }
