@@ -30,9 +30,11 @@ namespace CryptModule
 
         internal void CreateKeys(int keySize)
         {
-            var csp = new RSACryptoServiceProvider(keySize);
-            _ourPublicKey = csp.ToXmlString(false);
-            _privateKey = csp.ToXmlString(true);
+            using (var csp = new RSACryptoServiceProvider(keySize))
+            {
+                _ourPublicKey = csp.ToXmlString(false);
+                _privateKey = csp.ToXmlString(true);
+            }
         } 
     }
 }
