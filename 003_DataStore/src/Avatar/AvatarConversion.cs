@@ -37,6 +37,11 @@ namespace DataStore.Avatar
 				}
 
 				var result = GetResizedImage(img, GetScaledRectangle(img));
+				if (ReferenceEquals(result, img))
+				{
+					result = new Bitmap(img);
+				}
+				img.Dispose();
 
 				return result;
 			}
