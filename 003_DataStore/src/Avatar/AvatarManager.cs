@@ -77,6 +77,7 @@ namespace DataStore.Avatar
 			if (buddy.Contact.Avatar == null)
 			{
 				buddy.Contact.Avatar = newAvatarData;
+				shouldSaveToDataBase = true;
 			}
 			
 			if (shouldSaveToDataBase)
