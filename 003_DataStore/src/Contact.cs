@@ -71,7 +71,7 @@ namespace DataStore
             if ((avatar == null ? otherAvatar == null : otherAvatar != null && avatar.SequenceEqual(otherAvatar)) &&
                 this.Birthday == contact.Birthday &&
                 this.Business_Address == contact.Business_Address &&
-                this.Category.Id == contact.Category.Id &&
+                (this.Category == null ? contact.Category == null : contact.Category != null && this.Category.Id == contact.Category.Id) &&
                 this.Company == contact.Company &&
                 this.ContactMarker == contact.ContactMarker &&
                 this.Country == contact.Country &&
