@@ -301,7 +301,7 @@ namespace DataStore
                             category = new Category { Category_Title = row[1].ToString(), onlineAddressBookId = row[2].ToString() };
                             long typeId = Convert.ToInt64(row[3]);
                             Categories_Type categoryType = GetNewCategoryType(typeId);
-                            if (categoryType.id == 2)
+                            if (categoryType != null && categoryType.id == 2)
                             {
                                 OnlineCategoryBooksIds = string.Format("{0},{1}", OnlineCategoryBooksIds, category.onlineAddressBookId);
                             }
@@ -425,7 +425,7 @@ namespace DataStore
 
         private void ConvertBuddies(ObvoRiaEntities dataStore, Contact contact, long contactId, string defaultPhone, string defaultIm)
         {
-            StringCollection fieldsNames = new StringCollection { "Id", "Buddy_Type_Id", "Is_Default_Phone", "Is_Default_IM" };
+            StringCollection fieldsNames = new StringCollection { "Buddy", "Buddy_Type_Id", "Is_Default_Phone", "Is_Default_IM" };
             using (DataTable dataTable = FindFields(fieldsNames, "Buddies", "Contact_Id", contactId.ToString(CultureInfo.InvariantCulture)))
             {
                 bool hasDefaultIm = false;
@@ -490,7 +490,10 @@ namespace DataStore
                         history.Contact = GetNewContact(contactId);
                     }
                     history.Event_Time = ConvertToDateTime(row[7]);
-                    history.Duration = Convert.ToInt64(row[8]);
+                    if (row[8] != DBNull.Value)
+                    {
+                        history.Duration = Convert.ToInt64(row[8]);
+                    }
                     history.Text = row[9].ToString();
                     history.Sync = ConvertToNullableBool(row[10]);
                     history.Add(dataStore);
