@@ -199,7 +199,12 @@ namespace DataStore
 			var returnValue = new SortedList<long?, PriorityType>();
 			foreach (var priorityType in this)
 			{
-				returnValue.Add(priorityType.Priority, priorityType);
+				var key = priorityType.Priority;
+				while (returnValue.ContainsKey(key))
+				{
+					key++;
+				}
+				returnValue.Add(key, priorityType);
 			}
 
 			return returnValue;
@@ -214,7 +219,10 @@ namespace DataStore
 				{
 					foreach (var priorityType in this)
 					{
-						dataContext.PriorityTypes.DeleteObject(priorityType);
+						if (priorityType.EntityState != System.Data.Entity.EntityState.Detached)
+						{
+							dataContext.PriorityTypes.DeleteObject(priorityType);
+						}
 					}
 					isSuccess = true;
 					dataContext.SaveChanges();
@@ -232,6 +240,11 @@ namespace DataStore
 				foreach (var priorityType in this)
 				{
 					priorityType.Priority = i;
+					if (priorityType.EntityState == System.Data.Entity.EntityState.Detached)
+					{
+						priorityType.IdAddressBook = idAddressBook;
+						dataContext.AddToPriorityTypes(priorityType);
+					}
 					i++;
 				}
 			}
