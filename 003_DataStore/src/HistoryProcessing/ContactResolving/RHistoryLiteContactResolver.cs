@@ -97,6 +97,7 @@ namespace DataStore.HistoryProcessing.ContactResolving
                 if (useMessageType)
                 {
                     UpdateHistory(item, RIMType, null);
+                    UpdateHistory(item, RFile, null);
                 }
                 if (usePhoneType)
                 {
