@@ -70,6 +70,7 @@ namespace DataStore.HistoryProcessing
 				row["Start"] = historyRecord.Start;
 				row["Number"] = historyRecord.Id;
 				row["End"] = historyRecord.End.HasValue ? historyRecord.End.Value : DateTime.Now;
+				row["IsSyncronized"] = historyRecord.IsSynchronized.ToString();
 				table.Rows.Add(row);
 			}
 			return table;
@@ -148,7 +149,7 @@ namespace DataStore.HistoryProcessing
 										orderby msg.MessageTime
 										select msg).ToArray().LastOrDefault();
 
-			return lastMessage == null ? DateTime.Now : lastMessage.MessageTime;
+			return lastMessage == null ? TimeZone.CurrentTimeZone.ToUniversalTime(DateTime.Now) : lastMessage.MessageTime;
 		}
 
 		public GChatHistory GetHistoryById(long gChatHistoryID)
@@ -311,6 +312,17 @@ namespace DataStore.HistoryProcessing
 			{
 
 				message.GChatParticipantReference.Load();
+				if (message.GChatParticipant == null)
+				{
+					DataRow orphanRow = table.NewRow();
+					orphanRow["ProtocolIcon"] = ProtocolIconName.GetCurrentProtocolIconName(BuddyType.GroupChat, null);
+					orphanRow["IsMyMessage"] = false;
+					orphanRow["MessageTime"] = message.MessageTime;
+					orphanRow["DisplayName"] = string.Empty;
+					orphanRow["Message"] = message.Message;
+					table.Rows.Add(orphanRow);
+					continue;
+				}
 				GChatParticipant messageParticipant = (from p in ((System.Data.Entity.Core.Objects.ObjectQuery<GChatParticipant>)dataStore.GChatParticipants).Include("Buddy_Types").Include("Buddy")
 													   where p.Id == message.GChatParticipant.Id
 													   select p).FirstOrDefault();
@@ -501,8 +513,8 @@ namespace DataStore.HistoryProcessing
 					{
 						history.IsSynchronized = true;
 						DeleteHistoryFromSynchronizationQueue(dataStore, DbId, gchatHistoryID);
-						dataStore.SaveChanges();
 					}
+					dataStore.SaveChanges();
 				}
 			}
 		}
@@ -549,7 +561,7 @@ namespace DataStore.HistoryProcessing
 		{
 			using (ObvoRiaEntities dataStore = new ObvoRiaEntities(Constants.DefaultConnectionString))
 			{
-				return dataStore.Group_Chat_Name.Any(x => x.Name.Equals(name, StringComparison.CurrentCultureIgnoreCase));
+				return dataStore.Group_Chat_Name.Any(x => x.Name.ToLower() == name.ToLower());
 			}
 		}
 
@@ -566,7 +578,8 @@ namespace DataStore.HistoryProcessing
 
 			using (ObvoRiaEntities dataStore = new ObvoRiaEntities(Constants.DefaultConnectionString))
 			{
-				result = dataStore.Group_Chat_Name.FirstOrDefault(x => x.Name == chatName).Id;
+				var chatNameItem = dataStore.Group_Chat_Name.FirstOrDefault(x => x.Name == chatName);
+				result = chatNameItem != null ? chatNameItem.Id : -1;
 			}
 
 			return result;
