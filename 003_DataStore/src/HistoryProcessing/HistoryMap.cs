@@ -182,6 +182,13 @@ namespace DataStore.HistoryProcessing
                 // set to true.
                 AddSecureChat(item.AccountName, item.AccountType, "IM", item.RemotePartyId, item.ContactId, item.Date, null, item.MessageDirection, item.Text);
             }
+
+            // Ordinary items enqueued while the secure-chat queue was being drained are handled
+            // in this same run.
+            if (_IMItemsForSaving.Count > 0)
+            {
+                StoreItemsFromList(sender, e);
+            }
         }
 
         /// <summary>
@@ -1007,7 +1014,7 @@ namespace DataStore.HistoryProcessing
                 {
                     history = dataStore.Histories.Include("Contact").
                         Include("Buddy_Types").
-                        Where(p => p.Contact.Id == contactId && p.Event_Time >= startDay && p.Event_Time < endDay && p.Event_Type.Equals("IM", StringComparison.CurrentCultureIgnoreCase));
+                        Where(p => p.Contact.Id == contactId && p.Event_Time >= startDay && p.Event_Time < endDay && p.Event_Type.Equals("IM"));
                 }
                 else
                 {
@@ -1034,7 +1041,7 @@ namespace DataStore.HistoryProcessing
                 {
                     historyQuery = dataStore.Histories.Include("Contact").
                         Include("Buddy_Types").
-                        Where(p => p.Remote_Party_Id == remoteName && p.Event_Time >= startDay && p.Event_Time < endDay && p.Event_Type.Equals("IM", StringComparison.CurrentCultureIgnoreCase));
+                        Where(p => p.Remote_Party_Id == remoteName && p.Event_Time >= startDay && p.Event_Time < endDay && p.Event_Type.Equals("IM"));
                 }
                 else
                 {
