@@ -72,10 +72,10 @@ namespace DataStore.Operations
                             readyForNotify.Enqueue(contactData);
                         }
                     }
-                    if (readyForNotify.Count > 0)
-                    {
-                        RaiseNotifyForEachContact(readyForNotify);
-                    }
+                }
+                if (readyForNotify.Count > 0)
+                {
+                    RaiseNotifyForEachContact(readyForNotify);
                 }
             }
         }
@@ -117,7 +117,10 @@ namespace DataStore.Operations
 
         public void AddChangedPresenceContact(string contactDisplayName, string buddyType, string presenceStatus)
         {
-            WaitForVerification.Enqueue(new DataForNotificate(contactDisplayName, buddyType, presenceStatus));
+            lock (padlock)
+            {
+                WaitForVerification.Enqueue(new DataForNotificate(contactDisplayName, buddyType, presenceStatus));
+            }
         }
 
         #endregion
