@@ -26,10 +26,11 @@ namespace DataStore.Operations.MergeContacts
             using (var dataStore = new ObvoRiaEntities(Constants.DefaultConnectionString))
             {
                 List<History> updatedHistory;
-                var movedBuddies = MergeContacts(dataStore, source, dest, resolvedProperty, out updatedHistory);
+                List<PresenceState> movedBuddies;
 
                 try
                 {
+                    movedBuddies = MergeContacts(dataStore, source, dest, resolvedProperty, out updatedHistory);
                     dataStore.SaveChanges();
                 }
                 catch (Exception ex)
@@ -115,6 +116,7 @@ namespace DataStore.Operations.MergeContacts
             catch (Exception ex)
             {
                 _logger.Log(LogLevel.Error, ex);
+                throw;
             }
         }
 
