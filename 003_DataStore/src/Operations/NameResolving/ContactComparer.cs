@@ -17,7 +17,7 @@ namespace DataStore.Operations.NameResolving
         public int GetHashCode(Contact obj)
         {
             // Get the quickery one
-            return obj.GetHashCode();
+            return obj.Id.GetHashCode();
         }
     }
 }
