@@ -9,7 +9,9 @@ namespace DataStore.SearchFilter
 {
     public static class ContactFilter
     {
+        [System.ThreadStatic]
         private static string _filter;
+        [System.ThreadStatic]
         private static SearchAttributeFilter _attribute;
 
         public static HashSet<long> GetFilteredContacts(string filter, SearchAttributeFilter attribute)
