@@ -116,6 +116,7 @@ namespace GUI.Accounts.Commanders
             try
             {
                 var var = ar.AsyncState as Action;
+                var.EndInvoke(ar);
             }
             catch (Exception ex)
             {
