@@ -65,7 +65,7 @@ namespace GUI.Accounts.Commanders
                 return;
             }
 
-            var twitterAccount = GwtalkProfile.Instance.Profile.TwitterTokens.First();
+            var twitterAccount = GwtalkProfile.Instance.Profile.TwitterTokens.First(t => t.Enabled);
 
             TwitterManager.Instance.Login(new AccessToken
             {
