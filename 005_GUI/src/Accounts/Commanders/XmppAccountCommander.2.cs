@@ -64,7 +64,7 @@ namespace GUI.Accounts.Commanders
             LibPurpleAccount imAccount;
             List<LibPurpleAccount> xmppAccount;
 
-            if (Profile.IM.Enabled)
+            if (Profile.IM != null && Profile.IM.Enabled)
             {
                 imAccount = Provider.GetAccount(Profile.IM.UserID, Profile.IM.Host);
                 if (imAccount != null && !XmppDomainNames.IsFacebook(imAccount.Domain)
