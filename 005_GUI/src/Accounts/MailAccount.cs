@@ -146,7 +146,7 @@ namespace GUI.Accounts {
         sb.Append(RDelimeter);
       }
       if (sb.Length > 0) {
-        sb = sb.Remove(sb.Length - 1, 1);
+        sb = sb.Remove(sb.Length - RDelimeter.Length, RDelimeter.Length);
       }
       return sb.ToString();
     }
