@@ -48,6 +48,7 @@ namespace GUI.Accounts
                     account.AutoDiscovery, account.UserAndPwdIsEnabled, account.Version, _proxy);
 
                 ExchangeManager.Instance.Initialize(_accountParameters);
+                ExchangeManager.Instance.ConnectChangedEvent -= OnConnectChangedEvent;
                 ExchangeManager.Instance.ConnectChangedEvent += OnConnectChangedEvent;
                 ExchangeManager.Instance.OnDispose += ManagerOnDispose;
 
