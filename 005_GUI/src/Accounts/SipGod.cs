@@ -515,7 +515,7 @@ namespace GUI.Accounts
 				case EAccountStatus.ASTATUS_MEDIA_RESOURCES_UNAVAILABLE:
 					if (e.status.ToString().StartsWith("ASTATUS_"))
 					{
-						statusName = e.status.ToString().Substring(4);
+						statusName = e.status.ToString().Substring("ASTATUS_".Length);
 					}
 					else
 					{
@@ -611,7 +611,7 @@ namespace GUI.Accounts
 			var def = GwtalkProfile.Instance.Profile.GetDefaultSip();
 
 
-			if (!profile.IsDefault && def != null && def.Enabled)
+			if (profile == null || (!profile.IsDefault && def != null && def.Enabled))
 			{
 				return;
 			}
