@@ -145,7 +145,8 @@ namespace GUI.Accounts
 
         private void SkypeProviderAccountConnected(string accountId)
         {
-            AccountConnected(accountId);
+            if (AccountConnected != null)
+                AccountConnected(accountId);
             _lastSkypeStateWasConnected = true;
             SetStatusMessageOnline();
         }
