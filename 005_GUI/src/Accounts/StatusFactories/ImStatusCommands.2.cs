@@ -23,7 +23,7 @@ namespace GUI.Accounts.StatusFactories
             CorrelateCommand = new NullCommand();
         }
 
-        public ImStatusCommands(IStatusCommander commander)
+        public ImStatusCommands(IStatusCommander commander) : this()
         {
             _commander = commander;
         }
