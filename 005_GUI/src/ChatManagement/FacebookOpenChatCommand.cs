@@ -46,7 +46,7 @@ namespace GUI.ChatManagement
 
       if (account == null || !account.Connected)
       {
-        CreateMessageNoActiveAccount("FacebookProviderName");
+        CreateMessageNoActiveAccount(Localization.GetString("Facebook"));
         return;
       }
 
