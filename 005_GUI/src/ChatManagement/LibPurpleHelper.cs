@@ -122,13 +122,13 @@ namespace GUI.ChatManagement
             int indexSlash = buddyId.IndexOf("/", System.StringComparison.Ordinal);
             if (indexSlash > -1)
             {
-                domen = buddyId.Remove(0, indexSlash + 1);
+                domen = buddyId.Remove(indexSlash);
             }
 
-            indexSlash = buddyId.IndexOf("@", System.StringComparison.Ordinal);
+            indexSlash = domen.IndexOf("@", System.StringComparison.Ordinal);
             if (indexSlash > -1)
             {
-                domen = domen.Remove(indexSlash);
+                domen = domen.Remove(0, indexSlash + 1);
             }
 
             domen = domen.Replace("chat.", string.Empty);
