@@ -62,7 +62,7 @@ namespace GUI.Controls
 
         public bool IsBordersVisible
         {
-            get { return true; }
+            get { return this.uiPbAvatar.BorderStyle != BorderStyle.None; }
             set { this.SetBordersVisibility(value); }
         }
 
@@ -157,8 +157,8 @@ namespace GUI.Controls
                 var twiceTheBorderThickness = this.BorderThickness*2;
                 this.uiPbAvatar.Dock = DockStyle.None;
 
-                this.uiPbAvatar.Location = new Point(this.uiPbAvatar.Left + this.BorderThickness,
-                                                   this.uiPbAvatar.Top + this.BorderThickness);
+                this.uiPbAvatar.Location = new Point(this.BorderThickness,
+                                                   this.BorderThickness);
                 this.uiPbAvatar.Width = this.Width - twiceTheBorderThickness;
                 this.uiPbAvatar.Height = this.Height - twiceTheBorderThickness;
             }
@@ -196,6 +196,11 @@ namespace GUI.Controls
                 return;
             }
             
+            if (this.IsDefaultImageShown == false && this.uiPbAvatar.Image != null && this.uiPbAvatar.Image != avatarImage)
+            {
+                //if we are replacing a previous avatar image - remove it
+                this.uiPbAvatar.Image.Dispose();
+            }
             this.uiPbAvatar.Image = avatarImage;
             this.IsDefaultImageShown = false;
             if (avatarImage.Height > this.uiPbAvatar.Height || avatarImage.Width > this.uiPbAvatar.Width)
