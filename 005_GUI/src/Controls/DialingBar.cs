@@ -31,7 +31,7 @@ namespace GUI.Controls
                 tbDialNumber.Text = tbDialNumber.Text.Remove(selectionStart, tbDialNumber.SelectionLength);
             }
             tbDialNumber.Text = tbDialNumber.Text.Insert(selectionStart, text);
-            tbDialNumber.SelectionStart = selectionStart += 1;
+            tbDialNumber.SelectionStart = selectionStart += text.Length;
         }
 
         public void DeleteChar()
