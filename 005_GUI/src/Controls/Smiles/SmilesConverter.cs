@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Text;
 
 namespace GUI.Controls.Smiles
 {
@@ -22,10 +23,35 @@ namespace GUI.Controls.Smiles
 
         public void ConvertToSmileShortcutsImages(ref string text)
         {
-            foreach (var smileTemplate in _smileTemplates)
+            var result = new StringBuilder(text.Length);
+            var index = 0;
+            while (index < text.Length)
             {
-                ReplaceToSmile(ref text, smileTemplate);
+                string tag = null;
+                var length = 0;
+                foreach (var smileTemplate in _smileTemplates)
+                {
+                    var shortcut = smileTemplate.Shortcut;
+                    if (!string.IsNullOrEmpty(shortcut) && text.Length - index >= shortcut.Length &&
+                        string.CompareOrdinal(text, index, shortcut, 0, shortcut.Length) == 0)
+                    {
+                        tag = smileTemplate.GetHtmlTag(RootSmilesFolder);
+                        length = shortcut.Length;
+                        break;
+                    }
+                }
+                if (tag != null)
+                {
+                    result.Append(tag);
+                    index += length;
+                }
+                else
+                {
+                    result.Append(text[index]);
+                    index++;
+                }
             }
+            text = result.ToString();
         }
 
         private void ReplaceToSmile(ref string text, SmileTemplate smileTemplate)
