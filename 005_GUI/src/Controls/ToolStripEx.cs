@@ -148,8 +148,10 @@ namespace GUI.Controls
                 return;
             }
 
-            var brush = new SolidBrush(Color.FromArgb(54, 57, 60));
-            e.Graphics.FillRectangle(brush, e.AffectedBounds);
+            using (var brush = new SolidBrush(Color.FromArgb(54, 57, 60)))
+            {
+                e.Graphics.FillRectangle(brush, e.AffectedBounds);
+            }
         }
 
         public GripRenderer()
