@@ -150,7 +150,7 @@ namespace GUI.DeviceController
             {
                 if (!_devicesConfigured)
                     return;
-                SetMicrophoneVolume();
+                SetMicrophoneVolume(value);
             }
         }
 
@@ -503,6 +503,24 @@ namespace GUI.DeviceController
             try
             {
                 _phone.Microphone.Volume = Settings.Default.Speakerphone ? Settings.Default.SpeakerphoneMicrophoneVolume : Settings.Default.HeadsetMicrophoneVolume;
+            }
+            catch (Exception ex)
+            {
+                RLogger.Log(LogLevel.Error, ex);
+            }
+        }
+
+        /// <summary>
+        /// Set Microphone Volume to a given level
+        /// </summary>
+        /// <param name="volume">0 à 100</param>
+        private void SetMicrophoneVolume(int volume)
+        {
+            if (_phone == null)
+                return;
+            try
+            {
+                _phone.Microphone.Volume = volume;
             }
             catch (Exception ex)
             {
