@@ -80,7 +80,7 @@ namespace GUI
                     adress = GwtalkProfile.Instance.Profile.DialLogic.CityCode + adress;
                 }
 
-                if (!adress.StartsWith(@"0") && adress.StartsWith(@"00") && GwtalkProfile.Instance.Profile.DialLogic.AddCountryCode && GwtalkProfile.Instance.Profile.DialLogic.AddCityCode)
+                if (adress.StartsWith(@"0") && !adress.StartsWith(@"00") && GwtalkProfile.Instance.Profile.DialLogic.AddCountryCode && GwtalkProfile.Instance.Profile.DialLogic.AddCityCode)
                 {
                     adress = adress.Substring(1);
                 }
