@@ -64,7 +64,10 @@ namespace GUI.Forms
                 CbResources.Items.Add(item);
             }
 
-            CbResources.SelectedIndex = selected < CbResources.Items.Count ? selected : 0;
+            if (CbResources.Items.Count > 0)
+            {
+                CbResources.SelectedIndex = selected < CbResources.Items.Count ? selected : 0;
+            }
         }
 
         /// <summary>
@@ -150,7 +153,7 @@ namespace GUI.Forms
             // ButtonOk
             // 
             this.ButtonOk.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ButtonOk.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.ButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.ButtonOk.Location = new System.Drawing.Point(240, 19);
             this.ButtonOk.Name = "ButtonOk";
             this.ButtonOk.Size = new System.Drawing.Size(75, 25);
@@ -160,7 +163,7 @@ namespace GUI.Forms
             // ButtonCancel
             // 
             this.ButtonCancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.ButtonCancel.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.ButtonCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.ButtonCancel.Location = new System.Drawing.Point(156, 19);
             this.ButtonCancel.Name = "ButtonCancel";
             this.ButtonCancel.Size = new System.Drawing.Size(75, 25);
