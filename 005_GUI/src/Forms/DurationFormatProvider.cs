@@ -24,12 +24,12 @@ namespace GUI.Forms
         {            
             string result;
             var resultTime = DateTime.MinValue.AddSeconds(duration);
-            if (resultTime.Hour > 0)
-                result = resultTime.ToString(@"g");
+            if (duration >= 3600)
+                result = (duration / 3600) + ":" + resultTime.ToString(@"mm\:ss");
             else if (resultTime.Minute > 0)
                 result = resultTime.ToString(@"m\:ss");
             else if (resultTime.Second > 0)
-                result = string.Format("0:{0:d2}", resultTime);
+                result = string.Format("0:{0:d2}", resultTime.Second);
             else
                 result = @"-";
 
