@@ -393,7 +393,7 @@ namespace GUI.Forms
             _lDisplayName.Size = new Size(91, 15);
             _lDisplayName.TabIndex = 23;
             _lDisplayName.Text = Localization.GetString("LabelDisplayName");
-            AcceptButton = _bClose;
+            AcceptButton = _bOK_SearchFilter;
             AutoScaleDimensions = new SizeF(6f, 13f);
             AutoScaleMode = AutoScaleMode.Font;
             CanResize = false;
