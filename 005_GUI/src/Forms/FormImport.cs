@@ -982,7 +982,7 @@ namespace GUI.Forms
 
         private void ContactsCellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (_dgvContacts.CurrentRow == null)
+            if (_dgvContacts.CurrentRow == null || e.ColumnIndex != 0)
             {
                 return;
             }
