@@ -65,23 +65,24 @@ namespace GUI.Forms
 		{
 			if (columns.Count < 12) return;
 			
-			cbDisplayName.Checked = "cbDisplayName.Checked".Equals(columns[0], StringComparison.CurrentCultureIgnoreCase);
-			cbFirstName.Checked = "cbFirstName.Checked".Equals(columns[1], StringComparison.CurrentCultureIgnoreCase);
-			cbLastName.Checked = "cbLastName.Checked".Equals(columns[2], StringComparison.CurrentCultureIgnoreCase);
-			cbEMail.Checked = "cbEMail.Checked".Equals(columns[3], StringComparison.CurrentCultureIgnoreCase);
-			cbOfficePhone.Checked = "cbOfficePhone.Checked".Equals(columns[4], StringComparison.CurrentCultureIgnoreCase);
-			cbMobilePhone.Checked = "cbMobilePhone.Checked".Equals(columns[5], StringComparison.CurrentCultureIgnoreCase);
-			cbHomePhone.Checked = "cbHomePhone.Checked".Equals(columns[6], StringComparison.CurrentCultureIgnoreCase);
-			cbFax.Checked = "cbFax.Checked".Equals(columns[7], StringComparison.CurrentCultureIgnoreCase);
-			cbOrganization.Checked = "cbOrganization.Checked".Equals(columns[8], StringComparison.CurrentCultureIgnoreCase);
-			cbJob.Checked = "cbJob.Checked".Equals(columns[9], StringComparison.CurrentCultureIgnoreCase);
-			cbDepartment.Checked = "cbDepartment.Checked".Equals(columns[10], StringComparison.CurrentCultureIgnoreCase);
-			cbBusinessAddress.Checked = "cbBusinessAddress.Checked".Equals(columns[11], StringComparison.CurrentCultureIgnoreCase);
+			cbDisplayName.Checked = bool.TrueString.Equals(columns[0], StringComparison.CurrentCultureIgnoreCase);
+			cbFirstName.Checked = bool.TrueString.Equals(columns[1], StringComparison.CurrentCultureIgnoreCase);
+			cbLastName.Checked = bool.TrueString.Equals(columns[2], StringComparison.CurrentCultureIgnoreCase);
+			cbEMail.Checked = bool.TrueString.Equals(columns[3], StringComparison.CurrentCultureIgnoreCase);
+			cbOfficePhone.Checked = bool.TrueString.Equals(columns[4], StringComparison.CurrentCultureIgnoreCase);
+			cbMobilePhone.Checked = bool.TrueString.Equals(columns[5], StringComparison.CurrentCultureIgnoreCase);
+			cbHomePhone.Checked = bool.TrueString.Equals(columns[6], StringComparison.CurrentCultureIgnoreCase);
+			cbFax.Checked = bool.TrueString.Equals(columns[7], StringComparison.CurrentCultureIgnoreCase);
+			cbOrganization.Checked = bool.TrueString.Equals(columns[8], StringComparison.CurrentCultureIgnoreCase);
+			cbJob.Checked = bool.TrueString.Equals(columns[9], StringComparison.CurrentCultureIgnoreCase);
+			cbDepartment.Checked = bool.TrueString.Equals(columns[10], StringComparison.CurrentCultureIgnoreCase);
+			cbBusinessAddress.Checked = bool.TrueString.Equals(columns[11], StringComparison.CurrentCultureIgnoreCase);
 		}
 		
 		void GWContactsSettingsForm_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			DialogResult = DialogResult.Cancel;
+			if (DialogResult != DialogResult.OK)
+				DialogResult = DialogResult.Cancel;
 		}
 		
 		/// <summary>
@@ -381,7 +382,7 @@ namespace GUI.Forms
 			//
 			bClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			bClose.BackColor = System.Drawing.Color.FromArgb(54, 57, 60);
-			bClose.DialogResult = DialogResult.OK;
+			bClose.DialogResult = DialogResult.Cancel;
 			bClose.Font = new System.Drawing.Font(Font.FontFamily, 9f);
 			bClose.ForeColor = System.Drawing.Color.White;
 			bClose.Location = new System.Drawing.Point(190, 0);
@@ -408,7 +409,7 @@ namespace GUI.Forms
 			//
 			// FormImportContactsSettings
 			//
-			AcceptButton = bClose;
+			AcceptButton = _bOK;
 			AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
 			AutoScaleMode = AutoScaleMode.Font;
 			ClientSize = new System.Drawing.Size(275, 245);
