@@ -349,7 +349,7 @@ namespace GUI.Forms
         /// <param name="e">The options of the event.</param>
         private void dgvImportData_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right && !dgvImportData.Columns[e.ColumnIndex].Selected)
+            if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0 && !dgvImportData.Columns[e.ColumnIndex].Selected)
             {
                 foreach (DataGridViewColumn dvc in dgvImportData.SelectedColumns)
                 {
@@ -421,7 +421,7 @@ namespace GUI.Forms
         private void dgvImportData_CellToolTipTextNeeded(object sender, DataGridViewCellToolTipTextNeededEventArgs e)
         {
             List<string> lstRightColumns = new List<string>();
-            if (!_rightColumns.Contains(DataSet.Columns[e.ColumnIndex].ColumnName) && _toolTipReplace != null && !cmsImportMenu.Visible)
+            if (e.ColumnIndex >= 0 && !_rightColumns.Contains(DataSet.Columns[e.ColumnIndex].ColumnName) && _toolTipReplace != null && !cmsImportMenu.Visible)
             {
                 foreach (DataColumn dc in _rightColumns)
                 {
@@ -501,6 +501,9 @@ namespace GUI.Forms
             if (_toolTipReplace != null)
             {
                 _toolTipReplace.Visible = false;
+                _toolTipReplace.FormClosing -= toolTipReplaceFormClosing;
+                _toolTipReplace.Dispose();
+                _toolTipReplace = null;
             }
         }
 
@@ -511,11 +514,11 @@ namespace GUI.Forms
         /// <param name="e">The options of the event.</param>
         private void dgvImportData_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
         {
-            if (_toolTipReplace.Visible && _rightColumns.Contains(DataSet.Columns[e.ColumnIndex].ColumnName))
+            if (_toolTipReplace.Visible && e.ColumnIndex >= 0 && _rightColumns.Contains(DataSet.Columns[e.ColumnIndex].ColumnName))
             {
                 _toolTipReplace.HideToolTip();
             }
-            else if (!_toolTipReplace.Visible && _rightColumns.Contains(DataSet.Columns[e.ColumnIndex].ColumnName))
+            else if (!_toolTipReplace.Visible && e.ColumnIndex >= 0 && _rightColumns.Contains(DataSet.Columns[e.ColumnIndex].ColumnName))
             {
                 _toolTipReplace.StopTimer();
             }
