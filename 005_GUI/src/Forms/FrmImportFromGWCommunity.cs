@@ -257,7 +257,8 @@ namespace GUI.Forms
 
             if (!_canShow)
             {
-                MessageBox.Show(_errorMessage, "ImportFromGWCommunityErrorHeader", System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
+                CloseWaitForm();
+                MessageBox.Show(_errorMessage, Locale.Localization.GetString("ImportFromGWCommunityErrorHeader"), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Warning);
 
                 if (OnCantShow != null)
                 {
@@ -392,7 +393,7 @@ namespace GUI.Forms
             // Клик по заголовку первой колонки с чекбоксом
             if (dgvCommunity.Columns[e.ColumnIndex].Name == "colSelectionHeader")
             {
-                if (dgvCommunity.Columns["colSelection"].HeaderCell is DatagridViewCheckBoxHeaderCell headerCell)
+                if (dgvCommunity.Columns["colSelectionHeader"].HeaderCell is DatagridViewCheckBoxHeaderCell headerCell)
                 {
                     var stringForFilter = GetFilter(_searchFilter);
 
