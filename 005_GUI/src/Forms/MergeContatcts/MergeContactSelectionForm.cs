@@ -93,16 +93,16 @@ namespace GUI.Forms.MergeContatcts
             using (var pen = new Pen(GUIConstants.colorLine))
             {
                 e.Graphics.DrawLine(pen, new Point(0, 0), new Point(this.Width, 0));
-                e.Graphics.DrawLine(pen, new Point(0, e.ClipRectangle.Height - 1),
-                    new Point(this.Width, e.ClipRectangle.Height - 1));
+                e.Graphics.DrawLine(pen, new Point(0, ((Control)sender).ClientSize.Height - 1),
+                    new Point(this.Width, ((Control)sender).ClientSize.Height - 1));
             }
         }
 
         private void uiAvatarPanelsPaint(object sender, PaintEventArgs e)
         {
             using (var pen = new Pen(GUIConstants.colorLine))
-                e.Graphics.DrawLine(pen, new Point(0, e.ClipRectangle.Height - 1),
-                    new Point(this.Width, e.ClipRectangle.Height - 1));
+                e.Graphics.DrawLine(pen, new Point(0, ((Control)sender).ClientSize.Height - 1),
+                    new Point(this.Width, ((Control)sender).ClientSize.Height - 1));
         }
 
         private void uiCancelButtonClick(object sender, EventArgs e)
