@@ -263,6 +263,10 @@ namespace GUI.Forms {
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing) {
+                _initialTimer.Dispose();
+                _titleFont.Dispose();
+            }
             base.Dispose(disposing);
         }
 
