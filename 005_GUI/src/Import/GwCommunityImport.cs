@@ -32,6 +32,7 @@ namespace GUI.Import
             _storage = ContactListMethods.Instance;
             _saveWorker = new BackgroundWorker();
             _saveWorker.DoWork += SaveToStorage;
+            _saveWorker.RunWorkerCompleted += SaveWorkerCompleted;
         }
         #endregion
 
@@ -41,6 +42,7 @@ namespace GUI.Import
             if (info != null)
             {
 	            List<ContactImportInformation> contacts = info.Rows.Select(row => new ContactImportInformation(GetContactInfo(row), null)).ToList();
+                _storage.OnGWCommunityImportCompleted -= GWCommunityImportCompleted;
                 _storage.OnGWCommunityImportCompleted += GWCommunityImportCompleted;
                 _storage.SaveContacts(contacts, info.CategoryName, false);
             }
@@ -52,8 +54,17 @@ namespace GUI.Import
             _saveWorker.RunWorkerAsync(info);
         }
 
+        private void SaveWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                GWCommunityImportCompleted(this, e);
+            }
+        }
+
         private void GWCommunityImportCompleted(object sender, EventArgs e)
         {
+            _storage.OnGWCommunityImportCompleted -= GWCommunityImportCompleted;
             if (OnImportCompleted != null)
             {
                 OnImportCompleted.Invoke(sender, e);
