@@ -16,6 +16,8 @@ namespace GUI.Import
         public event EventHandler<OnlineBookInfoArgs> OnSaveCompleted;
 
         private Queue<OnlineBookInfoArgs> _queueForWorker;
+        private readonly object _queueLock = new object();
+        private bool _isSaving;
 
         public List<AddressBookInfo> NotAddedBooks { get { return _notAddedBooks; } }
 
@@ -27,6 +29,7 @@ namespace GUI.Import
            
             _saveWorker = new BackgroundWorker();
             _saveWorker.DoWork += SaveStorageAsync;
+            _saveWorker.RunWorkerCompleted += SaveWorkerCompleted;
         }
         //добавление адрессных книг 
         public void UpdateOnlineAddressBookList(IList<AddressBookInfo> newOnlineAddressBookList, CategoryType catType)
@@ -74,9 +77,14 @@ namespace GUI.Import
 
         private void SaveStorageAsync(object sender, DoWorkEventArgs e)
         {
-            while (_queueForWorker.Count > 0)
+            while (true)
             {
-                var arg = _queueForWorker.Dequeue();
+                OnlineBookInfoArgs arg;
+                lock (_queueLock)
+                {
+                    if (_queueForWorker.Count == 0) return;
+                    arg = _queueForWorker.Dequeue();
+                }
                 if (arg != null)
                 {
                     SaveToStorage(arg);
@@ -86,10 +94,25 @@ namespace GUI.Import
 
         public void SaveOnlineContact(object sender, OnlineBookInfoArgs args)
         {
-            _queueForWorker.Enqueue(args);
-            if (_saveWorker != null && !_saveWorker.IsBusy)
+            lock (_queueLock)
             {
-                _saveWorker.RunWorkerAsync();
+                _queueForWorker.Enqueue(args);
+                if (_saveWorker != null && !_isSaving)
+                {
+                    _isSaving = true;
+                    _saveWorker.RunWorkerAsync();
+                }
+            }
+        }
+
+        private void SaveWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock (_queueLock)
+            {
+                if (_queueForWorker.Count > 0)
+                    _saveWorker.RunWorkerAsync();
+                else
+                    _isSaving = false;
             }
         }
 
