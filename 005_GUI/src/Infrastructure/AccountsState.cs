@@ -29,7 +29,7 @@ namespace GUI.Infrastructure
         {
             if (StateChanged != null)
             {
-                StateChanged(StateChanged, new EventArgs());
+                StateChanged(this, new EventArgs());
             }
         }
 
