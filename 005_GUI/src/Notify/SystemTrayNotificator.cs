@@ -227,6 +227,10 @@ namespace GUI.Notify
             ClearMissedStaff();
             _systrayIcon.Visible = false;
             _systrayIcon.Dispose();
+            _timer.Dispose();
+            foreach (var icon in _messageAnimationIcons.Concat(_callAnimationIcons).Concat(_messageAndCallAnimationIcons))
+                if (icon != null)
+                    icon.Dispose();
         }
 
         private void SetMissedEvent(MissedEvent missedEvent, MissedEventHander handler)
