@@ -71,7 +71,7 @@ namespace GUI.PoolBackgroundWorker
 
                 if (_funkEnd != null)
                     _funkEnd();
-                if (_result != null)
+                if (_result != null && e.Error == null)
                     _result(e.Result);
             }
 
@@ -79,8 +79,10 @@ namespace GUI.PoolBackgroundWorker
             {
                 if (_funkStart != null)
                     _funkStart();
-                if (_funk != null)
+                if (_funk != null && !_worker.CancellationPending)
                     e.Result = _funk(_value);
+                if (_worker.CancellationPending)
+                    e.Cancel = true;
             }
 
             ~BackgroundThread()
