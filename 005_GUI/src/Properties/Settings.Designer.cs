@@ -1133,7 +1133,7 @@ namespace GUI.Properties {
           <PathToSmileImage>Smiles\smiles_Goof.png</PathToSmileImage>
           </SmileTemplate>
           <SmileTemplate>
-          <SmileName>Crying</SmileName>
+          <SmileName>Cheeky</SmileName>
           <Shortcut>:P</Shortcut>
           <PathToSmileImage>Smiles\smiles_Goof.png</PathToSmileImage>
           </SmileTemplate>
