@@ -32,7 +32,7 @@ namespace GUI.SkypeAuth
 
         public string Message
         {
-            get { return string.Format(Localization.GetString("UI_MES_REQUEST_ADD"), _login, _myLogin); }
+            get { return _userMessage ?? string.Format(Localization.GetString("UI_MES_REQUEST_ADD"), _login, _myLogin); }
             set { _userMessage = value; }
         }
 
