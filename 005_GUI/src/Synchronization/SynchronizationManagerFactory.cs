@@ -76,7 +76,8 @@ namespace GUI.Synchronization
                                                             IHistoryService service, ISalesForceController sfConnector, ISynchronizationEvents exchangeEngine,
                                                             TorbeLioManager profile)
         {
-            SynchronizationManager synchManager = null;
+            SynchronizationManager synchManager = new SynchronizationManager();
+            _profiler = profile;
             if (!EntitiesHelpers.SynchronizeViaCloudEnabled())
             {
                 _storage.HistoryMap.CheckOrAddSynchronizerType(SynchronizerName.Groupwise);
