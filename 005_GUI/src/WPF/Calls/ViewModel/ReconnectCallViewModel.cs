@@ -24,6 +24,8 @@ namespace GUI.WPF.Calls.ViewModel
             {
                 Title = Locale.Localization.GetString("Reconnect call text");
                 _call.CallStateChanged += Call_CallStateChanged;
+                if (_closeRequest != null)
+                    _closeRequest.Closed += (s, args) => _call.CallStateChanged -= Call_CallStateChanged;
             }
 
             CancelCammand = new CancelCallReconnectCommand(_call);
