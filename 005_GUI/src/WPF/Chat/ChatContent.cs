@@ -187,6 +187,8 @@ namespace GUI.WPF.Chat
 			RemoteName = remoteName;
 			RemoteAddress = remouteAddress;
 			ChatType = type;
+			_menuItems.Clear();
+			FillMenu();
 
 			Script = new ScriptingHelper(RemoteName, RemoteAddress);
 
@@ -443,6 +445,7 @@ namespace GUI.WPF.Chat
 			{
 				Script.Dispose();
 			}
+			OpenGraphHtmlTool.OnParceResponce -= OpenGraphHtmlTool_OnParceResponce;
 		}
 		#endregion
 
