@@ -94,6 +94,8 @@ namespace GUI.WPF.Chat.Commands
 
         public override void OnNext(GwtalkProfile value)
         {
+            if (_chat == null)
+                return;
             UpdateCanExecuteChanged();
         }
 
@@ -113,7 +115,7 @@ namespace GUI.WPF.Chat.Commands
         {
             if (_chat != null)
             {
-                _chat.ClosingIMChatConversation -= OnChat_OnIMChatClose;
+                OnChat_OnIMChatClose(_chat, EventArgs.Empty);
                 _chat = null;
             }
         }
