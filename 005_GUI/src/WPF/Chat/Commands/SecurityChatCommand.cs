@@ -120,6 +120,11 @@ namespace GUI.WPF.Chat.Commands
 
         private void MessageBoxClose(object sender, EventArgs e)
         {
+            if (baseChat == null)
+            {
+                _messageBox = null;
+                return;
+            }
             if (_messageBox.Result == MessageBoxResult.Yes)
             {
                 if (!baseChat.IsSecurityModeOn)
