@@ -38,19 +38,26 @@ namespace GUI.WPF.Chat.Commands
                 return;
             }
 
+            DataStore.Operations.ContactListMethods.Instance.ContactsUpdatedEvent -= OnContactsUpdatedEvent;
             DataStore.Operations.ContactListMethods.Instance.ContactsUpdatedEvent += OnContactsUpdatedEvent;   
             ContactDetails.ContactDetailsForm.AddUnknownContactWithBuddyFromChat(_chat.RemoteAddress, _chat.Type, -1);
         }
 
         private void OnContactsUpdatedEvent(object sender, DataStore.ContactsEventArgs e)
         {
-            _chat.RemoteName = e.DataList.FirstOrDefault().Display_Name;
-            _chat.ContactId = e.DataList.FirstOrDefault().Id;
+            var contact = e.DataList.FirstOrDefault();
+            if (_chat == null || contact == null)
+            {
+                return;
+            }
+            _chat.RemoteName = contact.Display_Name;
+            _chat.ContactId = contact.Id;
             DataStore.Operations.ContactListMethods.Instance.ContactsUpdatedEvent -= OnContactsUpdatedEvent;
         }
 
         public void Dispose()
         {
+            DataStore.Operations.ContactListMethods.Instance.ContactsUpdatedEvent -= OnContactsUpdatedEvent;
             _chat = null;
         }
 
