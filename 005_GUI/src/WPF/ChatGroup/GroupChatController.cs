@@ -127,10 +127,16 @@ namespace GUI.WPF.ChatGroup
                     this._multiGroupChatWindow = null;
                     groupChat.Activated -= this.MultiGroupChatWindow_Activated;
 
-                    this._multiGroupChatViewModel.SelectedItem.CloseChat();
-                    groupChat.OnlyHideWindow = false;
-                    groupChat.DataContext = null;
-                    groupChat.Close();
+                    try
+                    {
+                        this._multiGroupChatViewModel.SelectedItem.CloseChat();
+                    }
+                    finally
+                    {
+                        groupChat.OnlyHideWindow = false;
+                        groupChat.DataContext = null;
+                        groupChat.Close();
+                    }
                 }
                 catch (Exception ex)
                 {
