@@ -262,6 +262,7 @@ namespace GUI.WPF.ChatGroup.Model
                 try
                 {
                     this.Participants = new ObservableCollection<Participant>();
+                    OnPropertyChanged("Participants");
                     var parts = _storage.GChatHistoryMap.GetGroupChatParticipants(_groupChatNameItem.Id);
                     ElleLia.Enums.BuddyType bt;
                     foreach (var ppt in parts)
