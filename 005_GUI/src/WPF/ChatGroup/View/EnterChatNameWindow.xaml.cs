@@ -77,7 +77,10 @@ namespace GUI.WPF.ChatGroup.View
         private void NameChatTextBox_GotFocus(object sender, RoutedEventArgs e)
         {
             NameChatTextBox.Foreground = Brushes.Black;
-            NameChatTextBox.Text = string.Empty;
+            if (NameChatTextBox.Text == CURRENT_DEFAULT_GCHAT_NAME)
+            {
+                NameChatTextBox.Text = string.Empty;
+            }
         }
 
         private void Cancel_ButtonClick(object sender, RoutedEventArgs e)
