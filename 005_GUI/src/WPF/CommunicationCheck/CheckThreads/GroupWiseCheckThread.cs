@@ -92,6 +92,11 @@ namespace GUI.WPF.CommunicationCheck.CheckThreads
                 i++;
                 if (i > 150)
                 {
+                    UnSubscribeEvents();
+                    if (_controller != null)
+                    {
+                        _controller.AccountCheckCompleted -= AccountPasswordCheckCompletedEvent;
+                    }
                     SendFailEvent(Locale.Localization.GetString("GroupWiseSearch.TimeIsOver"));
                     return;
                 }
