@@ -38,8 +38,8 @@ namespace GUI.WPF.CommunicationCheck.CheckThreads
             CommunicationCheckStatus status = CommunicationCheckStatus.FAIL;
             if (string.IsNullOrEmpty(_account.UserId))
             {
-                SendChangeEvent(Locale.Localization.GetString("CommunicationCheckStateDescr.GwTalkUserIdIsEmpty"),
-                    Locale.Localization.GetString("CommunicationCheckStateDescr.GwTalkServerStart"),
+                SendChangeEvent(Locale.Localization.GetString("CommunicationCheckStateDescr.GwTalkServerStart"),
+                    Locale.Localization.GetString("CommunicationCheckStateDescr.GwTalkUserIdIsEmpty"),
                     status);
                 return;
             }
