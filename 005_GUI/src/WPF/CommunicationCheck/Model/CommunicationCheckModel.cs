@@ -403,6 +403,11 @@ namespace GUI.WPF.CommunicationCheck.Model
 
             try
             {
+                if (_startCheckTask != null && !_startCheckTask.IsCompleted)
+                {
+                    return false;
+                }
+
                 var listCheckingThreads = _listCheckingThreads.ToList();
 
                 result = listCheckingThreads.All(thread => thread == null || !thread.ThreadRunning);
@@ -480,8 +485,15 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         Task _startCheckTask;
 
+        private bool _stopRequested;
+
         public void StartCheck()
         {
+			lock (_listCheckingThreads)
+			{
+				_stopRequested = false;
+			}
+
 			_startCheckTask = new Task(() =>
 			{
 				foreach (var account in this._accounts)
@@ -491,9 +503,15 @@ namespace GUI.WPF.CommunicationCheck.Model
 					if (accountChecker == null)
 						continue; //account disabled in settings
 
-					_listCheckingThreads.Add(accountChecker);
-					accountChecker.CommunicationCheckCompletedEvent += this.AccountCheckCompleted;
-					accountChecker.Start();
+					lock (_listCheckingThreads)
+					{
+						if (_stopRequested)
+							break;
+
+						_listCheckingThreads.Add(accountChecker);
+						accountChecker.CommunicationCheckCompletedEvent += this.AccountCheckCompleted;
+						accountChecker.Start();
+					}
 				}
 
 			});
@@ -502,6 +520,10 @@ namespace GUI.WPF.CommunicationCheck.Model
 
         public void StopAllThreads()
         {
+            lock (_listCheckingThreads)
+            {
+            _stopRequested = true;
+
             foreach (ICheckThread thread in _listCheckingThreads)
             {
                 try
@@ -518,6 +540,7 @@ namespace GUI.WPF.CommunicationCheck.Model
             }
 
             _listCheckingThreads.Clear();
+            }
         }
 
         #region IDisposable implementation
