@@ -13,7 +13,7 @@ namespace GUI.WPF.CommunicationCheck.View
         CommunicatonCheckErrorWindow()
         {
             InitializeComponent();
-            new WindowSizePositionSaver(this, "CommunicationCheckWindow", SaverOption.Both);
+            new WindowSizePositionSaver(this, "CommunicationCheckErrorWindow", SaverOption.Both);
         }
 
         public static CommunicatonCheckErrorWindow CheckErrorWindow
