@@ -20,8 +20,12 @@ namespace GUI.WPF.ContactDetails.Commands
         {
             try
             {
-                _enable = (Boolean)parameter;
-                CanExecuteChanged(this, new EventArgs());
+                bool enable = (Boolean)parameter;
+                if (enable != _enable)
+                {
+                    _enable = enable;
+                    CanExecuteChanged(this, new EventArgs());
+                }
             }
             catch
             {
