@@ -174,7 +174,7 @@ namespace GUI.WPF.ContactDetails.ViewModel
         {
             _buddyTypeItems = buddyTypeItems;
 
-            OnPropertyChanged("SelectedBuddyType");
+            OnPropertyChanged("SelectedType");
             OnPropertyChanged("Account"); 
         }
     }
