@@ -124,6 +124,7 @@ namespace GUI.WPF.Controls.PopupPhoneBox
             {
                 _name = value;
                 PropertyChangedHandler("Name");
+                PropertyChangedHandler("PhoneNumerText");
             }
         }
         public string Phone
@@ -136,6 +137,7 @@ namespace GUI.WPF.Controls.PopupPhoneBox
             {
                 _phone = value;
                 PropertyChangedHandler("Phone");
+                PropertyChangedHandler("PhoneNumerText");
             }
         }
 
