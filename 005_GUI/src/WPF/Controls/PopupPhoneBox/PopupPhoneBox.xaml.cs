@@ -83,6 +83,7 @@ namespace GUI.WPF.Controls.PopupPhoneBox
         private EditPhoneBox _editPhone;
         private PhoneStorage storage;
         private bool _readyForEntry;
+        private readonly HashSet<Popup> _locatedPopups = new HashSet<Popup>();
 
         public event System.EventHandler PhoneBoxChanged;
         public event System.EventHandler PhoneBoxCleared;
@@ -386,7 +387,7 @@ namespace GUI.WPF.Controls.PopupPhoneBox
                         _popupHandler.PupupCollection.Insert(_editPhone.Index, _editPhone.PhoneBox);
                     }
                 }
-                else if (!string.IsNullOrEmpty(phoneText) && !UIPhoneTextBox.Equals(phoneText))
+                else if (!string.IsNullOrEmpty(phoneText) && _popupHandler.PupupCollection.GetIndexByPhoneNumber(phoneText) == -1)
                 {
                     PhoneBox phone = new PhoneBox(phoneText);
                     _popupHandler.PupupCollection.Add(phone);
@@ -434,6 +435,8 @@ namespace GUI.WPF.Controls.PopupPhoneBox
                 return;
             }
 
+            window.Deactivated -= Form_Deactivated;
+            window.Activated -= Form_Activated;
             window.Deactivated += Form_Deactivated;
             window.Activated += Form_Activated;
 
@@ -459,6 +462,8 @@ namespace GUI.WPF.Controls.PopupPhoneBox
                 return;
             }
 
+            window.Deactivate -= Form_Deactivated;
+            window.Activated -= Form_Activated;
             window.Deactivate += Form_Deactivated;
             window.Activated += Form_Activated;
 
@@ -482,13 +487,19 @@ namespace GUI.WPF.Controls.PopupPhoneBox
             System.Windows.Window activeWindow = ElementHostHalper.GetWpfWindow(this);
             if (activeWindow != null)
             {
-                SetLocation(activeWindow, popup);
+                if (_locatedPopups.Add(popup))
+                {
+                    SetLocation(activeWindow, popup);
+                }
                 return;
             }
             System.Windows.Forms.Form winWindow = ElementHostHalper.GetWindowForm(this);
             if (winWindow != null)
             {
-                SetLocation(winWindow, popup);
+                if (_locatedPopups.Add(popup))
+                {
+                    SetLocation(winWindow, popup);
+                }
                 return;
             }
         }
