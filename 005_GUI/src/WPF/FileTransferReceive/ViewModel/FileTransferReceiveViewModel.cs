@@ -139,9 +139,9 @@ namespace GUI.WPF.FileTransferReceive.ViewModel {
 		private bool CheckCanSaveFile( string path, out string error ) {
 			bool result = true;
 			error = string.Empty;
-			DirectoryInfo di = new DirectoryInfo( Path.GetDirectoryName( path ) );
-			DriveInfo diskInfo = new DriveInfo( di.FullName );
 			try{
+				DirectoryInfo di = new DirectoryInfo( Path.GetDirectoryName( path ) );
+				DriveInfo diskInfo = new DriveInfo( di.FullName );
 				if (diskInfo.TotalFreeSpace < _fileTransfer.Size) {
 					result = false;
 					error = string.Format(Localization.GetString("FileTransfer_ErrorFreeSpaceText"),diskInfo.Name);
@@ -209,7 +209,7 @@ namespace GUI.WPF.FileTransferReceive.ViewModel {
 					i++;
 					newPath = string.Format("{0} ({1}){2}", tempPath, i, extension);
 				}
-				if (i >= 1000) {
+				if (i > 1000) {
 					newPath = string.Empty;
 					result = false;
 				}
@@ -260,7 +260,9 @@ namespace GUI.WPF.FileTransferReceive.ViewModel {
 							return;
 						}
 					}
-					AcceptIncomingFile( _defaultPath );
+					if (!string.IsNullOrEmpty( _defaultPath )) {
+						AcceptIncomingFile( _defaultPath );
+					}
 				} catch (Exception exc) {
 					RLogger.Log( LogLevel.Error, exc );
 					_defaultPath = string.Empty;
