@@ -124,20 +124,24 @@ namespace GUI.WPF
             strDevices = string.Format("{0}{2}{2}{1}", Localization.GetString("NewAudioAnDevisesAppeared"), strDevices, Environment.NewLine);
             if (UserWantsToChangeDefaultMicrophoneAndSpeaker(strDevices))
             {
-                if (UserWantsToChangeRingerDevice())
+                if (!string.IsNullOrEmpty(speakerDevice) && UserWantsToChangeRingerDevice())
                 {
                     GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.RingerDevice = speakerDevice;
                 }
                 
                 if (_devicesManagment.IsSpeakerPhoneMode)
                 {
-                    GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.SpeakerphoneSpeaker = speakerDevice;
-                    GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.SpeakerphoneMicrophone = microphoneDevice;
+                    if (!string.IsNullOrEmpty(speakerDevice))
+                        GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.SpeakerphoneSpeaker = speakerDevice;
+                    if (!string.IsNullOrEmpty(microphoneDevice))
+                        GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.SpeakerphoneMicrophone = microphoneDevice;
                 }
                 else
                 {
-                    GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.HeadsetSpeaker = speakerDevice;
-                    GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.HeadsetMicrophone = microphoneDevice;
+                    if (!string.IsNullOrEmpty(speakerDevice))
+                        GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.HeadsetSpeaker = speakerDevice;
+                    if (!string.IsNullOrEmpty(microphoneDevice))
+                        GwtalkProfile.Instance.Profile.ActiveProfile.AudioVideo.HeadsetMicrophone = microphoneDevice;
                 }
                 UpdateDeviceInSettings();            
             }
