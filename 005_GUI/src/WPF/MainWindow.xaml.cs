@@ -418,6 +418,7 @@ namespace GUI.WPF {
         private void EventHandlerCommunicationCheckWindowClosed(object sender, EventArgs e) {
             _communicationCheckViewModel.StopCheck();
             _communicationCheckViewModel = null;
+            _communicationCheckWindow = null;
         }
 
         private void DisposeRegistrationMenuItem() {
