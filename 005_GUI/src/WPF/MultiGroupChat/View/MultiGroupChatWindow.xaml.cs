@@ -117,7 +117,7 @@ namespace GUI.WPF.MultiGroupChat.View
                 {
                     var caretIndex = textbox.CaretIndex;
                     textbox.Text = textbox.Text.Insert(caretIndex, Environment.NewLine);
-                    textbox.CaretIndex = ++caretIndex;
+                    textbox.CaretIndex = caretIndex + Environment.NewLine.Length;
                     e.Handled = true;
                     return;
                 }
