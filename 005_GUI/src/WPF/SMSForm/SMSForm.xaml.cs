@@ -34,6 +34,11 @@ namespace GUI.WPF.SMSForm
         private bool _oldAutoJurnalCheckedl;
 
         /// <summary>
+        ///     Whether auto journal is currently forced on for several recipients.
+        /// </summary>
+        private bool _autoJurnalForced;
+
+        /// <summary>
         ///     current sms message
         /// </summary>
         private SmsMessage _smsMessage;
@@ -310,13 +315,23 @@ namespace GUI.WPF.SMSForm
 
             if (this.UIPhoneNumbersTextBox.PhoneBoxItems.Count > 1)
             {
-                this._oldAutoJurnalCheckedl = this._smsMessage.AutoJurnalChecked;
+                if (!this._autoJurnalForced)
+                {
+                    this._oldAutoJurnalCheckedl = this._smsMessage.AutoJurnalChecked;
+                    this._autoJurnalForced = true;
+                }
+
                 this._smsMessage.AutoJurnalChecked = true;
                 this._smsMessage.AutoJurnalEnable = false;
             }
             else
             {
-                this._smsMessage.AutoJurnalChecked = this._oldAutoJurnalCheckedl;
+                if (this._autoJurnalForced)
+                {
+                    this._smsMessage.AutoJurnalChecked = this._oldAutoJurnalCheckedl;
+                    this._autoJurnalForced = false;
+                }
+
                 this._smsMessage.AutoJurnalEnable = true;
             }
         }
