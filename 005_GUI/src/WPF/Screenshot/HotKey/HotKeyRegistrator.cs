@@ -16,6 +16,7 @@ namespace GUI.WPF.Screenshot.HotKey
 {
   public class HotKeyRegistrator : INotifyPropertyChanged
   {
+    private static readonly Logger Logger = LogManager.GetCurrentClassLogger();
     private static HotKeyRegistrator _hotKeyRegistrator;
     private HotKey _hotKey;
     private ObservableCollection<ScreenShotRecipient> _recipientsCollection;
@@ -26,10 +27,12 @@ namespace GUI.WPF.Screenshot.HotKey
       {
         if (_hotKeyRegistrator == null)
         {
-          _hotKeyRegistrator = new HotKeyRegistrator();
+          var registrator = new HotKeyRegistrator();
+          _hotKeyRegistrator = registrator;
           // Registration runs after construction. If it fails, any hot key is disposed and the
           // singleton field is cleared again.
-          _hotKeyRegistrator.RegistrateScreenShotHotKey();
+          registrator.RegistrateScreenShotHotKey();
+          return registrator;
         }
 
         return _hotKeyRegistrator;
@@ -58,8 +61,9 @@ namespace GUI.WPF.Screenshot.HotKey
       {
         _hotKey = new HotKey(OnHotGoOff);
       }
-      catch (Exception)
+      catch (Exception ex)
       {
+        Logger.Error("Screenshot hot key registration failed: " + ex);
         UnregistrateScreenShotHotKey();
       }
     }
