@@ -179,7 +179,9 @@ namespace GUI.WPF.Screenshot
             {
 
 
-                var tex = renderTargetView.Resource.QueryInterface<Texture2D>();
+                var viewResource = renderTargetView.Resource;
+                var tex = viewResource.QueryInterface<Texture2D>();
+                viewResource.Dispose();
                 var textDesc = texture.Description;
                 var renderDesc = tex.Description;
                 var vertexStride = Marshal.SizeOf(typeof(Vertex));
@@ -187,7 +189,7 @@ namespace GUI.WPF.Screenshot
                 var temp = Marshal.AllocHGlobal(vertexStride * vertices.Length);
                 for (int i = 0; i < vertices.Length; i++)
                 {
-                    var temp1 = new IntPtr(temp.ToInt32() + i * vertexStride);
+                    var temp1 = new IntPtr(temp.ToInt64() + i * vertexStride);
                     Marshal.StructureToPtr(vertices[i], temp1, false);
                 }
 
@@ -234,6 +236,7 @@ namespace GUI.WPF.Screenshot
 
 
                 srv.Dispose();
+                buffer.Dispose();
                 tex.Dispose();
 
                 Marshal.FreeHGlobal(temp);
@@ -258,6 +261,7 @@ namespace GUI.WPF.Screenshot
                 _device.ImmediateContext.PixelShader.Set(xData.PixelShader);
 
                 inputLayout = new InputLayout(_device, Sharder.g_VS, RLayout);
+                xData.InputLayout = inputLayout;
             }
             _device.ImmediateContext.InputAssembler.InputLayout = inputLayout;
 
@@ -350,6 +354,7 @@ namespace GUI.WPF.Screenshot
             var dxgiFactory = _factory.QueryInterface<Factory2>();
 
             result = new SwapChain1(dxgiFactory, _device, _hwndWindow, ref descr, null, null);
+            dxgiFactory.Dispose();
 
 
 
@@ -396,6 +401,7 @@ namespace GUI.WPF.Screenshot
             Bitmap bitmap = null;
             BitmapData mapDest = null;
             var srcSize = 0;
+            var rowPitch = 0;
             if (!HandleSkylock.isRegisterRuning(408))
             {
                 var texDes = screenResource.Description;
@@ -409,8 +415,8 @@ namespace GUI.WPF.Screenshot
                 device.ImmediateContext.CopyResource(screenResource, tex);
 
                 var resource = Texture2D.CalculateSubResourceIndex(0, 0, 0);
-                device.ImmediateContext.MapSubresource(tex, resource, MapMode.Write, SharpDX.Direct3D11.MapFlags.None,
-                    out ds);
+                rowPitch = device.ImmediateContext.MapSubresource(tex, resource, MapMode.Read, SharpDX.Direct3D11.MapFlags.None,
+                    out ds).RowPitch;
 
                 bitmap = new Bitmap(width, height, PixelFormat.Format32bppRgb);
                 Rectangle boundBox = new Rectangle(0, 0, width, height);
@@ -423,7 +429,7 @@ namespace GUI.WPF.Screenshot
             {
                 for (int x = 0; x < width; x++)
                 {
-                    ds.Seek(y * (width * 4) + x * 4, System.IO.SeekOrigin.Begin);
+                    ds.Seek(y * rowPitch + x * 4, System.IO.SeekOrigin.Begin);
                     ds.Read(ImageBytes, y * (width * 4) + x * 4, 4);
                 }
             }
@@ -433,6 +439,7 @@ namespace GUI.WPF.Screenshot
 
             ds.Close();
             ds.Dispose();
+            device.ImmediateContext.UnmapSubresource(tex, 0);
             tex.Dispose();
 
             return bitmap;
@@ -474,7 +481,7 @@ namespace GUI.WPF.Screenshot
             var temp = Marshal.AllocHGlobal(vertexStride * vertices.Length);
             for (int i = 0; i < vertices.Length; i++)
             {
-                var temp1 = new IntPtr(temp.ToInt32() + i * vertexStride);
+                var temp1 = new IntPtr(temp.ToInt64() + i * vertexStride);
                 Marshal.StructureToPtr(vertices[i], temp1, false);
             }
             Debug.Assert(frame.Texture2d != null, "frame.Texture2d != null");
@@ -515,6 +522,7 @@ namespace GUI.WPF.Screenshot
             _device.ImmediateContext.InputAssembler.SetVertexBuffers(0, buffers, stdies, offsets);
             _device.ImmediateContext.Draw(vertices.Length, 0);
             srv.Dispose();
+            buffer.Dispose();
             Marshal.FreeHGlobal(temp);
         }
 
@@ -564,6 +572,7 @@ namespace GUI.WPF.Screenshot
 
                     if (frame.Code == SharpDX.DXGI.ResultCode.WaitTimeout.Result.Code)
                         continue;
+                    outputDuplication.Dispose();
                     throw e;
                 }
                 finally
