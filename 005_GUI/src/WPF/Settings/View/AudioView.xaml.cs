@@ -315,6 +315,7 @@ namespace GUI.WPF.Settings.View
             }
             _currentAudioVideo = _profileManager.ActiveProfile.AudioVideo;
             InitAudio();
+            InitCodecs();
         }
 
         #region Codec
@@ -362,7 +363,7 @@ namespace GUI.WPF.Settings.View
         {
             _lNameValue.Text = fromCodec.Name;
             _lBitrangeRangeValue.Text = String.Format(RBitrateRangeFormat, fromCodec.MinBandwidth, fromCodec.MaxBandwidth);
-            _lFidelityValue.Text = String.Format(RFidelityFormat, fromCodec.SamplingRate, (fromCodec.SamplingRate > 8000 ? NarrowBandValue : WideBandValue));
+            _lFidelityValue.Text = String.Format(RFidelityFormat, fromCodec.SamplingRate, (fromCodec.SamplingRate > 8000 ? WideBandValue : NarrowBandValue));
             _pbBestQuality.Value = Convert.ToInt32(fromCodec.PESQ * 10) >= 45 ? 45 : Convert.ToInt32(fromCodec.PESQ * 10);
         }
 
