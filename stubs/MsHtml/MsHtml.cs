@@ -82,4 +82,18 @@ namespace mshtml
     {
         string text { get; set; }
     }
+
+    [ComImport, Guid("3050F28B-98B5-11CF-BB82-00AA00BDCE0B"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IHTMLScriptElement
+    {
+        string type { get; set; }
+
+        string text { get; set; }
+    }
+
+    [ComImport, Guid("3050F5DA-98B5-11CF-BB82-00AA00BDCE0B"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    public interface IHTMLDOMNode
+    {
+        IHTMLDOMNode appendChild(IHTMLDOMNode newChild);
+    }
 }

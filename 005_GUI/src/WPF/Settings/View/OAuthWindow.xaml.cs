@@ -89,7 +89,10 @@ namespace GUI.WPF.Settings.View
             {
                 if (htmlDoc.body != null)
                 {
-                    htmlDoc.createElement("script");
+                    IHTMLScriptElement script = (IHTMLScriptElement)htmlDoc.createElement("script");
+                    script.type = "text/javascript";
+                    script.text = DisableScriptError;
+                    ((IHTMLDOMNode)htmlDoc.body).appendChild((IHTMLDOMNode)script);
                     string pin = this.Authenticator.CheckPin(htmlDoc.body.innerHTML);
                     if (!string.IsNullOrEmpty(pin))
                     {
@@ -154,6 +157,7 @@ namespace GUI.WPF.Settings.View
             }
             catch (Exception ex)
             {
+                accessToken = null;
                 string errMgs = string.Empty;
                 errMgs = ex.InnerException != null ? ex.InnerException.Message : Localization.GetString("exception_error");
                 errMgs = $"{errMgs}. ";
