@@ -24,14 +24,14 @@ namespace GUI.WPF.Settings.View
         private bool ProxyIsChanged()
         {
             return this._currentProxy.ProxyType != this.uiProxySelector.SelectedIndex ||
-                      (!String.IsNullOrEmpty(this._currentProxy.Domain) &&
-                       !this._currentProxy.Domain.Equals(this.uiDomain.Text, StringComparison.CurrentCultureIgnoreCase)) ||
-                      (!String.IsNullOrEmpty(this._currentProxy.Port) &&
-                       !this._currentProxy.Port.Equals(this.uiPort.Text, StringComparison.CurrentCultureIgnoreCase)) ||
-                      (!String.IsNullOrEmpty(this._currentProxy.UserName) &&
-                       !this._currentProxy.UserName.Equals(this.uiUsername.Text, StringComparison.CurrentCultureIgnoreCase)) ||
-                      (!String.IsNullOrEmpty(this._currentProxy.Password) &&
-                       !this._currentProxy.Password.Equals(this.uiPassword.Password, StringComparison.Ordinal));
+                      !String.Equals(this._currentProxy.Domain ?? String.Empty, this.uiDomain.Text ?? String.Empty,
+                       StringComparison.CurrentCultureIgnoreCase) ||
+                      !String.Equals(this._currentProxy.Port ?? String.Empty, this.uiPort.Text ?? String.Empty,
+                       StringComparison.CurrentCultureIgnoreCase) ||
+                      !String.Equals(this._currentProxy.UserName ?? String.Empty, this.uiUsername.Text ?? String.Empty,
+                       StringComparison.CurrentCultureIgnoreCase) ||
+                      !String.Equals(this._currentProxy.Password ?? String.Empty, this.uiPassword.Password ?? String.Empty,
+                       StringComparison.Ordinal);
         }
 
         public void Save()
