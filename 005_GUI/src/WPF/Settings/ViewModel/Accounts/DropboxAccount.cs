@@ -105,10 +105,8 @@ namespace GUI.WPF.Settings.ViewModel.Accounts
             {
                 if (_viewModel == null)
                 {
-                    _viewModel = new DropboxAccountEditViewModel(this, UserId, DisplayName, Token, TokenSecret, Save)
-                    {
-                        AuthorizeCommand = new DropboxAuthorizeCommand(_viewModel)
-                    };
+                    _viewModel = new DropboxAccountEditViewModel(this, UserId, DisplayName, Token, TokenSecret, Save);
+                    _viewModel.AuthorizeCommand = new DropboxAuthorizeCommand(_viewModel);
                 }
 
                 _viewModel.Presenter = new SocialMediaAccountEditView();
