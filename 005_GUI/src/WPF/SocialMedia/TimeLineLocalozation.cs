@@ -44,6 +44,7 @@ namespace GUI.WPF.SocialMedia
             OnPropertyChanged("Filtered");
             OnPropertyChanged("SetFilterToolTip");
             OnPropertyChanged("PostMessageToolTip");
+            OnPropertyChanged("RefreshTimeLineToolTip");
             OnPropertyChanged("New");
             OnPropertyChanged("Today");
             OnPropertyChanged("Week");
