@@ -23,6 +23,8 @@ namespace GUI.WPF.TimeLine.SchedulePost.ViewModel
 
         System.Timers.Timer _updateViewInstances;
         int TimeForUpdate;
+        private readonly object _updateLock = new object();
+        private bool _isDisposed;
 
         #endregion // Private Fields
 
@@ -68,10 +70,13 @@ namespace GUI.WPF.TimeLine.SchedulePost.ViewModel
                  ScheduledPostsList = _dataManager.AllPosts;
              };
                 
-            if (!isUpdateThreadBusy)
+            lock (_updateLock)
             {
-                action.BeginInvoke(UpdateCallBack, action);
-
+                if (!isUpdateThreadBusy)
+                {
+                    isUpdateThreadBusy = true;
+                    action.BeginInvoke(UpdateCallBack, action);
+                }
             }
             
         }
@@ -90,8 +95,12 @@ namespace GUI.WPF.TimeLine.SchedulePost.ViewModel
             }
             finally
             {
-                _updateViewInstances.Enabled = true;
-                isUpdateThreadBusy = false;
+                lock (_updateLock)
+                {
+                    if (!_isDisposed)
+                        _updateViewInstances.Enabled = true;
+                    isUpdateThreadBusy = false;
+                }
             }
         }
         #endregion // Constructors
@@ -193,7 +202,11 @@ namespace GUI.WPF.TimeLine.SchedulePost.ViewModel
         {
             _dataManager.OnScheduledPostChanged -= OnAddingNewScheduledPostToDB;
             _updateViewInstances.Elapsed -= UpdateViewInstances_Elapsed;
-            _updateViewInstances.Dispose();
+            lock (_updateLock)
+            {
+                _isDisposed = true;
+                _updateViewInstances.Dispose();
+            }
 
             base.OnDispose();
         }
