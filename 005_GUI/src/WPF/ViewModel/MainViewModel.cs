@@ -285,6 +285,9 @@ namespace GUI.WPF.ViewModel
             OnPropertyChanged("CallHistoryTooltip");
             OnPropertyChanged("FileHistoryTooltip");
             OnPropertyChanged("GroupChatHistoryToolTip");
+            OnPropertyChanged("SmsHistoryTooltip");
+            OnPropertyChanged("SendSMSTooltip");
+            OnPropertyChanged("WaterMarkSearch");
             OnPropertyChanged("ToolTipData");
             OnPropertyChanged("SettingsTooltip");
             OnPropertyChanged("AddContactLabel");
