@@ -8,6 +8,7 @@ namespace GUI.WPF.ViewModel
 
 
         private Visibility _chatVisibility;
+        private Visibility _multiGroupChatVisibility;
 
         #endregion
         #region Properties
@@ -29,11 +30,11 @@ namespace GUI.WPF.ViewModel
         {
             get
             {
-                return _chatVisibility;
+                return _multiGroupChatVisibility;
             }
             set
             {
-                _chatVisibility = value;
+                _multiGroupChatVisibility = value;
                 OnPropertyChanged("MultiGroupChatVisibility");
             }
         }
@@ -90,6 +91,7 @@ namespace GUI.WPF.ViewModel
         public ToolBarContentViewModel()
         {
             _chatVisibility = Visibility.Collapsed ;
+            _multiGroupChatVisibility = Visibility.Collapsed;
             _skypeAuthorizeVisibility = Visibility.Collapsed;
         }
     }
