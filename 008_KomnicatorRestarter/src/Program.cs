@@ -48,11 +48,16 @@ namespace KomnicatorRestarter
 
 
 		//Sends a message to close the Komnicator instance
-		[DllImport("user32.dll", EntryPoint = "SendMessage")]
-		public static extern int SendMessage(int hWnd, // handle to destination window
+		public static int SendMessage(int hWnd, // handle to destination window
 		uint Msg, // message
 		long wParam, // first message parameter
 		long lParam // second message parameter
-		);
+		)
+		{
+			return unchecked((int)NativeSendMessage(new System.IntPtr(hWnd), Msg, new System.IntPtr(wParam), new System.IntPtr(lParam)).ToInt64());
+		}
+
+		[DllImport("user32.dll", EntryPoint = "SendMessage")]
+		private static extern System.IntPtr NativeSendMessage(System.IntPtr hWnd, uint Msg, System.IntPtr wParam, System.IntPtr lParam);
 	}
 }
