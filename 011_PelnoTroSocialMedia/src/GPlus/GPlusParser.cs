@@ -21,7 +21,7 @@ namespace PelnoTro.SocialMedia.GPlus
            RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
         private static readonly Regex RSimpleTags = new Regex("<(script|style|pre)[^>]*>.+?</(script|style|pre)>",
-            RegexOptions.IgnoreCase | RegexOptions.Compiled);
+            RegexOptions.IgnoreCase | RegexOptions.Compiled | RegexOptions.Singleline);
 
         public GPlusParser()
         {
