@@ -45,18 +45,19 @@ namespace PelnoTro.SocialMedia.LinkedIn
             var callback = (Action)state;
 
             var client = _helper.CreateRestClient();
-            var request = CreateLoadNetworkBeforeRequest();
+            RestRequest request;
 
             lock (_lockTimelineUpdate)
             {
+                request = CreateLoadNetworkBeforeRequest();
                 Query(client, request);
             }
 
             client = _helper.CreateRestClient();
-            request = CreateLoadOwnBeforeRequest();
 
             lock (_lockTimelineUpdate)
             {
+                request = CreateLoadOwnBeforeRequest();
                 Query(client, request, true);
             }
 
@@ -93,18 +94,19 @@ namespace PelnoTro.SocialMedia.LinkedIn
         private void UpdateTimelineAsyncWorker(object state)
         {
             var client = _helper.CreateRestClient();
-            var request = CreateGetNetworkAfterRequest();
+            RestRequest request;
 
             lock (_lockTimelineUpdate)
             {
+                request = CreateGetNetworkAfterRequest();
                 Query(client, request);
             }
 
             client = _helper.CreateRestClient();
-            request = CreateGetOwnAfterRequest();
 
             lock (_lockTimelineUpdate)
             {
+                request = CreateGetOwnAfterRequest();
                 Query(client, request, true);
             }
 
@@ -119,7 +121,10 @@ namespace PelnoTro.SocialMedia.LinkedIn
             if (_firstOwnTimestamp == 0)
             {
                 count = RDefaultTimelineRequestItemCount;
-                _firstOwnTimestamp = _lastStreamTimestamp;
+                if (_lastStreamTimestamp != long.MaxValue)
+                {
+                    _firstOwnTimestamp = _lastStreamTimestamp;
+                }
             }
             else
             {
