@@ -22,8 +22,10 @@ namespace PelnoTro.SocialMedia.LinkedIn
                 .First().Descendants("edit-recommendation").FirstOrDefault();
             if (_xmlRecomendation != null) return true;
 
-            _xmlRecomendation = _xml.Descendants("new-recommendation")
-                .First().Descendants("recommendation").FirstOrDefault();
+            var xNewRecommendation = _xml.Descendants("new-recommendation").FirstOrDefault();
+            _xmlRecomendation = xNewRecommendation == null
+                ? null
+                : xNewRecommendation.Descendants("recommendation").FirstOrDefault();
             return _xmlRecomendation == null ? false : false;
         }
 
