@@ -191,7 +191,7 @@ namespace PelnoTro.SocialMedia.Twitter
       using (var context = _contextCreator())
       {
         statuses = context.Status
-          .Where(tweet => tweet.Type == StatusType.Home && tweet.MaxID == firstId && tweet.Count == RLastTweetsCount)
+          .Where(tweet => tweet.Type == StatusType.Home && tweet.MaxID == firstId - 1 && tweet.Count == RLastTweetsCount)
           .ToList();
       }
       return statuses;
