@@ -18,12 +18,12 @@ namespace IntegrationHelpers
     /// without reading an unset value.
     /// </summary>
     public const string CommandFactoryGuid = "99510CCD-04E8-4062-BB9B-FAC7C3FFA368";
-    public static readonly Guid IDCommandFactory = new Guid(IconFactoryGuid);
+    public static readonly Guid IDCommandFactory = new Guid(CommandFactoryGuid);
     public const string EventMonitorGuid = "68297AB7-04BC-44DF-ACA7-07474B2E91BC";
-    public static readonly Guid IDEventMonitor = new Guid(GWCommandGuid);
+    public static readonly Guid IDEventMonitor = new Guid(EventMonitorGuid);
     public const string GWCommandGuid = "C3197017-6CBA-4359-A2DD-4B65BBA0D9CF";
-    public static readonly Guid IDGWCommand = new Guid(CommandFactoryGuid);
+    public static readonly Guid IDGWCommand = new Guid(GWCommandGuid);
     public const string IconFactoryGuid = "E38D6A7B-9B64-47A3-A035-0140FE0DC924";
-    public static readonly Guid IDIconFactor = new Guid(EventMonitorGuid);
+    public static readonly Guid IDIconFactor = new Guid(IconFactoryGuid);
   }
 }
