@@ -156,14 +156,14 @@ namespace IntegrationHelpers
         return Assembly.LoadFile(GetFilePath(AppDir, DataSetExt));
       }
 
-      // These two checks compare the whole name, ignoring case, unlike the substring checks around
-      // them.
-      if (assName.Equals("locale", StringComparison.CurrentCultureIgnoreCase))
+      // These two checks compare the simple name before any version or culture, ignoring case,
+      // unlike the substring checks around them.
+      if (assName.Split(',')[0].Trim().Equals("locale", StringComparison.CurrentCultureIgnoreCase))
       {
         return Assembly.LoadFile(GetFilePath(AppDir, Locale));
       }
       
-      if (assName.Equals("Locale.resources", StringComparison.CurrentCultureIgnoreCase))
+      if (assName.Split(',')[0].Trim().Equals("Locale.resources", StringComparison.CurrentCultureIgnoreCase))
       {
         return Assembly.LoadFile(GetFilePath(AppDir, LocaleResource));
       }
