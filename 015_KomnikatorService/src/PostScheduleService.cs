@@ -22,6 +22,8 @@ namespace KomnikatorService
 	public class PostScheduleService : ServiceBase
 	{
 		private Timer _timer;
+		private readonly object _timerLock = new object();
+		private bool _stopping;
 		private readonly Logger RLogger = LogManager.GetCurrentClassLogger();
 		/// <summary>
 		/// Poll interval in milliseconds: 60000 ms is one minute.
@@ -39,6 +41,7 @@ namespace KomnikatorService
 
 		protected override void OnStart(string[] args)
 		{
+			_stopping = false;
 			_timer = new Timer(WaitTimeForCheckDB);
 			_timer.Elapsed += CheckUsersForScheduledPosts;
 			_timer.AutoReset = true;
@@ -52,7 +55,7 @@ namespace KomnikatorService
 		{
 			// Disabling the timer stops ticks from overlapping. Re-enabling it in finally restarts
 			// the full interval, so the next check starts one minute after this one ends, even
-			// after an error.
+			// after an error, unless the service is stopping.
 			_timer.Enabled = false;
 			try
 			{
@@ -73,7 +76,11 @@ namespace KomnikatorService
 			}
 			finally
 			{
-				_timer.Enabled = true;
+				lock (_timerLock)
+				{
+					if (!_stopping)
+						_timer.Enabled = true;
+				}
 			}
 
 		}
@@ -89,7 +96,11 @@ namespace KomnikatorService
 
 		protected override void OnStop()
 		{
-			_timer.Stop();
+			lock (_timerLock)
+			{
+				_stopping = true;
+				_timer.Stop();
+			}
 			RLogger.Log(LogLevel.Info, "Service has been stopped");
 		}
 	}
