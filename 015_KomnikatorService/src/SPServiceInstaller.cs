@@ -57,12 +57,25 @@ namespace KomnikatorService
 				// The service is looked up by name among all installed services, so the stop is
 				// skipped when no service with that name is registered.
 				var servicesList = ServiceController.GetServices();
-				if (servicesList != null && servicesList.Length > 0)
+				try
 				{
-					var komService = servicesList.FirstOrDefault(s => s.ServiceName == ScheduleServiceName.ServiceName);
-					if (komService != null)
+					if (servicesList != null && servicesList.Length > 0)
 					{
-						komService.Stop();
+						var komService = servicesList.FirstOrDefault(s => s.ServiceName == ScheduleServiceName.ServiceName);
+						if (komService != null)
+						{
+							komService.Stop();
+						}
+					}
+				}
+				finally
+				{
+					if (servicesList != null)
+					{
+						foreach (var service in servicesList)
+						{
+							service.Dispose();
+						}
 					}
 				}
 			}
@@ -78,8 +91,10 @@ namespace KomnikatorService
 			{
 				// Starting here makes the service run at once instead of waiting for the next
 				// boot.
-				ServiceController controller = new ServiceController(ScheduleServiceName.ServiceName);
-				controller.Start();
+				using (ServiceController controller = new ServiceController(ScheduleServiceName.ServiceName))
+				{
+					controller.Start();
+				}
 			}
 			catch (Exception ex)
 			{
