@@ -102,7 +102,7 @@ namespace KomnikatorService
         private void WakeUpAccountsForCurrentPost(PostInfo post)
         {
             List<ScheduledPost> scheduledPosts = _scheduleManager.GetAllPostAccounts_SQL(post);
-			RLogger.Log(LogLevel.Info, "Get post accounts count = {0}", scheduledPosts.Count);
+			RLogger.Log(LogLevel.Info, "Get post accounts count = {0}", scheduledPosts == null ? 0 : scheduledPosts.Count);
 			
 			if (scheduledPosts != null) {
                 try
@@ -127,7 +127,7 @@ namespace KomnikatorService
                                 break;
                             default:
 				                RLogger.Log(LogLevel.Info, "Found unknown social provider");
-                                break;
+                                continue;
                         }
 
                         _timelineStatusCommandFactory.OnlineCommand.Execute();
@@ -145,6 +145,7 @@ namespace KomnikatorService
                     RLogger.Log(LogLevel.Info, "Error in WakeUp accounts");
                     RLogger.Log(LogLevel.Error, ex);
                     RLogger.Log(LogLevel.Error, ex.InnerException);
+                    throw;
                 }
             }
         }
