@@ -152,7 +152,9 @@ namespace Locale
                 ci = new CultureInfo(RDefaultCultureName);
             }
 
-            return GetString(name, ci);
+            var resourceString = LocalizationResourcesManager.GetString(name, ci);
+
+            return string.IsNullOrEmpty(resourceString) ? RResourceStringNotFound : resourceString;
         }
 
         /// <summary>
