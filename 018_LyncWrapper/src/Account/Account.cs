@@ -121,7 +121,7 @@ namespace LyncWrapper.Account
             {
                 ApplicationData.REST.GetPresenceAsync(ApplicationData.Application._embedded.me._links.presence.href, (result) =>
                 {
-                    if (result != Availability.Offline && result != Presence)
+                    if (IsConnected() && result != Availability.Offline && result != Presence)
                     {
                         Presence = result;
                     }
