@@ -33,23 +33,60 @@ namespace LyncWrapper
                 return;
             }
 
-            RestRequestAsyncHandle handle = client.ExecuteAsync(request, response => 
+            bool done = false;
+            RestRequestAsyncHandle handle = null;
+            handle = client.ExecuteAsync(request, response => 
             {
-                // Takes one handle out of the bag for each finished request, keeping its size in
-                // step with the requests still pending. A ConcurrentBag cannot remove a chosen
-                // item, so the handle taken may belong to another request.
-                _concurrentBag.TryTake(out handle);
+                // Removes the handle of this finished request from the bag, keeping only the
+                // requests still pending. If the handle is not added yet, it will not be added.
+                lock (_lock)
+                {
+                    done = true;
+                    if (handle != null)
+                    {
+                        RemoveHandle(handle);
+                    }
+                }
                 callback(response);
             });
 
-            _concurrentBag.Add(handle);
+            lock (_lock)
+            {
+                if (!done)
+                {
+                    _concurrentBag.Add(handle);
+                }
+            }
         }
+
+        private void RemoveHandle(RestRequestAsyncHandle handle)
+        {
+            List<RestRequestAsyncHandle> rest = new List<RestRequestAsyncHandle>();
+            RestRequestAsyncHandle item;
+            while (_concurrentBag.TryTake(out item))
+            {
+                if (!ReferenceEquals(item, handle))
+                {
+                    rest.Add(item);
+                }
+            }
+            foreach (RestRequestAsyncHandle r in rest)
+            {
+                _concurrentBag.Add(r);
+            }
+        }
+
+        private readonly object _lock = new object();
 
         public virtual void Abort()
         {
-            // The bag is copied first because completion callbacks may take from it during the
-            // loop. The handles are not removed here.
-            List<RestRequestAsyncHandle> handles = _concurrentBag.Select(r => r).ToList();
+            // The bag is copied under the lock first because completion callbacks may rebuild it
+            // during the loop. The handles are not removed here.
+            List<RestRequestAsyncHandle> handles;
+            lock (_lock)
+            {
+                handles = _concurrentBag.Select(r => r).ToList();
+            }
 
             foreach (RestRequestAsyncHandle item in handles)
             {
