@@ -83,7 +83,7 @@ namespace LyncWrapper
         {
             if (e.IsAvailable)
             {
-                if (_isNeedReconnect)
+                if (_isNeedReconnect && _isEnabled)
                 {
                     Connect();
                 }
@@ -104,10 +104,17 @@ namespace LyncWrapper
         /// <summary>
         /// Each tick reports activity. On an error it marks a reconnect and reports the loss, and
         /// then it restarts the chain whenever a reconnect is pending, whether from this tick or
-        /// from an earlier failure.
+        /// from an earlier failure. A reconnect pending from an earlier failure restarts the chain
+        /// at once, as the application may hold no activity link then.
         /// </summary>
         private void Timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
         {
+            if (_isNeedReconnect && _isEnabled)
+            {
+                Connect();
+                return;
+            }
+
             Action<LyncResponseObject<Availability>> callBackResponce = (LyncResponseObject<Availability> response) =>
             {
                 if (response.HasError)
@@ -116,7 +123,7 @@ namespace LyncWrapper
                     NotifyDisconnected("Trying restore connection", response.Error);
                 }
 
-                if (_isNeedReconnect)
+                if (_isNeedReconnect && _isEnabled)
                 {
                     Connect();
                 }
@@ -278,6 +285,8 @@ namespace LyncWrapper
             {
                 if (response.HasError || response.Response == Availability.Offline)
                 {
+                    SetNeedReconect();
+                    _eventLoop.Stop();
                     NotifyDisconnected("Couldn't sent makeMeAvailable");
                     return;
                 }
@@ -286,8 +295,8 @@ namespace LyncWrapper
 
             if (ApplecationExist())
             {
-                // The event loop and the timer start before availability is confirmed, so a failed
-                // request still leaves them running.
+                // The event loop and the timer start before availability is confirmed; a failed
+                // request stops the loop and leaves the timer to restart the chain.
                 _eventLoop.Run();
                 _timer.Start();
 
