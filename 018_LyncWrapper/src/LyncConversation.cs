@@ -10,6 +10,8 @@ namespace LyncWrapper
 
 		public event EventHandler<Args.MessagingStateArgs> MessagingStateChanged;
 
+		internal Account.Account Account { get { return _account; } }
+
 		public LyncConversation(Account.Account account, JSON.Conversation converstion, string remoteId)
 		{
 			_conversation = converstion;

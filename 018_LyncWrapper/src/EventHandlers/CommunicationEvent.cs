@@ -78,7 +78,7 @@ namespace LyncWrapper.EventHandlers
               sMsg = Helper.CleanMessage(sMsg);
 
               sPrevMessage = sMsg;
-              var lyncConversation = AddConversation(conversationInvite, messagingInvitation._embedded.from.uri);
+              var lyncConversation = AddConversation(conversationInvite, Helper.ClearSipURL(messagingInvitation._embedded.from.uri));
 
               LyncWorker.RaiseConversation(_account, new ConversationArgs(lyncConversation, "added", sMsg, Enums.Direction.Incoming));
 
@@ -125,7 +125,7 @@ namespace LyncWrapper.EventHandlers
         {
           var _embeded = _event["_embedded"]; ;
 
-          if (_embeded == null) break;
+          if (_embeded == null) continue;
 
           var conversationEmbeded = _embeded.ToObject<ConversationEmbeded>();
 
@@ -151,7 +151,7 @@ namespace LyncWrapper.EventHandlers
 
           var _status = _event["status"];
 
-          if (_status == null) break;
+          if (_status == null) continue;
 
           string status = _status.ToString();
 
@@ -174,7 +174,7 @@ namespace LyncWrapper.EventHandlers
               sMsg = Helper.CleanMessage(mesageEmbedded.message._links.plainMessage.href);
             }
 
-            if (sPrevMessage == sMsg) break;
+            if (sPrevMessage == sMsg) continue;
 
             var timestamp = DateTime.Now;
 
@@ -213,7 +213,7 @@ namespace LyncWrapper.EventHandlers
         return null;
 
       var lyncConversation = _conversation.Select(c => c.Value)
-                                          .FirstOrDefault(c => string.Equals(c.RemoteAddress, remoteId, StringComparison.CurrentCultureIgnoreCase));
+                                          .FirstOrDefault(c => c.Account == _account && string.Equals(c.RemoteAddress, remoteId, StringComparison.CurrentCultureIgnoreCase));
 
       if (lyncConversation == null)
       {
