@@ -42,7 +42,7 @@ namespace LyncWrapper.EventHandlers
           if (link.rel == "contactPresence")
           {
             var pesence = _account.ApplicationData.REST.GetPresence(link.href);
-            var inLink = _event["in"].ToObject<JSON.Events.EventHREF>();
+            var inLink = _event["in"] != null ? _event["in"].ToObject<JSON.Events.EventHREF>() : null;
 
             if (inLink != null)
             {
