@@ -24,6 +24,7 @@ namespace LyncWrapper.Events
     protected CancellationTokenSource _cancellationtoken = new CancellationTokenSource();
 
     private Queue<IEventHandler> _events = new Queue<IEventHandler>();
+    private readonly object _eventsLock = new object();
 
     public EventLoop(IApplicationData applicationData, Account.Account account)
     {
@@ -57,7 +58,7 @@ namespace LyncWrapper.Events
       }
       else
       {
-        if (_eventHandlerTask.Status != TaskStatus.Running)
+        if (_eventHandlerTask.IsCompleted)
         {
           RLogger.Log(LogLevel.Info, "_eventHandlerTask status: {0}", _eventHandlerTask.Status);
           _eventHandlerTask = Task.Factory.StartNew(HandleEvents);
@@ -101,7 +102,8 @@ namespace LyncWrapper.Events
 
           if (links == null) continue;
 
-          var next = links["next"].ToObject<JSON.HREF>();
+          var nextToken = links["next"];
+          var next = nextToken == null ? null : nextToken.ToObject<JSON.HREF>();
 
           if (next == null) continue;
 
@@ -162,17 +164,29 @@ namespace LyncWrapper.Events
     private void ProcessEventQueue(IEventHandler item)
     {
 
-      _events.Enqueue(item);
-      RunHandlerTask();
+      lock (_eventsLock)
+      {
+        _events.Enqueue(item);
+        RunHandlerTask();
+      }
     }
 
     private void HandleEvents()
     {
-      while (_events.Count > 0)
+      while (true)
       {
         try
         {
-          var _event = _events.Dequeue();
+          IEventHandler _event;
+          lock (_eventsLock)
+          {
+            if (_events.Count == 0)
+            {
+              _eventHandlerTask = null;
+              return;
+            }
+            _event = _events.Dequeue();
+          }
           _event.Execute();
         }
         catch (Exception ex)
