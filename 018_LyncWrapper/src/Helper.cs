@@ -11,11 +11,11 @@ namespace LyncWrapper
     public static class Helper
     {
         /// <summary>
-        /// The (.*) group is greedy, so each prefix match runs to the last comma in the string, not
-        /// the first.
+        /// The (.*?) group is lazy, so each prefix match ends at the first comma in the string, not
+        /// the last.
         /// </summary>
-        private static readonly Regex _planTextRegex = new Regex("data:text/plain;(charset=)?(.*),");
-        private static readonly Regex _htmlTextRegex = new Regex("data:text/html;(charset=)?(.*),");
+        private static readonly Regex _planTextRegex = new Regex("data:text/plain;(charset=)?(.*?),");
+        private static readonly Regex _htmlTextRegex = new Regex("data:text/html;(charset=)?(.*?),");
         /// <summary>
         /// The match is lazy and has no Singleline option, so it takes the inner text of the first
         /// span only and does not cross a line break.
