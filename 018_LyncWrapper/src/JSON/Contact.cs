@@ -36,7 +36,7 @@ namespace LyncWrapper.JSON
     public string office { get; private set; }
     public List<string> OfficePhoneNumber
     {
-      get { return GetArrayPhone(office); }
+      get { return GetArrayPhone(workPhoneNumber); }
       private set { }
     }
     public string otherPhoneNumber { get; private set; }
