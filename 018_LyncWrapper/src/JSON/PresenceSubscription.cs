@@ -7,7 +7,8 @@ namespace LyncWrapper.JSON
     {
         public String rel { get; private set; }
         public string id { get; private set; }
-        public PresenceSubscriptionLinks MyProperty { get; private set; }
+        public PresenceSubscriptionLinks _links { get; private set; }
+        public PresenceSubscriptionLinks MyProperty { get { return _links; } private set { _links = value; } }
         
 
     }
