@@ -224,11 +224,14 @@ namespace LyncWrapper
                     RestSharp.Deserializers.JsonDeserializer deserializer = new RestSharp.Deserializers.JsonDeserializer();
                     result = deserializer.Deserialize<ApplicationRepounce>(response);
                 }
-                _request.AllowableStatuses.Remove(HttpStatusCode.Created);
             }
             catch (Exception e)
             {
                 RLogger.Log(LogLevel.Error, e);
+            }
+            finally
+            {
+                _request.AllowableStatuses.Remove(HttpStatusCode.Created);
             }
             return result;
         }
@@ -370,13 +373,16 @@ namespace LyncWrapper
                 request.AddHeader("Accept", "application/json");
                 request.AddParameter("Content-Type", "application/json", ParameterType.HttpHeader);
                 IRestResponse response = _request.MakeRequest(request);
-                _request.AllowableStatuses.Remove(HttpStatusCode.NoContent);
                 if (response != null)
                     return true;
             }
             catch (Exception e)
             {
                 RLogger.Log(LogLevel.Error, e);
+            }
+            finally
+            {
+                _request.AllowableStatuses.Remove(HttpStatusCode.NoContent);
             }
             return false;
         }
@@ -453,13 +459,16 @@ namespace LyncWrapper
                     supportedModalities = new string[] { "PhoneAudio", "Messaging" }
                 });
                 IRestResponse response = _request.MakeRequest(request);
-                _request.AllowableStatuses.Remove(HttpStatusCode.NoContent);
                 if (response != null)
                     return presence;
             }
             catch (Exception e)
             {
                 RLogger.Log(LogLevel.Error, e);
+            }
+            finally
+            {
+                _request.AllowableStatuses.Remove(HttpStatusCode.NoContent);
             }
             return Availability.None;
         }
@@ -621,13 +630,16 @@ namespace LyncWrapper
                     availability = presence.ToString()
                 });
                 IRestResponse response = _request.MakeRequest(request);
-                _request.AllowableStatuses.Remove(HttpStatusCode.NoContent);
                 if (response != null)
                     return presence;
             }
             catch (Exception e)
             {
                 RLogger.Log(LogLevel.Error, e);
+            }
+            finally
+            {
+                _request.AllowableStatuses.Remove(HttpStatusCode.NoContent);
             }
             return Availability.None;
         }
@@ -665,7 +677,6 @@ namespace LyncWrapper
                     }
                     callback(result);
                 };
-                _request.AllowableStatuses.Add(HttpStatusCode.NoContent);
                 IRestRequest request = CreateRestRequest(link, Method.POST);
                 request.AddHeader("Accept", "application/json");
                 request.AddParameter("Content-Type", "application/json", ParameterType.HttpHeader);
