@@ -79,6 +79,7 @@ namespace LyncWrapper
 			catch (Exception ex)
 			{
 				RLogger.Log(LogLevel.Error, ex);
+				throw;
 			}
 			return response;
 		}
@@ -87,6 +88,7 @@ namespace LyncWrapper
 		{
 			if (request != null && !_webTicketService.IsEmpty)
 			{
+				request.Parameters.RemoveAll(p => p.Type == RestSharp.ParameterType.HttpHeader && p.Name == RWebTicketHeader);
 				request.AddHeader(RWebTicketHeader, _webTicketService.WebTicket);
 			}
 		}
