@@ -52,6 +52,8 @@ namespace LyncWrapper.WebTicket
 			builder.Append( @"<s:Body>");
 
 			AppendSecurityToken(builder);
+
+			builder.Append("</s:Body>");
 		}
 
 		private void AppendSecurityToken(StringBuilder builder)
@@ -70,7 +72,9 @@ namespace LyncWrapper.WebTicket
 						builder.Append( "</auth:ClaimType>");
 					builder.Append( "</Claims>" );
 				builder.Append("<Entropy>");										
+			builder.Append("</Entropy>");
 			builder.Append(@"</AppliesTo>");
+			builder.Append("</RequestSecurityToken>");
 		}
 
 		private void AppendHeader(StringBuilder builder)
