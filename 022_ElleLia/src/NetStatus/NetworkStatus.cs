@@ -141,7 +141,10 @@ namespace ElleLia.NetStatus
 					if (_isAvailable)
 						Thread.Sleep(RTimeForNetworkInitialize);
 
-					Delegate[] invkList = _handler.GetInvocationList();
+					NetworkStatusChangedHandler handler = _handler;
+					if (handler == null)
+						return;
+					Delegate[] invkList = handler.GetInvocationList();
                     foreach (Delegate del in invkList)
                     {
                         var eventHandler = del as NetworkStatusChangedHandler;
