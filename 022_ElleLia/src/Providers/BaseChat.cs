@@ -460,7 +460,7 @@ namespace ElleLia.Providers {
 
             var handler = OnIncommingMessage;
             if (handler != null) {
-                handler(time, new IncomingMessageArgs(message, time));
+                handler(this, new IncomingMessageArgs(message, time));
                 _historyProvider.SaveHistory(this, message, time, true);
             }
         }
@@ -481,7 +481,7 @@ namespace ElleLia.Providers {
 
             var handler = OnIncommingMessage;
             if (handler != null) {
-                handler(time, new IncomingMessageArgs(message, time));
+                handler(this, new IncomingMessageArgs(message, time));
                 _historyProvider.SaveSecureChatHistory(this, message, time, true);
             }
         }
