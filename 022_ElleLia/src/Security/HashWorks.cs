@@ -15,9 +15,10 @@ namespace ElleLia.Security
                 RNGCryptoServiceProvider rng = new RNGCryptoServiceProvider();
                 byte[] sizeByte = new byte[1];
                 rng.GetBytes(sizeByte);
-                int saltSize = minSaltSize + sizeByte[0] % (maxSaltSize - minSaltSize);
+                int saltSize = minSaltSize + sizeByte[0] % (maxSaltSize - minSaltSize + 1);
                 saltBytes = new byte[saltSize];
                 rng.GetNonZeroBytes(saltBytes);
+                rng.Dispose();
             }
             byte[] plainTextBytes = Encoding.UTF8.GetBytes(plainText);
             byte[] plainTextWithSaltBytes = new byte[plainTextBytes.Length + saltBytes.Length];
@@ -53,6 +54,7 @@ namespace ElleLia.Security
                     break;
             }
             byte[] hashBytes = hash.ComputeHash(plainTextWithSaltBytes);
+            hash.Dispose();
             byte[] hashWithSaltBytes = new byte[hashBytes.Length + saltBytes.Length];
             for (int i = 0; i < hashBytes.Length; i++)
             {
