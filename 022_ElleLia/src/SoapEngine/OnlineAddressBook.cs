@@ -46,7 +46,7 @@ namespace ElleLia.SoapEngine
 
 		public static bool operator !=(OnlineAddressBook b1, OnlineAddressBook b2)
 		{
-			return (object)b1 != null && !b1.Equals(b2);
+			return !(b1 == b2);
 		}
 
 
@@ -58,7 +58,7 @@ namespace ElleLia.SoapEngine
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return Id != null ? Id.GetHashCode() : 0;
 		}
 	}
 
