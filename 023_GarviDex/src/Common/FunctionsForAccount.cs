@@ -71,7 +71,10 @@ namespace GarviDex.Common
                 if (account.Host.Equals(domain, StringComparison.CurrentCultureIgnoreCase))
                 {
                     isValid = IsDomainCanDuplicate(domain) && IsAccountInDifferentInstance(account.UserID, userName);
-                    break;
+                    if (!isValid)
+                    {
+                        break;
+                    }
                 }
             }
 
@@ -258,7 +261,10 @@ namespace GarviDex.Common
                 if (imAccount != null && imAccount.Host.Equals(domain, StringComparison.CurrentCultureIgnoreCase))
                 {
                     isValid = IsDomainCanDuplicate(domain) && IsAccountInDifferentInstance(imAccount.UserID, userName);
-                    break;
+                    if (!isValid)
+                    {
+                        break;
+                    }
                 }
             }
 
@@ -294,6 +300,7 @@ namespace GarviDex.Common
                     case AccountType.Xmpp:
                     case AccountType.Facebook:
                     case AccountType.GoogleTalk:
+                    case AccountType.Vkontakte:
                         TorbeLioIM imAccount = account as TorbeLioIM;
                         isValid = CheckImAccount(imAccount, domain, userName);
                         if (!isValid)

@@ -196,7 +196,10 @@ namespace GUI.Accounts.Commanders
                 {
                     isAccountValid = FunctionsForAccount.IsDomainCanDuplicate(domain)
                         && FunctionsForAccount.IsAccountInDifferentInstance(purpleAccount.AuthName, userName);
-                    break;
+                    if (!isAccountValid)
+                    {
+                        break;
+                    }
                 }
             }
             return isAccountValid;
