@@ -62,6 +62,7 @@ namespace GarviDex.DataSource
 		public override object SaveObject(object paramObject)
 		{
 			XMLStream.Seek(0L, SeekOrigin.Begin);
+			XMLStream.SetLength(0L);
 			XmlDocument xmlDocument = new XmlDocument();
 			XmlElement xmlElement = xmlDocument.CreateElement(ElementName);
 			List<XmlElement> xmlElementListByObject = GetXmlElementListByObject(paramObject, xmlDocument);
@@ -99,10 +100,14 @@ namespace GarviDex.DataSource
 							}
 							else
 							{
-								object value = Convert.ChangeType(xmlElement.GetAttribute("Value"), fieldInfo.FieldType);
+								object value = xmlElement.GetAttribute("Value");
 							    if ("nullvalue".Equals(value))
 							    {
 							        value = null;
+							    }
+							    else
+							    {
+							        value = Convert.ChangeType(value, fieldInfo.FieldType);
 							    }
 							    fieldInfo.SetValue(paramObject, value);
 							}
@@ -172,7 +177,8 @@ namespace GarviDex.DataSource
 					XmlElement xmlElement = paramXmlDocument.CreateElement(objectAttribute.DirectoryFieldName);
 					if (objectAttribute.ItemType != null)
 					{
-						List<XmlElement> xmlElementListByObject = GetXmlElementListByObject(fieldInfo.GetValue(paramObject), paramXmlDocument);
+						object fieldValue = fieldInfo.GetValue(paramObject);
+						List<XmlElement> xmlElementListByObject = fieldValue == null ? new List<XmlElement>() : GetXmlElementListByObject(fieldValue, paramXmlDocument);
 						foreach (XmlElement child in xmlElementListByObject)
 						{
 							xmlElement.AppendChild(child);
@@ -193,7 +199,7 @@ namespace GarviDex.DataSource
 				if (objectAttribute2 != null)
 				{
 					XmlElement xmlElement2 = paramXmlDocument.CreateElement(objectAttribute2.DirectoryListName);
-					foreach (object obj in new ArrayList((ICollection)fieldInfo.GetValue(paramObject)))
+					foreach (object obj in new ArrayList((ICollection)fieldInfo.GetValue(paramObject) ?? new ArrayList()))
 					{
 						XmlElement xmlElement3 = paramXmlDocument.CreateElement(objectAttribute2.DirectoryItemName);
 						List<XmlElement> xmlElementListByObject2 = GetXmlElementListByObject(obj, paramXmlDocument);
