@@ -53,7 +53,7 @@ namespace GarviDex.Objects
 			Boolean isEqual = false;
 			TorbeLioSkype profile = obj as TorbeLioSkype;
 			if(profile != null) {
-				isEqual = profile.UserID.Equals(this.UserID, StringComparison.CurrentCultureIgnoreCase);
+				isEqual = String.Equals(profile.UserID, this.UserID, StringComparison.CurrentCultureIgnoreCase);
 			}
 
 			return isEqual;
@@ -63,7 +63,7 @@ namespace GarviDex.Objects
 		/// Сервис хеширования важен для поиска профиля.
 		/// </summary>
 		public override int GetHashCode() {
-			return base.GetHashCode();
+			return this.UserID == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(this.UserID);
 		}
 	}
 }
