@@ -43,7 +43,7 @@ namespace GarviDex.Objects
             TorbeLioFB ant = (obj as TorbeLioFB);
             if (ant != null)
             {
-                result = ant.UserID.Equals(this.UserID, StringComparison.CurrentCultureIgnoreCase);
+                result = string.Equals(ant.UserID, this.UserID, StringComparison.CurrentCultureIgnoreCase);
             }
             return result;
         }
@@ -51,7 +51,7 @@ namespace GarviDex.Objects
         #region Overrides
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return UserID == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(UserID);
         }
         #endregion
     }
