@@ -38,7 +38,7 @@ namespace GarviDex.Objects
             TorbeLioICQ ant = (obj as TorbeLioICQ);
             if (ant != null)
             {
-                result = ant.UserID.Equals(this.UserID, StringComparison.CurrentCultureIgnoreCase);
+                result = string.Equals(ant.UserID, this.UserID, StringComparison.CurrentCultureIgnoreCase);
             }
             return result;
         }
@@ -46,7 +46,7 @@ namespace GarviDex.Objects
         #region Overrides
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return this.UserID == null ? 0 : StringComparer.CurrentCultureIgnoreCase.GetHashCode(this.UserID);
         }
         #endregion
     }
