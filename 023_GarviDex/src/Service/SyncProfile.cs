@@ -178,7 +178,7 @@ namespace GarviDex.Service
                            string proxyPassword = "")
             : this(login, password)
         {
-            this._binding.ProxyAddress = new Uri(proxyName);
+            this._binding.ProxyAddress = new UriBuilder(proxyName) { Port = port }.Uri;
             this._binding.BypassProxyOnLocal = false;
             this._binding.UseDefaultWebProxy = false;
 
@@ -288,6 +288,7 @@ namespace GarviDex.Service
             }
             catch (Exception ex) {
                 RLogger.Log(LogLevel.Error, ex );
+                this._client.Abort();
             }
         }
 
