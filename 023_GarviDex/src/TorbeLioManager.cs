@@ -235,7 +235,7 @@ namespace GarviDex
                 case EnumLibPurpleProtocol.AIM:
                     foreach (TorbeLioAIM _account in AIMAccounts)
                         if (account.AuthName.Equals(_account.UserID, StringComparison.CurrentCultureIgnoreCase) &&
-                            account.Password.Equals(_account.Password, StringComparison.CurrentCultureIgnoreCase))
+                            account.Password.Equals(_account.Password, StringComparison.Ordinal))
                         {
                             isAccountExist = true;
                             break;
@@ -244,7 +244,7 @@ namespace GarviDex
                 case EnumLibPurpleProtocol.ICQ:
                     foreach (TorbeLioICQ _account in ICQAccounts)
                         if (account.AuthName.Equals(_account.UserID, StringComparison.CurrentCultureIgnoreCase) &&
-                            (account.Password.Equals(_account.Password, StringComparison.CurrentCultureIgnoreCase)))
+                            (account.Password.Equals(_account.Password, StringComparison.Ordinal)))
                         {
                             isAccountExist = true;
                             break;
