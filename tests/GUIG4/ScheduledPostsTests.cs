@@ -5,6 +5,7 @@ using System.Linq;
 using DataStore;
 using ElleLia.Common;
 using GUI.WPF.TimeLine.SchedulePost.DataHelpers;
+using GUI.WPF.TimeLine.SchedulePost.ViewModel;
 using Xunit;
 
 namespace Tests.GUIG4
@@ -54,6 +55,20 @@ namespace Tests.GUIG4
             SPDataManager.Instance.DeletePostFromDB(new List<int> { (int)id });
 
             Assert.DoesNotContain(SPDataManager.Instance.AllPosts, p => p.PostID == id);
+        }
+
+        [Fact]
+        public void TheScheduledPostsViewClosedWhileItLoadsLetsTheLoadEndQuietly()
+        {
+            var id = AddPost("twitter", DateTime.Now.AddHours(1));
+            var viewModel = new ScheduledPostViewModel();
+            viewModel.Dispose();
+
+            for (int i = 0; i < 300 && viewModel.ScheduledPostsList == null; i++)
+                System.Threading.Thread.Sleep(100);
+            // The load's callback runs just after the list is set; it must not touch the disposed timer.
+            System.Threading.Thread.Sleep(500);
+            Assert.Contains(viewModel.ScheduledPostsList, p => p.PostID == id);
         }
     }
 }
