@@ -63,6 +63,26 @@ namespace Tests.GUIG1
             Assert.Equal("See you at 5", sms.Value);
         }
 
+        /// <summary>With the dialling rules adding country and city codes, a national number's leading zero gives way to the country code.</summary>
+        [Fact]
+        public void DialingRules_NationalNumberLosesItsZeroBeforeTheCountryCode()
+        {
+            var profile = Tests.GUIG3.ClientProfile.Load().Profile;
+            var dialLogic = profile.DialLogic;
+            profile.DialLogic = new global::GarviDex.Objects.TorbeLioDialLogic { AddCountryCode = true, AddCityCode = true, CountryCode = "0049", CityCode = "030", ADigits = 11, BDigits = 7 };
+            try
+            {
+                var result = new SmsEngine().SendSMS(Message(new PhoneBox("0301234567")));
+
+                Assert.True(result.Result, result.Error);
+                Assert.Equal("<number> 0049301234567 </number>", (string)_server.SentSms.Single().Attribute("Recipients"));
+            }
+            finally
+            {
+                profile.DialLogic = dialLogic;
+            }
+        }
+
         [Fact]
         public void WrongSignIn_GivesTheServicesAnswerAsTheError()
         {
