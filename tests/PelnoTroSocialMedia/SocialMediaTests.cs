@@ -82,17 +82,23 @@ namespace Tests.PelnoTroSocialMedia
             return new AccessToken { Token = grant[0], TokenSecret = grant[1] };
         }
 
+        private LinkedInTimelineProcessor LinkedInTimelineOf(string member, List<LinkedInPost> received, ManualResetEventSlim done)
+        {
+            var helper = new RestHelper(SocialFixture.Key, SocialFixture.Secret) { AccessToken = Token(_f.Server.Grant(SocialFixture.Key, member)) };
+            var processor = new LinkedInTimelineProcessor(helper, new LinkedInParser());
+            processor.OnIncomingUpdates += (s, e) => { lock (received) received.AddRange(e.Data); done.Set(); };
+            return processor;
+        }
+
         [Fact]
         public void LinkedInTimelineIsLoadedThenOlderUpdates()
         {
             _f.Server.Publish("dave", "Dave's own status");
             for (int i = 1; i <= 27; i++) _f.Server.Publish("erin", "Erin's status " + i);
             _f.Server.Publish("carol", "not in dave's network");
-            var helper = new RestHelper(SocialFixture.Key, SocialFixture.Secret) { AccessToken = Token(_f.Server.Grant(SocialFixture.Key, "dave")) };
-            var processor = new LinkedInTimelineProcessor(helper, new LinkedInParser());
             var received = new List<LinkedInPost>();
             var done = new ManualResetEventSlim();
-            processor.OnIncomingUpdates += (s, e) => { lock (received) received.AddRange(e.Data); done.Set(); };
+            var processor = LinkedInTimelineOf("dave", received, done);
 
             processor.UpdateTimeline();
 
@@ -113,6 +119,21 @@ namespace Tests.PelnoTroSocialMedia
             Assert.True(more.Wait(Wait));
             lock (received) posts = received.ToArray();
             Assert.Equal(new[] { "Erin's status 2", "Erin's status 1", "Dave's own status" }, posts.Select(p => p.Text).ToArray());
+        }
+
+        [Fact]
+        public void LinkedInOwnUpdatesAreLoadedWithoutNetworkUpdates()
+        {
+            _f.Server.AddMember("hank", "Hank Hill");
+            _f.Server.Publish("hank", "Hank's own status");
+            var received = new List<LinkedInPost>();
+            var done = new ManualResetEventSlim();
+            var processor = LinkedInTimelineOf("hank", received, done);
+
+            processor.UpdateTimeline();
+
+            Assert.True(done.Wait(Wait));
+            lock (received) Assert.Equal("Hank's own status", received.Single().Text);
         }
 
         [Fact]
