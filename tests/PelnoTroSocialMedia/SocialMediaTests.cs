@@ -245,6 +245,22 @@ namespace Tests.PelnoTroSocialMedia
         }
 
         [Fact]
+        public void TwitterPreviousTweetsAreOnlyOlderOnes()
+        {
+            _f.Server.AddMember("ivan", "Ivan Ives");
+            _f.Server.AddMember("judy", "Judy Jones");
+            _f.Server.Follow("ivan", "judy");
+            for (int i = 1; i <= 22; i++) _f.Server.Publish("judy", "judy " + i);
+            var token = _f.Server.Grant(SocialFixture.Key, "ivan");
+            var processor = new TweetProcessor(new TwitterUsersContainer(), () => _f.Context(token), ex => { });
+            Assert.Equal(20, Collect(processor, 20, () => processor.LoadLastTweets()).Count);
+
+            var older = Collect(processor, 2, () => processor.LoadPreviousTweets((requested, loaded) => { }));
+
+            Assert.Equal(new[] { "judy 1", "judy 2" }, older.Select(p => p.Text).ToArray());
+        }
+
+        [Fact]
         public void TwitterRateLimitIsReported()
         {
             var token = _f.Server.Grant(SocialFixture.Key, "alice");
