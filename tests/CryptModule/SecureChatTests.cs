@@ -80,17 +80,23 @@ namespace Tests.CryptModule
             Assert.False(CryptProvider.IsSecurityProtocol("<Other/>"));
         }
 
+        private static string FileInNewFolder(string content)
+        {
+            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            var path = Path.Combine(dir, "note.txt");
+            File.WriteAllText(path, content);
+            return path;
+        }
+
         [Fact]
         public void FileEncryptedForPeerIsDecryptedByPeer()
         {
             var alice = new CryptProvider();
             var bob = new CryptProvider();
             Handshake(alice, bob);
-            var dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            var path = Path.Combine(dir, "note.txt");
             var content = new string('x', 500) + "end";
-            File.WriteAllText(path, content);
+            var path = FileInNewFolder(content);
 
             alice.EncryptFile(path);
             var encrypted = path + ".encrypted";
@@ -98,7 +104,32 @@ namespace Tests.CryptModule
             File.Delete(path);
             bob.DecryptFile(encrypted);
             Assert.Equal(content, File.ReadAllText(path));
-            Directory.Delete(dir, true);
+            Directory.Delete(Path.GetDirectoryName(path), true);
+        }
+
+        [Fact]
+        public void FileTransferRequestGivesItsTimeout()
+        {
+            var bob = new CryptProvider();
+            bob.ProcessProtocol(new CryptProvider().CreateFileTransfer(45), DateTime.Now);
+            Assert.Equal(45, bob.ReceivedTimeOut);
+        }
+
+        [Fact]
+        public void EncryptedFileStaysWhenItsDecryptionIsCancelled()
+        {
+            var alice = new CryptProvider();
+            var bob = new CryptProvider();
+            Handshake(alice, bob);
+            var path = FileInNewFolder("for bob only");
+            alice.EncryptFile(path);
+            File.Delete(path);
+
+            CryptWorker.IsCancel = true;
+            bob.DecryptFile(path + ".encrypted");
+
+            Assert.True(File.Exists(path + ".encrypted"));
+            Directory.Delete(Path.GetDirectoryName(path), true);
         }
     }
 }
