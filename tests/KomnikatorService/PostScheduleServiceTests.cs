@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Reflection;
 using ElleLia.Common;
@@ -17,11 +18,10 @@ namespace Tests.KomnikatorService
             public void Halt() { OnStop(); }
         }
 
-        [Fact]
-        public void TheTimerIsArmedAgainAfterACheckThatFailed()
+        // The users' profiles folder the service searches is gone: listing the users fails inside the check.
+        // (Instance first: the folders stay those of this user, where the other tests keep the store.)
+        private static void WithoutTheUsersFolder(Action<Service> check)
         {
-            // The users' profiles folder the service searches is gone: listing the users fails inside the check.
-            // (Instance first: the folders stay those of this user, where the other tests keep the store.)
             var searcher = typeof(UsersSystemFolders).GetField("_userFolderSearcher", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(UsersSystemFolders.Instance);
             var folder = typeof(UserFolderSearcher).GetField("_commonUserFolder", BindingFlags.Instance | BindingFlags.NonPublic);
             var profiles = folder.GetValue(searcher);
@@ -30,17 +30,38 @@ namespace Tests.KomnikatorService
             service.Start();
             try
             {
-                Assert.ThrowsAny<IOException>(() => UsersSystemFolders.InstanceForService.UserNamesWithKomnicatorData);
-
-                service.Tick();
-
-                Assert.True(service.TimerStateForTesting);
+                check(service);
             }
             finally
             {
                 folder.SetValue(searcher, profiles);
                 service.Halt();
             }
+        }
+
+        [Fact]
+        public void TheTimerIsArmedAgainAfterACheckThatFailed()
+        {
+            WithoutTheUsersFolder(service =>
+            {
+                Assert.ThrowsAny<IOException>(() => UsersSystemFolders.InstanceForService.UserNamesWithKomnicatorData);
+
+                service.Tick();
+
+                Assert.True(service.TimerStateForTesting);
+            });
+        }
+
+        [Fact]
+        public void ACheckEndingAfterTheStopLeavesTheTimerOff()
+        {
+            WithoutTheUsersFolder(service =>
+            {
+                service.Halt();
+                service.Tick();
+
+                Assert.False(service.TimerStateForTesting);
+            });
         }
     }
 }
