@@ -135,6 +135,40 @@ namespace Tests.GarviDex
         }
 
         [Fact]
+        public void NovellAccountIsRefusedWhenALaterAccountOfTheDomainConflicts()
+        {
+            var profile = FilledProfile();
+            profile.NovellAccounts.Add(new TorbeLioIM { Host = "phone.provider-ch.example", UserID = "2318-a" });
+            profile.NovellAccounts.Add(new TorbeLioIM { Host = "phone.provider-ch.example", UserID = "0006-a" });
+
+            Assert.False(FunctionsForAccount.IsNovellAccountCanBeAdd(profile, "phone.provider-ch.example", "0006-b"));
+        }
+
+        [Fact]
+        public void ProfileWithoutProxySavesAndLoadsBack()
+        {
+            string path = Path.GetTempFileName();
+            try
+            {
+                var profile = FilledProfile();
+                profile.Proxy = null;
+                profile.SaveProfiler(path);
+
+                var loaded = new TorbeLioManager();
+                using (var fs = new FileStream(path, FileMode.OpenOrCreate))
+                {
+                    new DataSourceXML { ElementName = "GWTalk", XMLStream = fs }.LoadObject(loaded);
+                }
+
+                AssertSameProfile(loaded);
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
+
+        [Fact]
         public void ProxyIsBuiltFromTheProfile()
         {
             var proxy = new TorbeLioProxy { Domain = "proxy.example", Port = "3128", UserName = "u", Password = "p", ProxyType = 1 };
