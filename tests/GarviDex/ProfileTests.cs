@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Net;
 using CommunicationProviders;
+using CommunicationProviders.Providers.LibPurple;
+using ElleLia.Enums;
 using GarviDex;
 using GarviDex.Common;
 using GarviDex.DataSource;
@@ -142,6 +144,16 @@ namespace Tests.GarviDex
             profile.NovellAccounts.Add(new TorbeLioIM { Host = "phone.provider-ch.example", UserID = "0006-a" });
 
             Assert.False(FunctionsForAccount.IsNovellAccountCanBeAdd(profile, "phone.provider-ch.example", "0006-b"));
+        }
+
+        [Fact]
+        public void AimAccountWithAnotherCasePasswordIsNotTheProfilesAccount()
+        {
+            var profile = FilledProfile();
+            profile.AIMAccounts.Add(new TorbeLioAIM { UserID = "anna.aim", Password = "Secret" });
+
+            Assert.True(profile.IsAccountExist(new LibPurpleAccount("anna.aim", "Secret", "", 0, "", EnumLibPurpleProtocol.AIM), EnumLibPurpleProtocol.AIM));
+            Assert.False(profile.IsAccountExist(new LibPurpleAccount("anna.aim", "secret", "", 0, "", EnumLibPurpleProtocol.AIM), EnumLibPurpleProtocol.AIM));
         }
 
         [Fact]
