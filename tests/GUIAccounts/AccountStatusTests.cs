@@ -7,7 +7,7 @@ using GarviDex.Objects;
 using GUI.Accounts;
 using Xunit;
 
-namespace Tests.GUIG1
+namespace Tests.GUIAccounts
 {
     /// <summary>
     /// The account status commands the main window runs, over the providers and their stand-ins. Without a licence and
@@ -19,7 +19,7 @@ namespace Tests.GUIG1
 
         public AccountStatusTests()
         {
-            var profile = Tests.GUIG3.ClientProfile.Load();
+            var profile = Tests.GUIProfile.ClientProfile.Load();
             SkypeClient.Client.RegisterUser("g1.skype", "pw", "G One");
             if (!profile.Skype.Exists(a => a.UserID == "g1.skype"))
                 profile.Skype.Add(new TorbeLioSkype { UserID = "g1.skype", Password = "pw", Enabled = true });

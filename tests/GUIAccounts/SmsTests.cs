@@ -9,7 +9,7 @@ using GUI.WPF.Controls.PopupPhoneBox;
 using GUI.WPF.SMSForm;
 using Xunit;
 
-namespace Tests.GUIG1
+namespace Tests.GUIAccounts
 {
     /// <summary>An SMS sent by the client's engine to the vendor's SMS service (its stand-in), as the SMS window sends it.</summary>
     public class SmsTests : System.IDisposable
@@ -20,7 +20,7 @@ namespace Tests.GUIG1
 
         public SmsTests()
         {
-            _account = Tests.GUIG3.ClientProfile.Load().KomnicatorAccount;
+            _account = Tests.GUIProfile.ClientProfile.Load().KomnicatorAccount;
             if (string.IsNullOrEmpty(_account.UserID))
             {
                 _account.UserID = "sms.user@vendor.test";
@@ -67,7 +67,7 @@ namespace Tests.GUIG1
         [Fact]
         public void DialingRules_NationalNumberLosesItsZeroBeforeTheCountryCode()
         {
-            var profile = Tests.GUIG3.ClientProfile.Load().Profile;
+            var profile = Tests.GUIProfile.ClientProfile.Load().Profile;
             var dialLogic = profile.DialLogic;
             profile.DialLogic = new global::GarviDex.Objects.TorbeLioDialLogic { AddCountryCode = true, AddCityCode = true, CountryCode = "0049", CityCode = "030", ADigits = 11, BDigits = 7 };
             try

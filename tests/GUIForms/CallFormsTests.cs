@@ -7,7 +7,7 @@ using GarviDex.Objects;
 using GUI.Forms;
 using Xunit;
 
-namespace Tests.GUIG2
+namespace Tests.GUIForms
 {
     /// <summary>
     /// Choosing the SIP account a call goes out through (the dialog MainWindow opens when several are enabled),

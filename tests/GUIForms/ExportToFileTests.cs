@@ -9,7 +9,7 @@ using GUI.Forms;
 using GUI.Import;
 using Xunit;
 
-namespace Tests.GUIG2
+namespace Tests.GUIForms
 {
     /// <summary>
     /// The contact export as the settings window's Export button starts it: its save dialog is answered on screen (Xvfb)

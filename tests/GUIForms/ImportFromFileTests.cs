@@ -9,7 +9,7 @@ using GUI.Import;
 using Tools.Base.GUI;
 using Xunit;
 
-namespace Tests.GUIG2
+namespace Tests.GUIForms
 {
     /// <summary>
     /// The contact import from a tab-separated file: the file's lines go through the field-matching wizard,

@@ -6,7 +6,7 @@ using GUI.Forms.MergeContatcts;
 using GUI.WPF.MergeContactSelection;
 using Xunit;
 
-namespace Tests.GUIG2
+namespace Tests.GUIForms
 {
     /// <summary>
     /// The merge dialog of 005_GUI (which values two merged contacts keep), opened on screen (Xvfb) and answered by clicking.

@@ -57,7 +57,7 @@ namespace Tests.GUILyncSip
             _server.AddUser("ben@lync.test", "ben-pw", "Ben");
             _server.AddContact("ann@lync.test", "ben@lync.test");
             _server.Start(port);
-            _profile = Tests.GUIG3.ClientProfile.Load();
+            _profile = Tests.GUIProfile.ClientProfile.Load();
             _profileAccount = new TorbeLioLync { UserID = "ann@lync.test", Password = "ann-pw", Host = "http://127.0.0.1:" + port, Enabled = true };
             _profile.Lync.Add(_profileAccount);
             _profile.Save();

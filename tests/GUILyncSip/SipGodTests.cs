@@ -22,7 +22,7 @@ namespace Tests.GUILyncSip
 
         public SipGodTests(Tests.DataStore.StoreFixture fixture)
         {
-            GUI.DeviceController.AudioDeviceProxy.Init(Tests.GUIG3.ClientProfile.Load().Profile);
+            GUI.DeviceController.AudioDeviceProxy.Init(Tests.GUIProfile.ClientProfile.Load().Profile);
             _god.Init();
             SkypeGodTests.EndsInWpf(() => ProviderFactory.CounterPath.LoginAccounts(new List<global::ElleLia.Providers.IAccount> { _account }));
         }

@@ -4,7 +4,7 @@ using GarviDex;
 using GUI;
 using GUI.Infrastructure;
 
-namespace Tests.GUIG3
+namespace Tests.GUIProfile
 {
     /// <summary>The client's profile loaded as at its start, from a saved profile whose registration was skipped (no wizard).</summary>
     internal static class ClientProfile

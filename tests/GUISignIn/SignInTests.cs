@@ -3,7 +3,7 @@ using GUI.Infrastructure.SystemStatistic;
 using GUI.WPF.Registration;
 using Xunit;
 
-namespace Tests.GUIG5
+namespace Tests.GUISignIn
 {
     /// <summary>
     /// The vendor account's sign-in against the statistics/token stand-in. Its end, KomnicatorAccountChecked, is

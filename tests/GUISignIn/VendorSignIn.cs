@@ -10,7 +10,7 @@ using GarviDex;
 using GUI.Infrastructure;
 using GUI.Infrastructure.SystemStatistic;
 
-namespace Tests.GUIG5
+namespace Tests.GUISignIn
 {
     /// <summary>
     /// The vendor's stand-in on 127.0.0.1 holding one user, the client's StatisticServiceUrl and registration/SMS addresses
@@ -40,7 +40,7 @@ namespace Tests.GUIG5
             settings["GUI_eu_ralrelix_gwtalk_GWTalkService"] = "http://127.0.0.1:" + port + "/GWTalkRegistration.asmx";
             settings["GUI_eu_ralrelix_sms_SMSService"] = "http://127.0.0.1:" + port + "/SKySMSService.asmx";
 
-            Tests.GUIG3.ClientProfile.Load();
+            Tests.GUIProfile.ClientProfile.Load();
             var wpfBound = typeof(GwtalkProfile).GetMethod("OnTokenStatusChanged", BindingFlags.Instance | BindingFlags.NonPublic);
             Statistican.Instance.TokenStatusChanged -= (EventHandler<TokenStatus>)Delegate.CreateDelegate(typeof(EventHandler<TokenStatus>), GwtalkProfile.Instance, wpfBound);
         }

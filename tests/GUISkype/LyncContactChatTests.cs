@@ -9,7 +9,7 @@ using DataStore.Presences;
 using ElleLia.Enums;
 using GarviDex.Objects;
 using GUI.ChatManagement;
-using Tests.GUIG3;
+using Tests.GUIProfile;
 using Xunit;
 
 namespace Tests.GUISkype

@@ -16,7 +16,7 @@ using GUI.Calls;
 using GUI.ChatManagement;
 using GUI.Enums;
 using Tests.DataStore;
-using Tests.GUIG3;
+using Tests.GUIProfile;
 using Xunit;
 
 namespace Tests.GUISkype

@@ -8,7 +8,7 @@ using GUI.WPF.TimeLine.SchedulePost.DataHelpers;
 using GUI.WPF.TimeLine.SchedulePost.ViewModel;
 using Xunit;
 
-namespace Tests.GUIG4
+namespace Tests.GUISocial
 {
     [Collection("DataStore")]
     public class ScheduledPostsTests

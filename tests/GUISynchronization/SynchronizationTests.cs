@@ -13,9 +13,10 @@ using GWConnect2;
 using MsExchangeDriver;
 using ImHistoryItem = global::QualeZa.Concrete.ImHistoryItem;
 using Tests.DataStore;
+using Tests.GUIProfile;
 using Xunit;
 
-namespace Tests.GUIG3
+namespace Tests.GUISynchronization
 {
     [Collection("DataStore")]
     public class SynchronizationTests

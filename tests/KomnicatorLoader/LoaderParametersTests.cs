@@ -2,7 +2,7 @@ using ElleLia;
 using Komnicator.Loader;
 using Xunit;
 
-namespace Tests.GUIG4
+namespace Tests.KomnicatorLoader
 {
     /// <summary>
     /// The loader's command line, read before the single-instance check and the window.

@@ -7,7 +7,7 @@ using ElleLia.Common;
 using Komnicator.Loader;
 using Xunit;
 
-namespace Tests.GUIG4
+namespace Tests.KomnicatorLoader
 {
     /// <summary>
     /// The start's steps before its window that run without WPF, as Program takes them.

@@ -3,7 +3,7 @@ using ElleLia.Common;
 using SkyLock;
 using Xunit;
 
-namespace Tests.GUIG4
+namespace Tests.Licensing
 {
     public class LicenseManagerTests
     {

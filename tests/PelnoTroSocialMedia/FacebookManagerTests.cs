@@ -38,7 +38,7 @@ namespace Tests.PelnoTroSocialMedia
 
         private static void SaveAccount(string userId, string token)
         {
-            var accounts = Tests.GUIG3.ClientProfile.Load().Facebook;
+            var accounts = Tests.GUIProfile.ClientProfile.Load().Facebook;
             accounts.Clear();
             accounts.Add(new TorbeLioFB { UserID = userId, Password = token, Enabled = true });
         }
