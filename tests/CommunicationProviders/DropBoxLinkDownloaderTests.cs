@@ -9,7 +9,7 @@ using CommunicationProviders.Providers.Dropbox;
 using ElleLia.Enums;
 using Xunit;
 
-namespace Tests.CommunicationProviders2
+namespace Tests.CommunicationProviders
 {
     // A shared link downloaded from a file server on this machine that, like Dropbox, serves the
     // file itself only for dl=1.

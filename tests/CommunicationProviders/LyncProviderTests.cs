@@ -12,7 +12,7 @@ using LyncWrapper.Args;
 using LyncWrapper.Enums;
 using Xunit;
 
-namespace Tests.CommunicationProviders2
+namespace Tests.CommunicationProviders
 {
     // The Lync provider as LyncAccounts and LyncOpenChatCommand drive it, against the UCWA stand-in.
     [Collection("Lync")]

@@ -8,7 +8,7 @@ using PhoneEngine;
 using VellaNix;
 using Xunit;
 
-namespace Tests.CommunicationProviders2
+namespace Tests.CommunicationProviders
 {
     // The SIP provider as SipGod and SipAccountCommander drive it, over the engine's stand-in control.
     [Collection("SipProvider")]

@@ -4,7 +4,7 @@ using CommunicationProviders.Providers.Skype;
 using ElleLia.Providers;
 using Xunit;
 
-namespace Tests.CommunicationProviders2
+namespace Tests.CommunicationProviders
 {
     // The Skype provider as SkypeGod and the chat and authorization commands drive it, over the client stand-in.
     public class SkypeProviderTests

@@ -12,7 +12,7 @@ using ElleLia.SocialMedia.Manager;
 using PelnoTro.SocialMedia.LinkedIn;
 using Xunit;
 
-namespace Tests.CommunicationProviders2
+namespace Tests.CommunicationProviders
 {
     // A LinkedIn timeline read through the provider's account, against the social stand-in on 127.0.0.1.
     [Collection("SocialServer")]

@@ -15,7 +15,7 @@ using GUI.ChatManagement;
 using LyncWrapper;
 using LyncWrapper.Args;
 using LyncWrapper.Enums;
-using Tests.CommunicationProviders2;
+using Tests.CommunicationProviders;
 using Xunit;
 
 namespace Tests.GUILyncSip
