@@ -20,9 +20,9 @@ namespace Tests.GUIAccounts
         public AccountStatusTests()
         {
             var profile = Tests.GUIProfile.ClientProfile.Load();
-            SkypeClient.Client.RegisterUser("g1.skype", "pw", "G One");
-            if (!profile.Skype.Exists(a => a.UserID == "g1.skype"))
-                profile.Skype.Add(new TorbeLioSkype { UserID = "g1.skype", Password = "pw", Enabled = true });
+            SkypeClient.Client.RegisterUser("frank.skype", "pw", "Frank");
+            if (!profile.Skype.Exists(a => a.UserID == "frank.skype"))
+                profile.Skype.Add(new TorbeLioSkype { UserID = "frank.skype", Password = "pw", Enabled = true });
             ProviderFactory.Skype.Init(false);
             _skype = (SkypeClient.Client)ProviderFactory.Skype.ClientClass;
         }
@@ -49,7 +49,7 @@ namespace Tests.GUIAccounts
         [Fact]
         public void Skype_PresenceOfAllAccountsSetThenOfflineCommandSignsOut()
         {
-            ProviderFactory.Skype.CreateAccount("g1.skype", "pw", string.Empty);
+            ProviderFactory.Skype.CreateAccount("frank.skype", "pw", string.Empty);
 
             AccountStatusCommandFactory.Instance.AccountsPresenceChanger.ChangeAllAccountsStatus(EnuBuddyStatus.DND);
             Assert.Equal(SkypeClient.OnlineStatus.DoNotDisturb, _skype.CurrentUser.Status);
@@ -75,14 +75,14 @@ namespace Tests.GUIAccounts
             var provider = ProviderFactory.CounterPath;
             provider.Init(false);
             var profile = GUI.Infrastructure.GwtalkProfile.Instance;
-            if (!profile.Sip.Exists(a => a.UserID == "g1"))
-                profile.Sip.Add(new TorbeLioSip { Name = "G1", UserID = "g1", Password = "pw", Host = "g1.test", Enabled = true });
-            provider.LoginAccounts(new List<global::ElleLia.Providers.IAccount> { new SipAccountCountPath("g1", "pw", "g1.test") });
+            if (!profile.Sip.Exists(a => a.UserID == "frank"))
+                profile.Sip.Add(new TorbeLioSip { Name = "Frank", UserID = "frank", Password = "pw", Host = "office.test", Enabled = true });
+            provider.LoginAccounts(new List<global::ElleLia.Providers.IAccount> { new SipAccountCountPath("frank", "pw", "office.test") });
 
             AccountStatusCommandFactory.Instance.SipStatusCommandFactory.OfflineCommand.Execute();
 
-            Assert.True(provider.AccountIsConnected("g1", "g1.test"));
-            provider.LogoutAccounts(new List<global::ElleLia.Providers.IAccount> { new SipAccountCountPath("g1", "pw", "g1.test") });
+            Assert.True(provider.AccountIsConnected("frank", "office.test"));
+            provider.LogoutAccounts(new List<global::ElleLia.Providers.IAccount> { new SipAccountCountPath("frank", "pw", "office.test") });
         }
     }
 }

@@ -36,7 +36,7 @@ namespace Tests.GUISignIn
                 var result = RegistrationResult.Retry;
 
                 Assert.Equal(EnuSignInResult.OK, RegistrationStaticMethods.NewServiceSignIn(ref profile, ref result, VendorSignIn.User, VendorSignIn.Password));
-                Assert.Equal(new[] { "g5", "127.0.0.1", "g5", "127.0.0.1" }, new[] { profile.ImList[0].UserID, profile.ImList[0].Host, profile.Sip[0].UserID, profile.Sip[0].Host });
+                Assert.Equal(new[] { "grace", "127.0.0.1", "grace", "127.0.0.1" }, new[] { profile.ImList[0].UserID, profile.ImList[0].Host, profile.Sip[0].UserID, profile.Sip[0].Host });
             }
         }
     }

@@ -21,14 +21,14 @@ namespace Tests.GUISignIn
     /// </summary>
     public sealed class VendorSignIn : IDisposable
     {
-        public const string User = "g5@vendor.test";
-        public const string Password = "g5-secret";
+        public const string User = "grace@vendor.test";
+        public const string Password = "grace-secret";
         private readonly string _data = Path.GetTempFileName();
         private readonly VendorServices.VendorServer _server;
 
         public VendorSignIn()
         {
-            File.WriteAllText(_data, "<Vendor><User Email=\"" + User + "\" Password=\"" + Password + "\" XmppUser=\"g5\" SipUser=\"g5\" /></Vendor>");
+            File.WriteAllText(_data, "<Vendor><User Email=\"" + User + "\" Password=\"" + Password + "\" XmppUser=\"grace\" SipUser=\"grace\" /></Vendor>");
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             var port = ((IPEndPoint)probe.LocalEndpoint).Port;
