@@ -1,6 +1,6 @@
 /*
  * Stand-in for the DotNetOpenAuth library, which no registry here serves: only the members that
- * 011_PelnoTroSocialMedia calls (the OAuth 1.0a desktop consumer: request token, authorize address,
+ * PelnoTro.SocialMedia calls (the OAuth 1.0a desktop consumer: request token, authorize address,
  * access token). The OAuth signing is done by RestSharp's OAuth1Authenticator over plain HTTP.
  */
 using System;

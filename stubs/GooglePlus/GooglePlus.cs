@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Google+ API client data types (Google.Apis.Plus.v1) and the old Google.Apis
  * request exception, which no registry here serves: only the members that
- * 011_PelnoTroSocialMedia reads. Plain data objects; JSON of the activities/people resources
+ * PelnoTro.SocialMedia reads. Plain data objects; JSON of the activities/people resources
  * fills them by property name (e.g. with Newtonsoft.Json).
  */
 using System;

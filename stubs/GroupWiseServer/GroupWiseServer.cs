@@ -1,5 +1,5 @@
 /*
- * Stand-in for a GroupWise SOAP server, as far as 009_GWConnect2 calls it: loginRequest,
+ * Stand-in for a GroupWise SOAP server, as far as GWConnect2 calls it: loginRequest,
  * logoutRequest, getFolderListRequest, getAddressBookListRequest, getItemsRequest (a folder's
  * items or an address book's contacts), createItemRequest, modifyItemRequest and sendItemRequest
  * (delivered to the recipients' mailboxes and kept in the sender's sent items), answered from its

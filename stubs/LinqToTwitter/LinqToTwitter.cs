@@ -1,6 +1,6 @@
 /*
  * Stand-in for the LinqToTwitter library, which no registry here serves: only the members that
- * 011_PelnoTroSocialMedia calls. Queries are read from their Where clause (equality tests joined
+ * PelnoTro.SocialMedia calls. Queries are read from their Where clause (equality tests joined
  * by &&) and sent as Twitter REST 1.1 requests over plain HTTP, signed by RestSharp's OAuth 1.0a
  * authenticator; the user stream reads the streaming endpoint line by line.
  */

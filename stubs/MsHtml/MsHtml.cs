@@ -1,5 +1,5 @@
 // Stand-in for the mshtml interop assembly (the browser's HTML document COM interfaces), which no
-// registry serves: only the interfaces and members 005_GUI calls, declared as IDispatch interfaces so
+// registry serves: only the interfaces and members GUI calls, declared as IDispatch interfaces so
 // that a real browser document answers them through late binding. It does no work of its own.
 namespace mshtml
 {

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the SalesForce enterprise SOAP service, as far as 021_SalesForceAPI calls it:
+ * Stand-in for the SalesForce enterprise SOAP service, as far as SalesForceAPI calls it:
  * login, logout, query and queryMore (SOQL "SELECT fields FROM object [WHERE field = value AND
  * ...]"), create, update and getServerTimestamp, answered from its own store of users and
  * records. Plain HTTP on 127.0.0.1; the client reaches it through its setting SforceServiceUrl

@@ -1,5 +1,5 @@
 /*
- * Stand-in for the Facebook web (Graph) API, as far as 011's FacebookManager calls it: the signed-in
+ * Stand-in for the Facebook web (Graph) API, as far as PelnoTro.SocialMedia's FacebookManager calls it: the signed-in
  * user (GET /me) and his news feed (GET /me/home, newest first, with since/until/limit). Plain HTTP on
  * 127.0.0.1 at its own port; the client reaches it through its setting (FacebookManager.RApiUrl,
  * application setting FacebookApiUrl).

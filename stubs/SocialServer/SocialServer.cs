@@ -1,7 +1,7 @@
 /*
  * Stand-in for the LinkedIn (v1 REST, XML), Twitter (REST 1.1 and user stream, JSON) and Dropbox
  * (API v1: OAuth 1.0 sign-in, account info) services,
- * as far as 011_PelnoTroSocialMedia calls them: OAuth 1.0a request token, authorize page with the
+ * as far as PelnoTro.SocialMedia calls them: OAuth 1.0a request token, authorize page with the
  * PIN, access token; the signed-in member; the LinkedIn network and own status updates, shares; the
  * Twitter home timeline, status update, retweet, favourite, credential check and user stream. Plain HTTP on 127.0.0.1; the clients
  * reach it through their settings (RestHelper.RApiUrl, TwitterGlobal.RTwitterApiUrl/RTwitterStreamUrl,

@@ -1,5 +1,5 @@
 /*
- * Stand-in for a Lync / Skype for Business front end, as far as 018_LyncWrapper calls it: the
+ * Stand-in for a Lync / Skype for Business front end, as far as LyncWrapper calls it: the
  * autodiscover root and user resources, the web ticket service (WS-MetadataExchange document and
  * the WS-Trust issue call), and the UCWA application with its event channel, presence, contacts,
  * presence subscriptions and instant messaging between signed-in users. Plain HTTP on 127.0.0.1;

@@ -1,6 +1,6 @@
 // Stand-in for the vendor's account and SMS SOAP services (GWTalkRegistration.asmx and SKySMSService.asmx)
-// that 005_GUI's WebHelper clients call, and for its statistics/token REST service (JSON under .../v1/) that
-// 005_GUI's StatisticServiceManager calls. It signs in the users its data file holds, registers new ones,
+// that GUI's WebHelper clients call, and for its statistics/token REST service (JSON under .../v1/) that
+// GUI's StatisticServiceManager calls. It signs in the users its data file holds, registers new ones,
 // hands the community members to a signed-in user encrypted with the key the client sends, records every SMS,
 // gives a signed-in user a token, and answers the signals and active-account counts sent with a token it gave.
 using System;

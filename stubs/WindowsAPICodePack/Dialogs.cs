@@ -1,5 +1,5 @@
 // Stand-in for the Windows API Code Pack common file dialog (not served by any registry):
-// the members 005_GUI calls, carried out by the WinForms folder/file dialogs.
+// the members GUI calls, carried out by the WinForms folder/file dialogs.
 using System.Windows.Forms;
 
 namespace Microsoft.WindowsAPICodePack.Dialogs

@@ -9,7 +9,7 @@ using Xunit;
 namespace Tests.GUIForms
 {
     /// <summary>
-    /// The merge dialog of 005_GUI (which values two merged contacts keep), opened on screen (Xvfb) and answered by clicking.
+    /// The merge dialog of GUI (which values two merged contacts keep), opened on screen (Xvfb) and answered by clicking.
     /// FilterForm is not tested: its OK handler, the only code that applies a filter, names the WPF MessageBox in its
     /// error branch, and Mono cannot compile the handler at all without PresentationFramework, so no branch of it runs.
     /// </summary>

@@ -22,7 +22,7 @@ using Xunit;
 namespace Tests.GUISocial
 {
     /// <summary>
-    /// The program's LinkedIn manager reads its keys behind the licence check (011 LinkedInGlobal): the tests' manager is
+    /// The program's LinkedIn manager reads its keys behind the licence check (PelnoTro.SocialMedia's LinkedInGlobal): the tests' manager is
     /// that manager with the stand-in's consumer, the code behind the check.
     /// </summary>
     public class LicensedLinkedInManager : LinkedInSocialManager

@@ -55,7 +55,7 @@ namespace Tests.Locale
                 + "MsExchangeSearch.SetOffline Novell Offline Online RegistrationFieldsIncorrect Remove SAVAILABLE SIP "
                 + "SNOTAVAILABLE Sal SalesForceExceptionMessage Save SettingsAccounts SettingsAudio SettingsCalls SettingsIM "
                 + "SettingsNoCodecSelected SettingsProxy SettingsSMS SettingsSync Twt WARNING Warning XMPP").Split(' ');
-            var resx = Path.Combine(Path.GetDirectoryName(typeof(LocalizationTests).Assembly.Location), "../../../017_Locale/src/strings.resx");
+            var resx = Path.Combine(Path.GetDirectoryName(typeof(LocalizationTests).Assembly.Location), "../../../Locale/src/strings.resx");
 
             Assert.Empty(constants.Concat(literals).Where(k => Localization.GetString(k) == "Invalid resource name"));
             Assert.Empty(XDocument.Load(resx).Root.Elements("data").Where(d => Localization.GetString((string)d.Attribute("name")) != d.Element("value").Value));
