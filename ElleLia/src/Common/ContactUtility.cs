@@ -44,10 +44,8 @@ namespace ElleLia.Common
                     return true;
                 else
                 {
-                    // #6201
                     if (buddyAddress.StartsWith("0006") && accountName.StartsWith("0006"))
                         return true;
-                    // #9339
                     if (buddyAddress.StartsWith("2318") && accountName.StartsWith("2318"))
                         return true;
                 }

@@ -48,7 +48,6 @@ namespace ElleLia.Common
             RBusinessAddress,
             ROtherAddress,
             RCountry,
-            // #9446
             RFirstName,
             RLastName
         };

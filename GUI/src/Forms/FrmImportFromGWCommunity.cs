@@ -331,7 +331,7 @@ namespace GUI.Forms
                 {
                     if (string.IsNullOrEmpty(_contacts[i].Name))
                     {
-                        _contacts.RemoveAt(i); // (#1648) issue fix, in this case not show DisplayName in GridView
+                        _contacts.RemoveAt(i); // in this case not show DisplayName in GridView
                     }
                     else
                     {
