@@ -4,16 +4,16 @@ namespace Tools.Base.GUI.Controls
 {
 	class BuddyTypeComboBoxItem : ComboBoxExItem
 	{
-		BuddyType x;
+		BuddyType _protocol;
 		public BuddyType Protocol
 		{
 			get
 			{
-				return x;
+				return _protocol;
 			}
 			set
 			{
-				x = value;
+				_protocol = value;
 			}
 		}
 		public BuddyTypeComboBoxItem(string label, int imageIndex, BuddyType buddyType)
