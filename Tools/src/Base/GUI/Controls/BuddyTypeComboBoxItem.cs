@@ -17,7 +17,7 @@ namespace Tools.Base.GUI.Controls
 			}
 		}
 		public BuddyTypeComboBoxItem(string label, int imageIndex, BuddyType buddyType)
-		: base((object)label, imageIndex)
+		: base(label, imageIndex)
 		{	
 			Protocol = buddyType;
 		}
