@@ -94,9 +94,9 @@ namespace GarviDex.DataSource
 						{
 							if (objectAttribute.ItemType != null)
 							{
-								object paramXmlElement2 = Activator.CreateInstance(objectAttribute.ItemType);
-								paramXmlElement2 = GetObjectByXmlElement(paramXmlElement2, xmlElement, paramXmlDocument);
-								fieldInfo.SetValue(paramObject, paramXmlElement2);
+								object fieldValue = Activator.CreateInstance(objectAttribute.ItemType);
+								fieldValue = GetObjectByXmlElement(fieldValue, xmlElement, paramXmlDocument);
+								fieldInfo.SetValue(paramObject, fieldValue);
 							}
 							else
 							{
@@ -114,8 +114,8 @@ namespace GarviDex.DataSource
 						}
 					}
 				}
-				DataSourceListAttribute objectAttribute2 = AttributeWorks<DataSourceListAttribute>.GetObjectAttribute(fieldInfo);
-				if (objectAttribute2 != null)
+				DataSourceListAttribute listAttribute = AttributeWorks<DataSourceListAttribute>.GetObjectAttribute(fieldInfo);
+				if (listAttribute != null)
 				{
 					using (IDisposable enumerator2 = paramXmlElement.ChildNodes.GetEnumerator() as IDisposable)
 					{
@@ -125,26 +125,26 @@ namespace GarviDex.DataSource
 					{
 						while (enumerator.MoveNext())
 						{
-							XmlElement xmlElement2 = (XmlElement)enumerator.Current;
-							if (xmlElement2.Name == objectAttribute2.DirectoryListName)
+							XmlElement listElement = (XmlElement)enumerator.Current;
+							if (listElement.Name == listAttribute.DirectoryListName)
 							{
-								object obj2 = Activator.CreateInstance(objectAttribute2.ListType);
-								MethodInfo method = objectAttribute2.ListType.GetMethod("Add");
-								foreach (object obj3 in xmlElement2.ChildNodes)
+								object list = Activator.CreateInstance(listAttribute.ListType);
+								MethodInfo method = listAttribute.ListType.GetMethod("Add");
+								foreach (object childNode in listElement.ChildNodes)
 								{
-									XmlElement xmlElement3 = (XmlElement)obj3;
-									if (xmlElement3.Name == objectAttribute2.DirectoryItemName)
+									XmlElement itemElement = (XmlElement)childNode;
+									if (itemElement.Name == listAttribute.DirectoryItemName)
 									{
-										object obj4 = Activator.CreateInstance(objectAttribute2.ItemType);
-										obj4 = GetObjectByXmlElement(obj4, xmlElement3, paramXmlDocument);
+										object item = Activator.CreateInstance(listAttribute.ItemType);
+										item = GetObjectByXmlElement(item, itemElement, paramXmlDocument);
 										object[] parameters = new object[]
 										{
-											obj4
+											item
 										};
-										method.Invoke(obj2, parameters);
+										method.Invoke(list, parameters);
 									}
 								}
-								fieldInfo.SetValue(paramObject, obj2);
+								fieldInfo.SetValue(paramObject, list);
 							}
 						}
 					}
@@ -195,21 +195,21 @@ namespace GarviDex.DataSource
 					}
 					list.Add(xmlElement);
 				}
-				DataSourceListAttribute objectAttribute2 = AttributeWorks<DataSourceListAttribute>.GetObjectAttribute(fieldInfo);
-				if (objectAttribute2 != null)
+				DataSourceListAttribute listAttribute = AttributeWorks<DataSourceListAttribute>.GetObjectAttribute(fieldInfo);
+				if (listAttribute != null)
 				{
-					XmlElement xmlElement2 = paramXmlDocument.CreateElement(objectAttribute2.DirectoryListName);
+					XmlElement listElement = paramXmlDocument.CreateElement(listAttribute.DirectoryListName);
 					foreach (object obj in new ArrayList((ICollection)fieldInfo.GetValue(paramObject) ?? new ArrayList()))
 					{
-						XmlElement xmlElement3 = paramXmlDocument.CreateElement(objectAttribute2.DirectoryItemName);
-						List<XmlElement> xmlElementListByObject2 = GetXmlElementListByObject(obj, paramXmlDocument);
-						foreach (XmlElement child2 in xmlElementListByObject2)
+						XmlElement itemElement = paramXmlDocument.CreateElement(listAttribute.DirectoryItemName);
+						List<XmlElement> itemChildren = GetXmlElementListByObject(obj, paramXmlDocument);
+						foreach (XmlElement itemChild in itemChildren)
 						{
-							xmlElement3.AppendChild(child2);
+							itemElement.AppendChild(itemChild);
 						}
-						xmlElement2.AppendChild(xmlElement3);
+						listElement.AppendChild(itemElement);
 					}
-					list.Add(xmlElement2);
+					list.Add(listElement);
 				}
 			}
 			return list;
