@@ -117,9 +117,6 @@ namespace GarviDex.DataSource
 				DataSourceListAttribute listAttribute = AttributeWorks<DataSourceListAttribute>.GetObjectAttribute(fieldInfo);
 				if (listAttribute != null)
 				{
-					using (IDisposable enumerator2 = paramXmlElement.ChildNodes.GetEnumerator() as IDisposable)
-					{
-					}
 					IEnumerator enumerator = paramXmlElement.ChildNodes.GetEnumerator();
 					try
 					{
