@@ -1010,9 +1010,9 @@ namespace LyncWrapper
                 });
             else
             {
-                byte[] frombase64;
-                frombase64 = System.Text.Encoding.UTF8.GetBytes(message);
-                string s1 = Convert.ToBase64String(frombase64);
+                byte[] messageBytes;
+                messageBytes = System.Text.Encoding.UTF8.GetBytes(message);
+                string messageBase64 = Convert.ToBase64String(messageBytes);
                 request.AddBody(new
                 {
                     to = buddy,
@@ -1022,7 +1022,7 @@ namespace LyncWrapper
                     {
                         href = new HREF()
                         {
-                            href = "data:text/plain;base64," + s1
+                            href = "data:text/plain;base64," + messageBase64
                         }
                     }
 
