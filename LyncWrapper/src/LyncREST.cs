@@ -1067,8 +1067,8 @@ namespace LyncWrapper
             IRestRequest request = CreateRestRequest(link, Method.POST);
             request.Parameters.Clear();
             request.AddParameter("OperationContext", Guid.NewGuid(), ParameterType.QueryString);
-            string result1 = HttpUtility.HtmlEncode(message);
-            request.AddParameter("text/plain", result1, ParameterType.RequestBody);
+            string encodedMessage = HttpUtility.HtmlEncode(message);
+            request.AddParameter("text/plain", encodedMessage, ParameterType.RequestBody);
 
             RestSharp.RestClient client = _request.CreateClient();
             client.ClearHandlers();
