@@ -195,8 +195,8 @@ namespace LyncWrapper
 						{
 							this._accountInfo.CurrentDomainType = Enums.DomainType.External;
 
-							var client2 = CreateClient();
-							_asyncWorker.MakeAsync(client2, request, (secondResponse) =>
+							var externalClient = CreateClient();
+							_asyncWorker.MakeAsync(externalClient, request, (secondResponse) =>
 							{
 								AsyncCallback(callback, secondResponse, allowableStatuses);
 							});
