@@ -14,9 +14,9 @@ namespace GUI.ConnectionState
 			switch (account.ProtocolType)
 			{
 			case EnuProtocols.LibPurple:
-				if (account is LibPurpleAccount account2)
+				if (account is LibPurpleAccount libPurpleAccount)
 				{
-					result = GetLibpurpleConnectionString(account2);
+					result = GetLibpurpleConnectionString(libPurpleAccount);
 				}
 				break;
 			case EnuProtocols.SkypeIm:
@@ -33,8 +33,8 @@ namespace GUI.ConnectionState
 			{
 			case EnuProtocols.LibPurple:
 			{
-				LibPurpleAccount arg = account as LibPurpleAccount;
-				result = ((!string.IsNullOrEmpty(error)) ? GetLibpurpleErrorConnectionstring(arg, error, errorCode) : GetLibpurpleDisconnectString(arg));
+				LibPurpleAccount libPurpleAccount = account as LibPurpleAccount;
+				result = ((!string.IsNullOrEmpty(error)) ? GetLibpurpleErrorConnectionstring(libPurpleAccount, error, errorCode) : GetLibpurpleDisconnectString(libPurpleAccount));
 				break;
 			}
 			case EnuProtocols.SkypeIm:
