@@ -20,7 +20,7 @@ namespace GUI.ConnectionState
 				}
 				break;
 			case EnuProtocols.SkypeIm:
-				result = $"{"connect"}: {account.AuthName}: {Localization.GetString("CONNECTED")}: {"Skype"}";
+				result = $"connect: {account.AuthName}: {Localization.GetString("CONNECTED")}: Skype";
 				break;
 			}
 			return result;
@@ -40,12 +40,11 @@ namespace GUI.ConnectionState
 			case EnuProtocols.SkypeIm:
 				if (errorCode == 0)
 				{
-					result = $"{"disconnect"}: {account.AuthName}: {Localization.GetString("DISCONNECTED").ToLower()}: {"Skype"}";
+					result = $"disconnect: {account.AuthName}: {Localization.GetString("DISCONNECTED").ToLower()}: Skype";
 				}
 				else
 				{
-					string arg2 = "Error";
-					result = $"{arg2}: {account.AuthName}: {Localization.GetString("CONNECTIONERROR")}: {error}: {"Skype"}";
+					result = $"Error: {account.AuthName}: {Localization.GetString("CONNECTIONERROR")}: {error}: Skype";
 				}
 				break;
 			}
@@ -66,7 +65,7 @@ namespace GUI.ConnectionState
 			{
 				return Localization.GetString("VKONTAKTECONNECTED");
 			}
-			return $"{"connect"}: {account.AuthName}: {Localization.GetString("CONNECTED")}: {account.ProtocolName}";
+			return $"connect: {account.AuthName}: {Localization.GetString("CONNECTED")}: {account.ProtocolName}";
 		}
 
 		private static string GetLibpurpleErrorConnectionstring(LibPurpleAccount account, string error, int errorCode)
@@ -104,7 +103,7 @@ namespace GUI.ConnectionState
 			{
 				return Localization.GetString("VKONTAKTEDISCONNECTED");
 			}
-			return $"{"disconnect"}: {account.AuthName}: {Localization.GetString("DISCONNECTED").ToLower()}: {account.ProtocolName}";
+			return $"disconnect: {account.AuthName}: {Localization.GetString("DISCONNECTED").ToLower()}: {account.ProtocolName}";
 		}
 	}
 }
