@@ -60,84 +60,84 @@ namespace GUI.Forms
 
         private int GetSearchFilters(out SearchAttributeFilter filter)
         {
-            int num = 0;
+            int checkedCount = 0;
             filter = (SearchAttributeFilter) 0;
             if (_cbDisplayname.Checked)
             {
                 filter += 4;
-                num++;
+                checkedCount++;
             }
             if (_cbFirstName.Checked)
             {
                 filter += 1;
-                num++;
+                checkedCount++;
             }
             if (_cbLastName.Checked)
             {
                 filter += 2;
-                num++;
+                checkedCount++;
             }
             if (_cbPhones.Checked)
             {
                 filter += 8;
-                num++;
+                checkedCount++;
             }
             if (_cbIM.Checked)
             {
                 filter += 16384;
-                num++;
+                checkedCount++;
             }
             if (_cbEmail.Checked)
             {
                 filter += 16;
-                num++;
+                checkedCount++;
             }
             if (_cbCompany.Checked)
             {
                 filter += 32;
-                num++;
+                checkedCount++;
             }
             if (_cbDepartment.Checked)
             {
                 filter += 64;
-                num++;
+                checkedCount++;
             }
             if (_cbOffice.Checked)
             {
                 filter += 128;
-                num++;
+                checkedCount++;
             }
             if (_cbTitle.Checked)
             {
                 filter += 256;
-                num++;
+                checkedCount++;
             }
             if (_cbProfession.Checked)
             {
                 filter += 512;
-                num++;
+                checkedCount++;
             }
             if (_cbHome.Checked)
             {
                 filter += 1024;
-                num++;
+                checkedCount++;
             }
             if (_cbBusiness.Checked)
             {
                 filter += 2048;
-                num++;
+                checkedCount++;
             }
             if (_cbOther.Checked)
             {
                 filter += 4096;
-                num++;
+                checkedCount++;
             }
             if (_cbPostalCountry.Checked)
             {
                 filter += 8192;
-                num++;
+                checkedCount++;
             }
-            return num;
+            return checkedCount;
         }
 
         private void ButtonOKSearchFilter_Click(Object sender, EventArgs e)
