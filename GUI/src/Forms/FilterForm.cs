@@ -61,80 +61,80 @@ namespace GUI.Forms
         private int GetSearchFilters(out SearchAttributeFilter filter)
         {
             int checkedCount = 0;
-            filter = (SearchAttributeFilter) 0;
+            filter = SearchAttributeFilter.None;
             if (_cbDisplayname.Checked)
             {
-                filter += 4;
+                filter |= SearchAttributeFilter.BasicDisplayName;
                 checkedCount++;
             }
             if (_cbFirstName.Checked)
             {
-                filter += 1;
+                filter |= SearchAttributeFilter.BasicFirstName;
                 checkedCount++;
             }
             if (_cbLastName.Checked)
             {
-                filter += 2;
+                filter |= SearchAttributeFilter.BasicLastName;
                 checkedCount++;
             }
             if (_cbPhones.Checked)
             {
-                filter += 8;
+                filter |= SearchAttributeFilter.BasicPhoneNambers;
                 checkedCount++;
             }
             if (_cbIM.Checked)
             {
-                filter += 16384;
+                filter |= SearchAttributeFilter.BasicIm;
                 checkedCount++;
             }
             if (_cbEmail.Checked)
             {
-                filter += 16;
+                filter |= SearchAttributeFilter.BasicEMail;
                 checkedCount++;
             }
             if (_cbCompany.Checked)
             {
-                filter += 32;
+                filter |= SearchAttributeFilter.OccupationCompany;
                 checkedCount++;
             }
             if (_cbDepartment.Checked)
             {
-                filter += 64;
+                filter |= SearchAttributeFilter.OccupationDepartment;
                 checkedCount++;
             }
             if (_cbOffice.Checked)
             {
-                filter += 128;
+                filter |= SearchAttributeFilter.OccupationOffice;
                 checkedCount++;
             }
             if (_cbTitle.Checked)
             {
-                filter += 256;
+                filter |= SearchAttributeFilter.OccupationTitle;
                 checkedCount++;
             }
             if (_cbProfession.Checked)
             {
-                filter += 512;
+                filter |= SearchAttributeFilter.OccupationProffesion;
                 checkedCount++;
             }
             if (_cbHome.Checked)
             {
-                filter += 1024;
+                filter |= SearchAttributeFilter.PostalAddressHome;
                 checkedCount++;
             }
             if (_cbBusiness.Checked)
             {
-                filter += 2048;
+                filter |= SearchAttributeFilter.PostalAddressBusiness;
                 checkedCount++;
             }
             if (_cbOther.Checked)
             {
-                filter += 4096;
+                filter |= SearchAttributeFilter.PostalAddressOther;
                 checkedCount++;
             }
             if (_cbPostalCountry.Checked)
             {
-                filter += 8192;
+                filter |= SearchAttributeFilter.PostalCountry;
                 checkedCount++;
             }
             return checkedCount;
