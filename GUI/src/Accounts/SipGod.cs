@@ -262,16 +262,16 @@ namespace GUI.Accounts
 		{
 			_manualResetEvent.Reset();
 			
-			var call2 = new Call(call, displayName);
+			var popupCall = new Call(call, displayName);
 
 			DataStore.Contact c = _storage.GetContactById(call.RemoteParty.Id, false);
 			if (c != null)
 			{
-				call2.Avatar = _storage.GetContactAvatar(c.Id);
+				popupCall.Avatar = _storage.GetContactAvatar(c.Id);
 			}
-			call2.ResolveCall = GetRemoteAdress;
+			popupCall.ResolveCall = GetRemoteAdress;
 
-			Notification.Show(call2);
+			Notification.Show(popupCall);
 			_manualResetEvent.Set();
 		}
 
