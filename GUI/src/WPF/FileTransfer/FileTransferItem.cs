@@ -356,7 +356,7 @@ namespace GUI.WPF.FileTransfer
 
         private void InitCryptProvider()
         {
-            var buddy = (string)null;
+            string buddy = null;
             if (!string.IsNullOrEmpty(_fileTransfer.Buddy))
             {
                 const char point = '.';
