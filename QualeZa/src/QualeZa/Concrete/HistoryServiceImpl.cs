@@ -204,7 +204,7 @@ namespace QualeZa.Concrete
 
             client.ClientCredentials.ClientCertificate.Certificate = CertificateContainer.LoadCert();
 
-            client.ChannelFactory.Credentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.None;
+            client.ChannelFactory.Credentials.ServiceCertificate.Authentication.CertificateValidationMode = X509CertificateValidationMode.ChainTrust;
             client.ChannelFactory.Credentials.ServiceCertificate.Authentication.RevocationMode = System.Security.Cryptography.X509Certificates.X509RevocationMode.NoCheck;
             return client;
         }
