@@ -5,6 +5,7 @@ using System.Net.Sockets;
 using System.Configuration;
 using ElleLia.Enums;
 using GUI.SMS;
+using GWConnect2.SMS;
 using GUI.WPF.Controls.PopupPhoneBox;
 using GUI.WPF.SMSForm;
 using Xunit;
@@ -117,6 +118,20 @@ namespace Tests.GUIAccounts
             allow = true;
             Assert.True(engine.SendSMS(Message(new PhoneBox("Bob", "CALL-ME"))).Result);
             Assert.Single(_server.SentSms);
+        }
+
+        /// <summary>An SMS for the GroupWise SMS server, built as the SMS window builds it, keeps a text holding "]]>" whole in its body and title.</summary>
+        [Fact]
+        public void GroupWiseSms_TextWithClosingBrackets_StaysWhole()
+        {
+            const string text = "Use a[b[1]]>0 in the sheet";
+            var args = new AbstractSMSMessageArgs { smsServerEmail = "sms@example.org", text = text, mailsCount = 1, guid = "{1}" };
+
+            var properties = System.Xml.Linq.XElement.Parse("<PROPS>" + new MailSMSMessage(args, "300400", false).GetSmsXmlProperties() + "</PROPS>")
+                .Elements("PROP").ToDictionary(prop => (string)prop.Attribute("ID"), prop => prop.Value);
+
+            Assert.Equal(text, properties["KomnicatorSMSBody"]);
+            Assert.Equal(text, properties["KomnicatorSMSTitle"]);
         }
     }
 }
