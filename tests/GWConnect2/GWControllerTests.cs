@@ -1,6 +1,8 @@
 using System.Threading;
 using ElleLia.Abstract;
 using ElleLia.EventArguments;
+using ElleLia.SocialMedia.DataTransferObjects;
+using ElleLia.SocialMedia.EventArguments;
 using GWConnect2;
 using Xunit;
 
@@ -34,6 +36,18 @@ namespace Tests.GWConnect2
                 controller.GetAddressBookNameListAsync();
                 Assert.True(done.Wait(10000));
                 Assert.Empty(books.AddressBookList);
+            }
+        }
+
+        // Posts handed on one after another, as the timeline's "send to GroupWise" does, each take their
+        // turn; a post handed on while the one before is still being written is not refused.
+        [Fact]
+        public void TwitterPosts_HandedOnInARow_AreAllTaken()
+        {
+            using (var controller = new GWController(new GWAccountParameters(null, null, "anna", "secret", false, 0, null)))
+            {
+                for (var i = 0; i < 5; i++)
+                    controller.PutTwitterMessageToGroupwise(this, new SynchTwitterGroupWiseArgs(new TwitterPostDTO { PostDisplayName = "carl", PostTime = System.DateTime.Now, Text = "Post " + i }));
             }
         }
     }

@@ -137,6 +137,7 @@ namespace GWConnect2
         private const string RDefaultFolderName= "Mailbox";
         protected readonly GwEngineSoap _gwEngine;
         private BackgroundWorker _synchWorker;
+        private readonly Queue<WebReference.Mail> _waitingMessages = new Queue<WebReference.Mail>();
         private readonly NLog.Logger _logger;
         private readonly string _subType;
         private readonly IFoldersSettings _folderSettings;
@@ -149,13 +150,23 @@ namespace GWConnect2
             _subType = subType;
             _synchWorker = new BackgroundWorker();
             _synchWorker.DoWork += _synchWorkerDoWork;
+            _synchWorker.RunWorkerCompleted += _synchWorkerRunWorkerCompleted;
         }
 
         private void _synchWorkerDoWork(object sender, DoWorkEventArgs e)
         {
-            var mailMessage = CreateMessage();
+            var mailMessage = (WebReference.Mail)e.Argument;
             var containerId = GetContainer();
             _gwEngine.SendSocialMediaEvent(mailMessage, containerId);
+        }
+
+        private void _synchWorkerRunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            lock (_waitingMessages)
+            {
+                if (_waitingMessages.Count > 0 && !_synchWorker.IsBusy)
+                    _synchWorker.RunWorkerAsync(_waitingMessages.Dequeue());
+            }
         }
 
         public abstract void PutToGroupwise(ElleLia.SocialMedia.DataTransferObjects.ISocialMediaDTO messageToSynch);
@@ -168,7 +179,14 @@ namespace GWConnect2
 
         protected void SendMessageAsync()
         {
-            _synchWorker.RunWorkerAsync();
+            var mailMessage = CreateMessage();
+            lock (_waitingMessages)
+            {
+                if (_synchWorker.IsBusy)
+                    _waitingMessages.Enqueue(mailMessage);
+                else
+                    _synchWorker.RunWorkerAsync(mailMessage);
+            }
         }
 
         protected virtual void SetSocialGWFolder(String folderId)
