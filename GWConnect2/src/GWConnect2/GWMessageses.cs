@@ -282,7 +282,7 @@ namespace GWConnect2
 
             if (string.IsNullOrEmpty(specificFolderId))
             {
-                specificFolderId = string.IsNullOrEmpty(phoneEventsFolderName) ? this._gwEngine.GetEventsFolderIDByName(specificFolderName) : this._gwEngine.GetEventsFolderIDByName(phoneEventsFolderName);
+                specificFolderId = string.IsNullOrEmpty(specificFolderName) ? this._gwEngine.GetEventsFolderIDByName(phoneEventsFolderName) : this._gwEngine.GetEventsFolderIDByName(specificFolderName);
                 
                 if (!string.IsNullOrEmpty(specificFolderId))
                 {
