@@ -113,7 +113,7 @@ namespace GWConnect2.SMS
         /// <returns>Работоспособная строка</returns>
         public string GetSafeXMLString(string xmlString)
         {
-            return string.Format("<![CDATA[{0}]]>", xmlString.Replace("]]>", "]]]]><![CDATA[>"));
+            return string.Format("<![CDATA[{0}]]>", xmlString?.Replace("]]>", "]]]]><![CDATA[>"));
         }
 
         /// <summary>
