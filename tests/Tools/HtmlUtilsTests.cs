@@ -27,5 +27,14 @@ namespace Tests.Tools
             Assert.Equal("<a href=\"http://a.b\">l</a>", HtmlUtils.Sanitize("<a href=\"http://a.b\">l</a><img src=x onerror=y>"));
             Assert.Equal("<SecurityChat><k /></SecurityChat>", HtmlUtils.Sanitize("<SecurityChat><k /></SecurityChat>"));
         }
+
+        [Fact]
+        public void SanitizeKeepsAWhitelistedImageButNotOneWithAnotherAttribute()
+        {
+            Assert.Equal("<img src=\"http://a.b/c.png\">", HtmlUtils.Sanitize("<img src=\"http://a.b/c.png\">"));
+            Assert.Equal("<img src=\"http://a.b/c.png\" align=\"top\" alt=\"c\">", HtmlUtils.Sanitize("<img src=\"http://a.b/c.png\" align=\"top\" alt=\"c\">"));
+            Assert.Equal("x", HtmlUtils.Sanitize("<img src=\"http://a.b/c.png\" title=\"c\">x"));
+            Assert.Equal("x", HtmlUtils.Sanitize("<img src=\"http://a.b/c.png\" align=\"top\" alt=\"c\" title=\"c\">x"));
+        }
     }
 }

@@ -40,8 +40,8 @@ namespace Tools.Common
                                        RegexOptions.Compiled | RegexOptions.IgnorePatternWhitespace |
                                        RegexOptions.Singleline | RegexOptions.ExplicitCapture);
 
-            RWhitelistImg = new Regex(@"<\s*img\s+(?:src\s*=\s*""(?<imgSrc>http.+?)""|src=""(?<imgSrc1>http.+?)""\s*align=""(?<imgAlign>top|middle|bottom)""
-                                        (?:margin=""(?<imgMargin>\d)"")?\s*alt=""(?:(?<imgAlt>.+?)"")?)\s*/?\s*>",
+            RWhitelistImg = new Regex(@"<\s*img\s+(?:src\s*=\s*""(?<imgSrc>http[^""]+?)""|src=""(?<imgSrc1>http[^""]+?)""\s*align=""(?<imgAlign>top|middle|bottom)""
+                                        (?:margin=""(?<imgMargin>\d)"")?\s*alt=""(?:(?<imgAlt>[^""]+?)"")?)\s*/?\s*>",
                                        RegexOptions.Compiled | RegexOptions.IgnorePatternWhitespace |
                                        RegexOptions.Singleline | RegexOptions.ExplicitCapture);
             _openGraphLink = new OpenGraphHtmlTool();
