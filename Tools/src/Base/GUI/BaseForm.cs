@@ -74,7 +74,7 @@ namespace Tools.Base.GUI
             {
                 if (CanResize && (WindowState != FormWindowState.Maximized))
                 {
-                    Point position = new Point(message.LParam.ToInt32() & 0xFFFF, message.LParam.ToInt32() >> 16);
+                    Point position = new Point((short)message.LParam.ToInt64(), (short)(message.LParam.ToInt64() >> 16));
                     position = PointToClient(position);
 
                     IntPtr resizeLocation = GetResizeMessage(position);
