@@ -179,6 +179,11 @@ namespace Tools.Base.GUI.Controls
             if (selectedDate.HasValue)
             {
                 var decrement = this._allowEmptyDate ? 0 : 1;
+                for (int year = Convert.ToInt32(this.uiCbYear.Items[1 - decrement]) + 1; this.AllowFutureDate && year <= selectedDate.Value.Year; year++)
+                {
+                    this.uiCbYear.Items.Insert(1 - decrement, Convert.ToString(year));
+                }
+
                 this.uiCbYear.SelectedItem = Convert.ToString(selectedDate.Value.Year);
                 this.uiCbMonth.SelectedIndex = selectedDate.Value.Month - decrement;
                 this.uiCbDay.SelectedIndex = selectedDate.Value.Day - decrement;
