@@ -1,9 +1,10 @@
 /*
  * Runs one scheduled-post check for the current user, entirely within its constructor. It loads
  * the user's next posts, signs in to the messaging account and blocks on a static reset event
- * until the sign-in callback fires. Then, for each overdue post, it brings every linked social
- * account online and publishes that post alone. Factories brought online are collected so Dispose
- * can take each one offline once, which means callers must call Dispose after construction.
+ * until the sign-in callback fires or the sign-in fails to start. Then, for each overdue post,
+ * it brings every linked social account online and publishes that post alone. Factories brought
+ * online are collected so Dispose can take each one offline once, which means callers must call
+ * Dispose after construction.
  */
 using System;
 using System.Collections.Generic;
@@ -60,7 +61,8 @@ namespace KomnikatorService
                     {
                         RLogger.Log(LogLevel.Info, "Get next post Message = {0}", nextPostList.FirstOrDefault().Message);
                         // Sign-in starts only when posts exist, and WaitOne then holds this thread
-                        // until Instance_KomnicatorAccountChecked sets the event.
+                        // until Instance_KomnicatorAccountChecked, or a failed start of the sign-in, sets
+                        // the event.
                         InitProfilerAndCheckAccount();
                         _manualResetEvent.WaitOne();
 
@@ -174,6 +176,8 @@ namespace KomnikatorService
             catch (Exception ex)
             {
                 RLogger.Log(LogLevel.Error, "Service error: Error intializing GwtalkProfile ", ex);
+                // The sign-in callback will not come, so the waiting constructor resumes here.
+                _manualResetEvent.Set();
             }
         }
 
