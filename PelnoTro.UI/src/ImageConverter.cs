@@ -109,7 +109,13 @@ namespace PelnoTro.UI
             {
                 using (var stream = new WrappingStream(memoryStream))
                 {
+                    // An icon file: its header and one entry, then the image as PNG
+                    var writer = new BinaryWriter(stream);
+                    writer.Write(new byte[] { 0, 0, 1, 0, 1, 0, (byte)bitmap.Width, (byte)bitmap.Height, 0, 0, 1, 0, 32, 0, 0, 0, 0, 0, 22, 0, 0, 0 });
                     bitmap.Save(stream, ImageFormat.Png);
+                    stream.Position = 14;
+                    writer.Write((int)stream.Length - 22);
+                    stream.Position = 0;
 
                     var icon = new Icon(stream);
                     return icon;
