@@ -94,10 +94,10 @@ namespace GUI.Accounts {
 
     public void ChangeAccountStatus(EnuBuddyStatus bsNewStatus) {
       if (bsNewStatus == EnuBuddyStatus.INVISIBLE) {
-        SetOnline();
+        SetOffline();
       }
       else if (bsNewStatus == EnuBuddyStatus.ONLINE) {
-        SetOffline();
+        SetOnline();
       }
       else {
         throw new InvalidOperationException();

@@ -140,7 +140,7 @@ namespace GUI.Import
                 if (File.Exists(backupFileName))
                 {
                     backupFileName += ".bak";
-                    File.Copy(toCsvFile, backupFileName);
+                    File.Copy(toCsvFile, backupFileName, true);
                     isBackupCreated = true;
                 }
                 else

@@ -32,7 +32,8 @@ namespace GUI.Controls.Chat.ChatPageHistory
 				int rootIndex = _container.Count - _lastMessagesCount;
 				if (rootIndex < 0) rootIndex = 0;
 
-				RebuildHtmlCache();
+				_htmlCache.Clear();
+				for (int i = rootIndex; i < _container.Count; i++) _htmlCache.Append(_container[i]);
 			}
 		}
 	}
