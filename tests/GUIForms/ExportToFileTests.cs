@@ -19,7 +19,7 @@ namespace Tests.GUIForms
     public class ExportToFileTests
     {
         [Fact]
-        public void Export_ClosesItsProgress_AndASecondExportWritesItsFile()
+        public void Export_ClosesItsProgress_AndASecondExportOverAnEarlierFileWritesIt()
         {
             // The Export button runs on the UI thread, whose dispatcher runs the worker's completion there. Mono's dialog
             // installs a WinForms context that posts to the thread of an earlier test, so the test's own stands in for it.
@@ -27,6 +27,7 @@ namespace Tests.GUIForms
             var uiThread = new UiThreadContext();
             var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".csv");
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            var answered = 0;
             timer.Tick += (s, e) =>
             {
                 var dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.AcceptButton != null);
@@ -35,6 +36,13 @@ namespace Tests.GUIForms
                     dialog.Controls.OfType<ComboBox>().Single(c => c.Text == "GWContacts.csv").Text = file;
                     SynchronizationContext.SetSynchronizationContext(uiThread);
                     ((Button)dialog.AcceptButton).PerformClick();
+                    // Mono's dialog asks before it overwrites, so the second export's earlier file and a backup left
+                    // from a run before it are written once the file is chosen.
+                    if (++answered == 2)
+                    {
+                        File.WriteAllText(file, "earlier export");
+                        File.WriteAllText(file + ".bak", "left from an earlier run");
+                    }
                 }
             };
             try
@@ -57,6 +65,7 @@ namespace Tests.GUIForms
             finally
             {
                 timer.Dispose();
+                File.Delete(file + ".bak");
                 SynchronizationContext.SetSynchronizationContext(context);
             }
         }
