@@ -5,9 +5,9 @@ using System.Net.Sockets;
 using System.Configuration;
 using ElleLia.Enums;
 using GUI.SMS;
-using GWConnect2.SMS;
 using GUI.WPF.Controls.PopupPhoneBox;
 using GUI.WPF.SMSForm;
+using GWConnect2.SMS;
 using Xunit;
 
 namespace Tests.GUIAccounts

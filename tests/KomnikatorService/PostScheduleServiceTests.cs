@@ -79,7 +79,7 @@ namespace Tests.KomnikatorService
                 Assert.False(service.TimerStateForTesting);
             });
         }
-    
+
         [Fact]
         public void ACheckWhoseProfileIsInUseEndsAndArmsTheTimerAgain()
         {

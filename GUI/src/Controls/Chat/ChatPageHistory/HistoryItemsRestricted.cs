@@ -33,7 +33,10 @@ namespace GUI.Controls.Chat.ChatPageHistory
 				if (rootIndex < 0) rootIndex = 0;
 
 				_htmlCache.Clear();
-				for (int i = rootIndex; i < _container.Count; i++) _htmlCache.Append(_container[i]);
+				for (int i = rootIndex; i < _container.Count; i++)
+				{
+					_htmlCache.Append(_container[i]);
+				}
 			}
 		}
 	}
