@@ -93,6 +93,18 @@ namespace Tests.GUILyncSip
             SignInBehindTheGate();
         }
 
+        /// <summary>What MainWindow does with the facade as the client closes.</summary>
+        [Fact]
+        public void ShutDownAtClose_SignsTheConnectedAccountOut()
+        {
+            SignInBehindTheGate();
+            var account = ProviderFactory.LyncProvider.GetAccountById("ann@lync.test");
+
+            _facade.ShutDown();
+
+            LyncProviderTests.WaitFor(() => !account.Connected);
+        }
+
         [Fact]
         public void AChatOpenedReachesTheChatWindowsAndItsMessagesTheHistory()
         {

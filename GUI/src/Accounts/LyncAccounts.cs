@@ -195,7 +195,7 @@ namespace GUI.Accounts {
     internal void ShutDown() {
       var provider = ProviderFactory.LyncProvider;
 
-      if (provider != null && provider.Status != EnuProviderStatus.Connected) {
+      if (provider != null && provider.Status == EnuProviderStatus.Connected) {
         provider.Shutdown();
       }
     }
