@@ -138,9 +138,8 @@ namespace GUI.Accounts.Commanders
                     if (profileSkype.Enabled)
                     {
                         EnableAccountByProfile(profileSkype);
+                        systemAccounts++;
                     }
-
-                    systemAccounts++;
                 }
             }
         }
