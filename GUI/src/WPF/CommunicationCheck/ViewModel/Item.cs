@@ -69,7 +69,7 @@ namespace GUI.WPF.CommunicationCheck.ViewModel
 
             CreateCommandOpenDeteil();
             AccountTypeText = account.Username;
-            Description = Localization.OK;
+            Description = account.Connected ? Localization.OK : Locale.Localization.GetString("Disconnected");
             Icon = GetIconAccountType(AccountType.Facebook);
             Title = Localization.AccountName;
             SetVisibil();
