@@ -105,6 +105,18 @@ namespace Tests.GarviDex
         }
 
         [Fact]
+        public void ProfileWithoutExchangeExtrasGoesBackToTheSyncService()
+        {
+            GwtalkProfileSet set = ProfileConverter.GetGwtalkProfileSet(FilledProfile());
+            set.ExAdditional = null;
+
+            GwtalkProfileSet back = ProfileConverter.GetGwtalkProfileSet(ProfileConverter.GetTorbeLioManager(set));
+
+            Assert.Null(back.ExAdditional);
+            AssertSameProfile(ProfileConverter.GetTorbeLioManager(back));
+        }
+
+        [Fact]
         public void PasswordIsSetOnceAndThenOnlyWithTheOldOne()
         {
             var profile = new TorbeLioManager();

@@ -674,8 +674,8 @@ namespace GarviDex.Service
         /// The reverse entry point, which builds the server profile set from a client manager. GW
         /// and SalesForce are set to fresh empty objects and are not read from the manager. All
         /// SalesForce accounts therefore travel in SalesForceList, including any single entry that
-        /// GetTorbeLioSalesForce merged in. Every section mapper dereferences its manager member, so
-        /// each member must be non-null.
+        /// GetTorbeLioSalesForce merged in. Every section mapper but the Exchange extras one
+        /// dereferences its manager member, so each other member must be non-null.
         /// </summary>
         public static GwtalkProfileSet GetGwtalkProfileSet(TorbeLioManager profile)
         {
@@ -864,12 +864,16 @@ namespace GarviDex.Service
         }
 
         /// <summary>
-        /// ExchangeAdditional must be non-null; a null value throws NullReferenceException at the
-        /// first read below. The fields map back one to one, with ID becoming Id except
-        /// GChatFolderID.
+        /// A null ExchangeAdditional, which GetTorbeLioGwAdditionalForMsExchenge gives for a server
+        /// profile without Exchange extras, goes back as null. The fields map back one to one, with
+        /// ID becoming Id except GChatFolderID.
         /// </summary>
         private static ProfileExchangeAdditional GetProfileMsExchangeAdditional(TorbeLioManager profile)
         {
+            if (profile.ExchangeAdditional == null)
+            {
+                return null;
+            }
             var additional = new ProfileExchangeAdditional();
             additional.AttachRecord = profile.ExchangeAdditional.AttachRecord;
             additional.AutoSendRecords2GW = profile.ExchangeAdditional.AutoSendRecords2GW;
