@@ -47,7 +47,7 @@ namespace Tools.Base.GUI.Controls
                 {
                     this.Text = this._maximum.ToString();
                 }
-                else if (num < this._minimum)
+                else if (num < this._minimum && !this.Focused)
                 {
                     this.Text = this._minimum.ToString();
                 }
@@ -67,7 +67,7 @@ namespace Tools.Base.GUI.Controls
             }
 
             int num;
-            this.Text = int.TryParse(this.Text, out num) ? num.ToString() : RZero;
+            this.Text = int.TryParse(this.Text, out num) ? Math.Max(num, this._minimum).ToString() : RZero;
         }
 
         private void NumericTextBox_KeyPress(object sender, KeyPressEventArgs e)
