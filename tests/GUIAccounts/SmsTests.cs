@@ -133,5 +133,18 @@ namespace Tests.GUIAccounts
             Assert.Equal(text, properties["KomnicatorSMSBody"]);
             Assert.Equal(text, properties["KomnicatorSMSTitle"]);
         }
+
+        /// <summary>An SMS for the GroupWise SMS server, to one number or to several, names each number as a recipient the XML reads back.</summary>
+        [Fact]
+        public void GroupWiseSms_RecipientNumbers_ReadBackFromTheXml()
+        {
+            var args = new AbstractSMSMessageArgs { smsServerEmail = "sms@example.org", text = "See you at 5", mailsCount = 2, guid = "{1}" };
+
+            var bulk = System.Xml.Linq.XElement.Parse(new BulkSMSMessage(args, new[] { "300400", "+100 200" }).MessageAsXml);
+            var single = System.Xml.Linq.XElement.Parse(new MailSMSMessage(args, "300400", false).MessageAsXml);
+
+            Assert.Equal(new[] { "300400", "+100 200" }, bulk.Descendants("MEMBER").Select(member => (string)member.Attribute("ID")));
+            Assert.Equal("300400", (string)single.Descendants("MEMBER").Single().Attribute("ID"));
+        }
     }
 }

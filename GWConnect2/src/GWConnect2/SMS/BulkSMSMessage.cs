@@ -82,8 +82,8 @@ namespace GWConnect2.SMS
         /// <returns>XML строка</returns>
         private string GetRecipientXml(string phoneNumber)
         {
-            string lTo = GetSafeXMLString(phoneNumber);
-            string lType = GetSafeXMLString(string.Empty);
+            string lTo = System.Security.SecurityElement.Escape(phoneNumber);
+            string lType = string.Empty;
             return string.Format(@"<MEMBER  Action=""CHANGE"" ID=""{0}"" TYPE=""{1}""/>", lTo, lType);
         }
     }

@@ -38,8 +38,8 @@ namespace GWConnect2.SMS
         /// <returns>XML строка</returns>
         protected override string GetMessageAsXml()
         {
-            string lTo = GetSafeXMLString(_phoneNumber);
-            string lType = GetSafeXMLString(string.Empty);
+            string lTo = System.Security.SecurityElement.Escape(_phoneNumber);
+            string lType = string.Empty;
             string lDataPortion = GetSmsXmlProperties();
             return string.Format(
                 CultureInfo.InvariantCulture,
