@@ -205,7 +205,7 @@ namespace GWConnect2
 
         private MailFolder TreeNodeSeraching(IEnumerable<MailFolder> source, string parentId)
         {
-            MailFolder child = source.FirstOrDefault(n => n.ID == parentId);
+            MailFolder child = source.FirstOrDefault(n => n.ID == parentId || parentId.StartsWith(n.ID + ":", StringComparison.Ordinal));
             if (child == null)
             {
                 foreach (MailFolder node in source)
