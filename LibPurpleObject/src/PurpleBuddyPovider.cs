@@ -249,10 +249,13 @@ namespace LibPurpleObject
 
             public void AddQueue(object a)
             {
-                queue.Enqueue(a);
-                if (_isCompleted)
+                lock (queue)
                 {
-                    RunAsync();
+                    queue.Enqueue(a);
+                    if (_isCompleted)
+                    {
+                        RunAsync();
+                    }
                 }
             }
 
@@ -273,12 +276,15 @@ namespace LibPurpleObject
 
             private void UpdateCompited(IAsyncResult result)
             {
-                if (queue.Count == 0)
+                lock (queue)
                 {
-                    _isCompleted = true;
-                    return;
+                    if (queue.Count == 0)
+                    {
+                        _isCompleted = true;
+                        return;
+                    }
+                    RunAsync();
                 }
-                RunAsync();
             }
         }
 

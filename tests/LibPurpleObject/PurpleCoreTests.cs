@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.Threading;
 using LibPurpleObject;
 using Xunit;
 
@@ -19,6 +21,26 @@ namespace Tests.LibPurpleObject
             }
             var licence = Assert.IsType<LicenseException>(ex);
             Assert.Equal(typeof(Utf8Marshaler), licence.LicensedType);
+        }
+    }
+
+    public class PurpleBuddyPoviderTests
+    {
+        // libpurple's thread adds presences while the pool thread that ran the last update looks at the queue.
+        [Fact]
+        public void PresenceQueue_RunsAnUpdateAddedWhileTheLastOneFinishes()
+        {
+            var queue = new PurpleBuddyPovider.QueuePresence();
+            int done = 0;
+            var presence = new PurpleBuddyPovider.Presence { BuddyUpdate = buddy => Interlocked.Increment(ref done) };
+            for (int i = 1; i <= 50000; i++)
+            {
+                Thread.SpinWait(i % 100);
+                queue.AddQueue(presence);
+                var wait = Stopwatch.StartNew();
+                while (Volatile.Read(ref done) < i && wait.ElapsedMilliseconds < 2000) { }
+                Assert.Equal(i, Volatile.Read(ref done));
+            }
         }
     }
 }
