@@ -128,7 +128,7 @@ namespace LibPurpleObject
             {
                 var presence = new Presence
                 {
-                    BuddyUpdate = _buddyUpdate,
+                    BuddyUpdate = _buddyOn,
                     Buddy = obj
                 };
 
