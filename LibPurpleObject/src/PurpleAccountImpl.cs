@@ -41,7 +41,7 @@ namespace LibPurpleObject
 
     public override int GetHashCode()
     {
-      return (int)CurrentObject;
+      return CurrentObject.GetHashCode();
     }
 
     #endregion
