@@ -17,7 +17,7 @@ namespace LibPurpleObject
         {
             _purpleAccountUiOps = new PurpleAccountUiOps();
             if (CurrentObject != IntPtr.Zero)
-                Marshal.PtrToStructure(CurrentObject, _purpleAccountUiOps);
+                _purpleAccountUiOps = (PurpleAccountUiOps)Marshal.PtrToStructure(CurrentObject, typeof(PurpleAccountUiOps));
         }
 
 

@@ -44,7 +44,7 @@ namespace LibPurpleObject
         {
             _connectionsSetUiOps = new PurpleConnectionsSetUiOps();
             if (CurrentObject != IntPtr.Zero)
-                Marshal.PtrToStructure(CurrentObject, _connectionsSetUiOps);
+                _connectionsSetUiOps = (PurpleConnectionsSetUiOps)Marshal.PtrToStructure(CurrentObject, typeof(PurpleConnectionsSetUiOps));
         }
 
         public void Init(bool connect_progress, bool connected, bool disconnected,
