@@ -134,6 +134,16 @@ namespace Tests.GUIAccounts
             Assert.Equal(text, properties["KomnicatorSMSTitle"]);
         }
 
+        /// <summary>A text longer than one SMS gives the GroupWise SMS server a title of its first 160 characters.</summary>
+        [Fact]
+        public void GroupWiseSms_LongText_TitledWithItsBeginning()
+        {
+            string text = new string('a', 159) + "bc";
+            var args = new AbstractSMSMessageArgs { smsServerEmail = "sms@example.org", text = text, mailsCount = 2, guid = "{1}" };
+
+            Assert.Equal(text.Substring(0, 160), new MailSMSMessage(args, "300400", false).Subject);
+        }
+
         /// <summary>An SMS for the GroupWise SMS server, to one number or to several, names each number as a recipient the XML reads back.</summary>
         [Fact]
         public void GroupWiseSms_RecipientNumbers_ReadBackFromTheXml()

@@ -101,7 +101,7 @@ namespace GWConnect2.SMS
             }
             else if (lSubject.Length > RCountSymbolsOfSMSBody)
             {
-                lSubject = lSubject.Remove(RCountSymbolsOfSMSBody - 1, lSubject.Length - RCountSymbolsOfSMSBody);
+                lSubject = lSubject.Remove(RCountSymbolsOfSMSBody, lSubject.Length - RCountSymbolsOfSMSBody);
             }
             return lSubject;
         }
