@@ -220,6 +220,7 @@ namespace SalesForceAPI
             string addressBookId = (string)e.Argument;
             IEnumerable<ExternalContact> addressBookContacts = this.GetAddressBooksContacts(addressBookId);
             e.Result = new ContactsLoadFromAddressBookArgs(addressBookId, addressBookContacts);
+            this._resetEvent.Set();
         }
 
         /// <summary>
@@ -354,6 +355,7 @@ namespace SalesForceAPI
                         AddressBookType.OutlookAddressBook)).ToList();
 
             e.Result = addressBookInfoList;
+            this._resetEvent.Set();
         }
 
         #endregion

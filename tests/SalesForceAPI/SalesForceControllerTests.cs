@@ -106,5 +106,22 @@ namespace Tests.SalesForceAPI
                 Assert.Empty(_server.Records("Task"));
             }
         }
+
+        [Fact]
+        public void DisposeReturnsWhileAnAddressBookLoadIsPending()
+        {
+            foreach (var start in new Action<SalesForceControllerImpl>[] { c => c.GetAddressBookContactsAsync("Contact"), c => c.GetAddressBookNameListAsync() })
+            {
+                var controller = new SalesForceControllerImpl();
+                var previous = SynchronizationContext.Current;
+                // as on the form's thread: the load's completion waits for a message loop that does not run while Dispose waits
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                start(controller);
+                SynchronizationContext.SetSynchronizationContext(previous);
+                var dispose = new Thread(controller.Dispose) { IsBackground = true };
+                dispose.Start();
+                Assert.True(dispose.Join(20000));
+            }
+        }
     }
 }
