@@ -580,8 +580,8 @@ namespace SalesForceAPI
             externalContactDictionary.Add(FieldsForImport.RFieldTitle, sfContact.Title);
             externalContactDictionary.Add(FieldsForImport.RFieldDepartment, sfContact.Department);
             externalContactDictionary.Add(FieldsForImport.RFieldBirthDay, sfContact.Birthdate.ToString());
-            externalContactDictionary.Add("Job Title", "Manager");
-            externalContactDictionary.Add("Manager Name", "Jane Doe");
+            externalContactDictionary.Add("Job Title", sfContact.Title);
+            externalContactDictionary.Add("Manager Name", string.Empty);
             externalContactDictionary.Add(FieldsForImport.RFieldBusinessAddress, this.MakeFullAddress(sfContact.MailingStreet, sfContact.MailingCity, sfContact.MailingState, sfContact.MailingCountry, sfContact.MailingPostalCode));
             externalContactDictionary.Add(FieldsForImport.RFieldOtherAddress, this.MakeFullAddress(sfContact.OtherStreet, sfContact.OtherCity, sfContact.OtherState, sfContact.OtherCountry, sfContact.OtherPostalCode));
             externalContactDictionary.Add(FieldsForImport.RFieldCountry, sfContact.MailingCountry);
@@ -698,8 +698,8 @@ namespace SalesForceAPI
             externalContactDictionary.Add(FieldsForImport.RFieldTitle, sfLead.Title);
             externalContactDictionary.Add(FieldsForImport.RFieldDepartment, string.Empty);
             externalContactDictionary.Add(FieldsForImport.RFieldBirthDay, string.Empty);
-            externalContactDictionary.Add("Job Title", "Director");
-            externalContactDictionary.Add("Manager Name", "John Smith");
+            externalContactDictionary.Add("Job Title", sfLead.Title);
+            externalContactDictionary.Add("Manager Name", string.Empty);
             externalContactDictionary.Add(FieldsForImport.RFieldBusinessAddress, this.MakeFullAddress(sfLead.Street, sfLead.City, sfLead.State, sfLead.Country, sfLead.PostalCode));
             externalContactDictionary.Add(FieldsForImport.RFieldCountry, sfLead.Country);
             return externalContactDictionary;

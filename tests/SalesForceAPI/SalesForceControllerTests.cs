@@ -64,8 +64,8 @@ namespace Tests.SalesForceAPI
         [Fact]
         public void ContactsAndLeadsAreImported()
         {
-            _server.Add("Contact", new Dictionary<string, string> { { "FirstName", "Ada" }, { "LastName", "Byron" }, { "Name", "Ada Byron" }, { "Email", "ada@example.org" }, { "Phone", "+41441234567" }, { "MailingStreet", "Main 1" }, { "MailingCity", "Zurich" } });
-            _server.Add("Lead", new Dictionary<string, string> { { "FirstName", "Alan" }, { "LastName", "Turing" }, { "Name", "Alan Turing" }, { "Company", "Bletchley" } });
+            _server.Add("Contact", new Dictionary<string, string> { { "FirstName", "Ada" }, { "LastName", "Byron" }, { "Name", "Ada Byron" }, { "Email", "ada@example.org" }, { "Phone", "+41441234567" }, { "MailingStreet", "Main 1" }, { "MailingCity", "Zurich" }, { "Title", "Countess" } });
+            _server.Add("Lead", new Dictionary<string, string> { { "FirstName", "Alan" }, { "LastName", "Turing" }, { "Name", "Alan Turing" }, { "Company", "Bletchley" }, { "Title", "Cryptanalyst" } });
             using (var controller = new SalesForceControllerImpl())
             {
                 Login(controller, "secret");
@@ -80,11 +80,15 @@ namespace Tests.SalesForceAPI
                 Assert.Equal("ada@example.org", contact["Email"]);
                 Assert.Equal("+41441234567", contact[global::ElleLia.Enums.BuddyType.OfficePhone.ToString()]);
                 Assert.StartsWith("Main 1, Zurich", contact[FieldsForImport.RFieldBusinessAddress]);
+                Assert.Equal("Countess", contact["Job Title"]);
+                Assert.Equal(string.Empty, contact["Manager Name"]);
 
                 done.Reset();
                 Assert.True(controller.GetAddressBookContactsAsync("lead"));
                 Assert.True(done.Wait(20000));
                 Assert.Equal("Bletchley", loaded[1].Contacts.Single()[FieldsForImport.RFieldCompany]);
+                Assert.Equal("Cryptanalyst", loaded[1].Contacts.Single()["Job Title"]);
+                Assert.Equal(string.Empty, loaded[1].Contacts.Single()["Manager Name"]);
             }
         }
 
