@@ -255,7 +255,7 @@ namespace SalesForceAPI
 
         public void PutCallToSalesForce(object sender, SalesForceSynchCallsArgs args)
         {
-            if (this._salesforceConnected)
+            if (this._salesforceConnected && args.Messages.Any())
             {
                 SalesForceCallTask salesForceCallTask;
                 foreach (var message in args.Messages)
@@ -275,7 +275,7 @@ namespace SalesForceAPI
 
         public void PutImHistoryToSalesForce(object sender, SalesForceImSynchArgs args)
         {
-            if (this._salesforceConnected)
+            if (this._salesforceConnected && args.Messages.Any())
             {
                 SalesForceImTask salesForceImTask;
                 foreach (var message in args.Messages)
@@ -295,7 +295,7 @@ namespace SalesForceAPI
 
         public void PutSmsToSalesForce(object sender, SalesForceSmsSynchArgs args)
         {
-            if (this._salesforceConnected)
+            if (this._salesforceConnected && args.Messages.Any())
             {
                 SalesForceSmsTask salesForceSmsTask;
                 foreach (var message in args.Messages)

@@ -112,6 +112,25 @@ namespace Tests.SalesForceAPI
         }
 
         [Fact]
+        public void EmptyHistoryPutWhileConnectedCompletes()
+        {
+            using (var controller = new SalesForceControllerImpl())
+            {
+                Login(controller, "secret");
+                var completed = new List<string>();
+                controller.OnCallSynchronizationCompleted += (s, e) => completed.Add("call");
+                controller.OnSmsSynchronizationCompleted += (s, e) => completed.Add("sms");
+                controller.OnImSynchronizationCompleted += (s, e) => completed.Add("im");
+
+                controller.PutCallToSalesForce(this, new SalesForceSynchCallsArgs(new SalesForceSynchCall[0]));
+                controller.PutSmsToSalesForce(this, new SalesForceSmsSynchArgs(new SalesForceSmsMessage[0]));
+                controller.PutImToSalesForce(this, new SalesForceImSynchArgs(new SalesForceImMessage[0]));
+
+                Assert.Equal(new[] { "call", "sms", "im" }, completed);
+            }
+        }
+
+        [Fact]
         public void DisposeReturnsWhileAnAddressBookLoadIsPending()
         {
             foreach (var start in new Action<SalesForceControllerImpl>[] { c => c.GetAddressBookContactsAsync("Contact"), c => c.GetAddressBookNameListAsync() })
