@@ -315,9 +315,12 @@ namespace SalesForceAPI
 
         private void AddQueue(SalesForceTask task)
         {
-            if (!this._taskQueue.Contains(task))
+            lock (this._taskQueue)
             {
-                this._taskQueue.Enqueue(task);
+                if (!this._taskQueue.Contains(task))
+                {
+                    this._taskQueue.Enqueue(task);
+                }
             }
         }
 
