@@ -64,8 +64,8 @@ namespace Tests.SalesForceAPI
         [Fact]
         public void ContactsAndLeadsAreImported()
         {
-            _server.Add("Contact", new Dictionary<string, string> { { "FirstName", "Ada" }, { "LastName", "Byron" }, { "Name", "Ada Byron" }, { "Email", "ada@example.org" }, { "Phone", "+41441234567" }, { "MailingStreet", "Main 1" }, { "MailingCity", "Zurich" } });
-            _server.Add("Lead", new Dictionary<string, string> { { "FirstName", "Alan" }, { "LastName", "Turing" }, { "Name", "Alan Turing" }, { "Company", "Bletchley" } });
+            _server.Add("Contact", new Dictionary<string, string> { { "FirstName", "Ada" }, { "LastName", "Byron" }, { "Name", "Ada Byron" }, { "Email", "ada@example.org" }, { "Phone", "+41441234567" }, { "MailingStreet", "Main 1" }, { "MailingCity", "Zurich" }, { "Title", "Countess" } });
+            _server.Add("Lead", new Dictionary<string, string> { { "FirstName", "Alan" }, { "LastName", "Turing" }, { "Name", "Alan Turing" }, { "Company", "Bletchley" }, { "Title", "Cryptanalyst" } });
             using (var controller = new SalesForceControllerImpl())
             {
                 Login(controller, "secret");
@@ -80,11 +80,15 @@ namespace Tests.SalesForceAPI
                 Assert.Equal("ada@example.org", contact["Email"]);
                 Assert.Equal("+41441234567", contact[global::ElleLia.Enums.BuddyType.OfficePhone.ToString()]);
                 Assert.StartsWith("Main 1, Zurich", contact[FieldsForImport.RFieldBusinessAddress]);
+                Assert.Equal("Countess", contact["Job Title"]);
+                Assert.Equal(string.Empty, contact["Manager Name"]);
 
                 done.Reset();
                 Assert.True(controller.GetAddressBookContactsAsync("lead"));
                 Assert.True(done.Wait(20000));
                 Assert.Equal("Bletchley", loaded[1].Contacts.Single()[FieldsForImport.RFieldCompany]);
+                Assert.Equal("Cryptanalyst", loaded[1].Contacts.Single()["Job Title"]);
+                Assert.Equal(string.Empty, loaded[1].Contacts.Single()["Manager Name"]);
             }
         }
 
@@ -104,6 +108,42 @@ namespace Tests.SalesForceAPI
 
                 Assert.Equal(new[] { "call", "sms", "im" }, completed);
                 Assert.Empty(_server.Records("Task"));
+            }
+        }
+
+        [Fact]
+        public void EmptyHistoryPutWhileConnectedCompletes()
+        {
+            using (var controller = new SalesForceControllerImpl())
+            {
+                Login(controller, "secret");
+                var completed = new List<string>();
+                controller.OnCallSynchronizationCompleted += (s, e) => completed.Add("call");
+                controller.OnSmsSynchronizationCompleted += (s, e) => completed.Add("sms");
+                controller.OnImSynchronizationCompleted += (s, e) => completed.Add("im");
+
+                controller.PutCallToSalesForce(this, new SalesForceSynchCallsArgs(new SalesForceSynchCall[0]));
+                controller.PutSmsToSalesForce(this, new SalesForceSmsSynchArgs(new SalesForceSmsMessage[0]));
+                controller.PutImToSalesForce(this, new SalesForceImSynchArgs(new SalesForceImMessage[0]));
+
+                Assert.Equal(new[] { "call", "sms", "im" }, completed);
+            }
+        }
+
+        [Fact]
+        public void DisposeReturnsWhileAnAddressBookLoadIsPending()
+        {
+            foreach (var start in new Action<SalesForceControllerImpl>[] { c => c.GetAddressBookContactsAsync("Contact"), c => c.GetAddressBookNameListAsync() })
+            {
+                var controller = new SalesForceControllerImpl();
+                var previous = SynchronizationContext.Current;
+                // as on the form's thread: the load's completion waits for a message loop that does not run while Dispose waits
+                SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+                start(controller);
+                SynchronizationContext.SetSynchronizationContext(previous);
+                var dispose = new Thread(controller.Dispose) { IsBackground = true };
+                dispose.Start();
+                Assert.True(dispose.Join(20000));
             }
         }
     }
