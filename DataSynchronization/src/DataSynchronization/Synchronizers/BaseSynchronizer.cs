@@ -40,7 +40,12 @@ namespace DataSynchronization.Synchronizers {
         }
 
         protected void GetHistoryFromBase(object sender, DoWorkEventArgs e) {
-            _historyToSynch = this.GetNotSynchEvent();
+            try {
+                _historyToSynch = this.GetNotSynchEvent();
+            } catch (Exception ex) {
+                RLogger.Error(ex);
+                _historyToSynch = new List<T>();
+            }
         }
 
         public void StartSynchronization() {
