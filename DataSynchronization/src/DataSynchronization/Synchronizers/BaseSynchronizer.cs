@@ -63,11 +63,11 @@ namespace DataSynchronization.Synchronizers {
 
         public void ProceedEvents() {
             try {
-                if (_getHistoryWorker != null && !_getHistoryWorker.IsBusy) {
-                    _getHistoryWorker.RunWorkerAsync();
-                }
                 if (_timer != null) {
                     _timer.Stop();
+                }
+                if (_getHistoryWorker != null && !_getHistoryWorker.IsBusy) {
+                    _getHistoryWorker.RunWorkerAsync();
                 }
             } catch (Exception ex) {
                 RLogger.Error(ex);
