@@ -1,10 +1,15 @@
 using System;
+using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
 using System.Threading;
 using DataStore.Operations;
 using DataSynchronization;
+using DataSynchronization.DataTransferObjects;
+using DataSynchronization.Delegates;
 using DataSynchronization.PutToHistoryQueue;
 using DataSynchronization.Synchronizers;
+using ElleLia.Common;
 using ElleLia.SoapEngine.Data;
 using ElleLia.SoapEngine.EventHandlers;
 using Tests.DataStore;
@@ -44,6 +49,42 @@ namespace Tests.DataSynchronization
 
             synchronizer.CallSync(this, new ExternalSynchArgs(true, new[] { id }));
             Assert.DoesNotContain(history.GetNotSyncCallHistory(synchronizer.DbId), h => h.Id == id);
+            synchronizer.Dispose();
+        }
+
+        [Fact]
+        public void CloudSynchronizerResendsNothingWhileTheStoreFailsAndFetchesAgainAfterIt()
+        {
+            var history = ContactListMethods.Instance.HistoryMap;
+            history.CheckOrAddSynchronizerType(SynchronizerName.Cloud);
+            var first = history.AddCall("Me", "SIP", "+4930555", 0, DateTime.Now, 3, "M");
+            new CloudQueuing().PutHistoryToSynch(first);
+
+            var synchronizer = new CloudSynchronizer { TimerInterval = 100 };
+            var batches = new BlockingCollection<CloudSynchMessage[]>();
+            synchronizer.OnNeedSynchMessages += (s, e) => batches.Add(e.Messages.ToArray());
+            synchronizer.ProceedEvents();
+            CloudSynchMessage[] batch;
+            Assert.True(batches.TryTake(out batch, 20000));
+            Assert.Contains(batch, m => m.HistoryId == first);
+            synchronizer.CloudEventSync(this, new CloudSyncArgs(batch.Select(m => m.Id).ToList()));
+            var second = history.AddCall("Me", "SIP", "+4930556", 0, DateTime.Now, 4, "M");
+            new CloudQueuing().PutHistoryToSynch(second);
+
+            // The store's folder is away for a while, so each fetch fails until it is back.
+            var folder = Path.GetDirectoryName(ApplicationFolders.DBPath);
+            Directory.Move(folder, folder + ".away");
+            try
+            {
+                synchronizer.ProceedEvents();
+                Assert.False(batches.TryTake(out batch, 3000));
+            }
+            finally
+            {
+                Directory.Move(folder + ".away", folder);
+            }
+            Assert.True(batches.TryTake(out batch, 20000));
+            Assert.Contains(batch, m => m.HistoryId == second);
             synchronizer.Dispose();
         }
 
