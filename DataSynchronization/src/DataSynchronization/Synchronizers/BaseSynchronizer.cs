@@ -40,7 +40,12 @@ namespace DataSynchronization.Synchronizers {
         }
 
         protected void GetHistoryFromBase(object sender, DoWorkEventArgs e) {
-            _historyToSynch = this.GetNotSynchEvent();
+            try {
+                _historyToSynch = this.GetNotSynchEvent();
+            } catch (Exception ex) {
+                RLogger.Error(ex);
+                _historyToSynch = new List<T>();
+            }
         }
 
         public void StartSynchronization() {
@@ -58,11 +63,11 @@ namespace DataSynchronization.Synchronizers {
 
         public void ProceedEvents() {
             try {
-                if (_getHistoryWorker != null && !_getHistoryWorker.IsBusy) {
-                    _getHistoryWorker.RunWorkerAsync();
-                }
                 if (_timer != null) {
                     _timer.Stop();
+                }
+                if (_getHistoryWorker != null && !_getHistoryWorker.IsBusy) {
+                    _getHistoryWorker.RunWorkerAsync();
                 }
             } catch (Exception ex) {
                 RLogger.Error(ex);
