@@ -212,27 +212,31 @@ namespace LyncWrapper.EventHandlers
       if (conversation == null)
         return null;
 
-      var lyncConversation = _conversation.Select(c => c.Value)
-                                          .FirstOrDefault(c => c.Account == _account && string.Equals(c.RemoteAddress, remoteId, StringComparison.CurrentCultureIgnoreCase));
-
-      if (lyncConversation == null)
+      // The conversations of every account share this dictionary, and each account's events are handled on its own thread.
+      lock (_conversation)
       {
+        var lyncConversation = _conversation.Select(c => c.Value)
+                                            .FirstOrDefault(c => c.Account == _account && string.Equals(c.RemoteAddress, remoteId, StringComparison.CurrentCultureIgnoreCase));
 
-        lyncConversation = CreateLyncConversation(conversation, remoteId);
-        _conversation.Add(lyncConversation.Id, lyncConversation);
-      }
-      else
-      {
-
-        if (lyncConversation.Id != conversation._links.self.href)
+        if (lyncConversation == null)
         {
-          _conversation.Remove(lyncConversation.Id);
-          lyncConversation.SetConversation(conversation);
+
+          lyncConversation = CreateLyncConversation(conversation, remoteId);
           _conversation.Add(lyncConversation.Id, lyncConversation);
         }
-      }
+        else
+        {
 
-      return lyncConversation;
+          if (lyncConversation.Id != conversation._links.self.href)
+          {
+            _conversation.Remove(lyncConversation.Id);
+            lyncConversation.SetConversation(conversation);
+            _conversation.Add(lyncConversation.Id, lyncConversation);
+          }
+        }
+
+        return lyncConversation;
+      }
     }
 
     protected virtual LyncConversation CreateLyncConversation(JSON.Conversation conversation, string remoteId)
@@ -247,9 +251,9 @@ namespace LyncWrapper.EventHandlers
       if (conversation == null)
         return;
 
-      LyncConversation lyncConversation;
+      LyncConversation lyncConversation = GetConversationById(conversation._links.self.href);
 
-      if (_conversation.TryGetValue(conversation._links.self.href, out lyncConversation))
+      if (lyncConversation != null)
       {
         lyncConversation.SetConversation(conversation);
       }
@@ -261,7 +265,8 @@ namespace LyncWrapper.EventHandlers
         return null;
 
       LyncConversation conversation;
-      _conversation.TryGetValue(conversationId, out conversation);
+      lock (_conversation)
+        _conversation.TryGetValue(conversationId, out conversation);
 
       return conversation;
     }
@@ -272,9 +277,9 @@ namespace LyncWrapper.EventHandlers
       if (messaging == null)
         return;
 
-      LyncConversation lyncConversation;
+      LyncConversation lyncConversation = GetConversationById(messaging._links.conversation.href);
 
-      if (_conversation.TryGetValue(messaging._links.conversation.href, out lyncConversation))
+      if (lyncConversation != null)
       {
         lyncConversation.SetMessaging(messaging);
       }
