@@ -123,6 +123,8 @@ namespace UcwaServer
                 {
                     context.Response.ContentType = contentType;
                     byte[] bytes = Encoding.UTF8.GetBytes(result as string ?? JToken.FromObject(result).ToString());
+                    // Sent with its length, not chunked: Mono's client at times fails to parse the chunks.
+                    context.Response.ContentLength64 = bytes.Length;
                     context.Response.OutputStream.Write(bytes, 0, bytes.Length);
                 }
                 context.Response.Close();
