@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using CommunicationProviders;
 using CommunicationProviders.Providers.Lync;
@@ -10,6 +12,7 @@ using ElleLia.Providers;
 using LyncWrapper;
 using LyncWrapper.Args;
 using LyncWrapper.Enums;
+using RestSharp;
 using Xunit;
 
 namespace Tests.CommunicationProviders
@@ -50,6 +53,22 @@ namespace Tests.CommunicationProviders
             while (!condition() && watch.ElapsedMilliseconds < 15000)
                 Thread.Sleep(50);
             Assert.True(condition());
+        }
+
+        /// <summary>
+        /// Waits until no request of the account is pending, before a test signs it out right after the sign-in
+        /// (call it once ContactsLoaded is raised, which comes after the presence subscription is sent). Signing
+        /// out aborts the pending requests, and under Mono RestSharp 105 throws on a pool thread when the abort
+        /// falls between a POST's body and its response, which ends the whole test run.
+        /// </summary>
+        internal static void WaitForNoPendingRequest(global::LyncWrapper.Account.Account account)
+        {
+            const BindingFlags Field = BindingFlags.Instance | BindingFlags.NonPublic;
+            var connector = typeof(global::LyncWrapper.Account.Account).GetField("_connector", Field).GetValue(account);
+            var worker = typeof(Connector).GetField("_asyncWorker", Field).GetValue(connector);
+            var pending = (ConcurrentBag<RestRequestAsyncHandle>)typeof(AsyncWorker).GetField("_concurrentBag", Field).GetValue(worker);
+            var workerLock = typeof(AsyncWorker).GetField("_lock", Field).GetValue(worker);
+            WaitFor(() => { lock (workerLock) return pending.IsEmpty; });
         }
 
         [Fact]

@@ -81,6 +81,7 @@ namespace Tests.GUILyncSip
                 _profileAccount.Host, _profileAccount.ExternalDomain, false);
             account.Login();
             LyncProviderTests.WaitFor(() => _facade.Connected && account.Connected && ContactListMethods.Instance.IsBuddyExist("ben@lync.test", BuddyType.Lync));
+            LyncProviderTests.WaitForNoPendingRequest(account.Account);
         }
 
         [Fact]

@@ -46,15 +46,20 @@ namespace Tests.GUISkype
             var profile = ClientProfile.Load();
             profile.Lync.Add(_profileAccount);
             profile.Save();
+            var contactsLoaded = false;
+            System.EventHandler<global::LyncWrapper.Args.ContactsLoadedArgs> loaded = (s, e) => contactsLoaded = true;
+            global::LyncWrapper.LyncWorker.ContactsLoaded += loaded;
             _account = ProviderFactory.LyncProvider.CreateAccount("carl@lync.test", "carl-pw", "http://127.0.0.1:" + port, string.Empty, false);
             _account.Login();
             var watch = Stopwatch.StartNew();
-            while (!_account.IsConnected && watch.ElapsedMilliseconds < 15000)
+            while (!(_account.IsConnected && contactsLoaded) && watch.ElapsedMilliseconds < 15000)
                 Thread.Sleep(50);
+            global::LyncWrapper.LyncWorker.ContactsLoaded -= loaded;
 
             new ChatCommandsFactory().CreateNewChatCommand(new EventRequestOpenChatArgs(-1, "Dora", "dora@lync.test", new AccountId(), BuddyType.Lync, false));
 
             Assert.True(ProviderFactory.LyncProvider.ChatIsExist("dora@lync.test"));
+            Tests.CommunicationProviders.LyncProviderTests.WaitForNoPendingRequest(_account.Account);
         }
     }
 }

@@ -66,7 +66,10 @@ namespace Tests.LyncWrapper
             LyncWorker.ConversationInvite -= Record;
             LyncWorker.Message -= Record;
             foreach (var account in _accounts)
+            {
+                Tests.CommunicationProviders.LyncProviderTests.WaitForNoPendingRequest(account);
                 account.Enable = false;
+            }
         }
 
         private void Record<T>(object sender, T args) where T : EventArgs
@@ -100,6 +103,7 @@ namespace Tests.LyncWrapper
         {
             var account = Enable(user, user.Split('@')[0] + "-pw");
             WaitEvent<NetworkConnectionArgs>(account, e => e.State == ConnectionState.Connected);
+            WaitEvent<ContactsLoadedArgs>(account, e => true);
             return account;
         }
 
