@@ -9,6 +9,9 @@ using DataStore.Presences;
 using ElleLia.Enums;
 using GarviDex.Objects;
 using GUI.ChatManagement;
+using LyncWrapper;
+using LyncWrapper.Args;
+using Tests.CommunicationProviders;
 using Tests.GUIProfile;
 using Xunit;
 
@@ -47,19 +50,19 @@ namespace Tests.GUISkype
             profile.Lync.Add(_profileAccount);
             profile.Save();
             var contactsLoaded = false;
-            System.EventHandler<global::LyncWrapper.Args.ContactsLoadedArgs> loaded = (s, e) => contactsLoaded = true;
-            global::LyncWrapper.LyncWorker.ContactsLoaded += loaded;
+            System.EventHandler<ContactsLoadedArgs> loaded = (s, e) => contactsLoaded = true;
+            LyncWorker.ContactsLoaded += loaded;
             _account = ProviderFactory.LyncProvider.CreateAccount("carl@lync.test", "carl-pw", "http://127.0.0.1:" + port, string.Empty, false);
             _account.Login();
             var watch = Stopwatch.StartNew();
             while (!(_account.IsConnected && contactsLoaded) && watch.ElapsedMilliseconds < 15000)
                 Thread.Sleep(50);
-            global::LyncWrapper.LyncWorker.ContactsLoaded -= loaded;
+            LyncWorker.ContactsLoaded -= loaded;
 
             new ChatCommandsFactory().CreateNewChatCommand(new EventRequestOpenChatArgs(-1, "Dora", "dora@lync.test", new AccountId(), BuddyType.Lync, false));
 
             Assert.True(ProviderFactory.LyncProvider.ChatIsExist("dora@lync.test"));
-            Tests.CommunicationProviders.LyncProviderTests.WaitForNoPendingRequest(_account.Account);
+            LyncProviderTests.WaitForNoPendingRequest(_account.Account);
         }
     }
 }
