@@ -7,7 +7,7 @@ namespace GarviDex.Objects {
 	/// Класс описывает параметры синхронизации профиля.
 	/// </summary>
 	[Serializable()]
-	[DataSourceObject(DBPrimaryKeyFieldName = "Name", DBPrimaryTableName = "SKyComProfileSkype")]
+	[DataSourceObject(DBPrimaryKeyFieldName = "Name", DBPrimaryTableName = "TorbeLioSynchronization")]
 	public class TorbeLioSynchronization {
         /// <summary>
 		/// Интервал синхронизации профиля в облачном сервере.
