@@ -632,6 +632,10 @@ namespace SalesForceAPI
                         }
                         break;
                     case GWTalkIDFieldCheckState.NotExists:
+                        lock (this._taskQueue)
+                        {
+                            this._taskQueue.Clear();
+                        }
                         currentTask.SendOnCompletedEvent();
                         break;
                     case GWTalkIDFieldCheckState.NotChecked:
