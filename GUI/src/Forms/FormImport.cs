@@ -246,11 +246,11 @@ namespace GUI.Forms
                 _cbSearchFilter.Items.Add(Localization.GetString("NameContains"));
 
                 _cbSearchFilter.Items.Add(Localization.GetString("NameStartsWith"));
-                _cbSearchFilter.Items.Add(Localization.GetString("PhoneContains"));
-                _cbSearchFilter.Items.Add(Localization.GetString("PhoneStartsWith"));
-                _cbSearchFilter.Items.Add(Localization.GetString("AdressBeginsWith"));
+                _cbSearchFilter.Items.Add(Localization.GetString("NameLastName"));
+                _cbSearchFilter.Items.Add(Localization.GetString("NameOfficePhone"));
+                _cbSearchFilter.Items.Add(Localization.GetString("NameMobilePhone"));
 
-                _cbSearchFilter.Items.Add(Localization.GetString("AdressContains"));
+                _cbSearchFilter.Items.Add(Localization.GetString("NameHomePhone"));
                 _cbSearchFilter.Items.Add("E-Mail");
                 _cbSearchFilter.Items.Add(Localization.GetString("OrganizationContains"));
 
