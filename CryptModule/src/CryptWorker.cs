@@ -54,7 +54,7 @@ namespace CryptModule
             catch (Exception ex)
             {
                 RLogger.Log(LogLevel.Error, ex);
-                return string.Empty;
+                throw;
             }
         }
 

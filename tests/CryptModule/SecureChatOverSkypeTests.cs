@@ -50,5 +50,22 @@ namespace Tests.CryptModule
             Assert.DoesNotContain(wire, m => m.Body.Contains("hello"));
             Assert.DoesNotContain(history, m => m.Contains("<"));
         }
+
+        [Fact]
+        public void SecureSendWithoutThePeersKeyFailsAndSendsNothing()
+        {
+            SkypeClient.Client.RegisterUser("sc.carol", "pw", "Carol");
+            SkypeClient.Client.RegisterUser("sc.dave", "pw", "Dave");
+            var carol = new SkypeProvider();
+            BaseChat chat = null;
+            carol.NewChat += c => chat = c;
+            SignIn(carol, "sc.carol");
+            SignIn(new SkypeProvider(), "sc.dave");
+            carol.CreateChat("sc.dave", string.Empty, -1);
+            chat.IsSecurityModeOn = true;
+
+            Assert.False(chat.SendMessage("hello dave"));
+            Assert.Empty(((SkypeClient.Client)carol.ClientClass).Chats.SelectMany(c => c.Messages));
+        }
     }
 }

@@ -292,13 +292,18 @@ namespace ElleLia.Providers {
         /// <summary>
         /// In security mode the text is sent encrypted, and the plaintext is echoed through
         /// IncomingOurMessageHandler, which saves it to secure history. The echo happens even when
-        /// the send returns false. The return value is always the transport's result.
+        /// the transport fails. The return value is the transport's result, or false with nothing
+        /// sent when the text cannot be encrypted.
         /// </summary>
         public bool SendMessage(String message)
         {
             if (_cryptProvider.IsSecurityMode) {
 
-                EncryptMessage(message);
+                try {
+                    EncryptMessage(message);
+                } catch (Exception) {
+                    return false;
+                }
 
                 var output = SendMessageByProtocol(EncryptMessage(message));
 
