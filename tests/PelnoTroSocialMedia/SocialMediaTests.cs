@@ -171,8 +171,8 @@ namespace Tests.PelnoTroSocialMedia
                 + "<is-liked>false</is-liked><num-likes>3</num-likes></update>";
             var xml = "<updates>"
                 + Update("SHAR", "<person><id>p1</id><site-standard-profile-request><url>u</url></site-standard-profile-request>"
-                    + "<current-share><share><id>s1</id><first-name>Sam</first-name><last-name>Poe</last-name><content><description>Read this</description><submitted-url><title>A title</title>"
-                    + "<submitted-url>http://example.invalid/a</submitted-url></submitted-url></content>" + "</share></current-share></person>", 3000)
+                    + "<current-share><share><id>s1</id><first-name>Sam</first-name><last-name>Poe</last-name><comment>Worth it</comment><content><description>Read this</description><title>A title</title>"
+                    + "<submitted-url>http://example.invalid/a</submitted-url><image-url>http://example.invalid/a.png</image-url></content>" + "</share></current-share></person>", 3000)
                 + Update("CONN", "<person><id>p1</id><first-name>Dan</first-name><site-standard-profile-request><url>u</url></site-standard-profile-request>"
                     + "<connections><person><id>p2</id><first-name>Eve</first-name><last-name>Ng</last-name></person></connections></person>", 2000)
                 + Update("VIRL", person, 1500)
@@ -186,6 +186,8 @@ namespace Tests.PelnoTroSocialMedia
             var share = Assert.IsType<LinkedInSharUpdate>(posts[0]);
             Assert.Equal("A title", share.Title);
             Assert.Equal("http://example.invalid/a", share.SubmittedUrl);
+            Assert.Equal("http://example.invalid/a.png", share.SubmittedImageUrl);
+            Assert.Equal("Worth it", share.Text);
             Assert.Equal("Sam Poe", share.User.FullName);
             Assert.Equal(3, share.NumLikes);
             var conn = Assert.IsType<LinkedInConnUpdate>(posts[1]);

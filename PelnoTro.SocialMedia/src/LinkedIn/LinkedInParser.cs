@@ -175,21 +175,21 @@ namespace PelnoTro.SocialMedia.LinkedIn
             {
                 return;
             }
-            if (submiShare.Element("title") != null)
+            if (share.Element("title") != null)
             {
-                shareUpdate.Title = submiShare.Element("title").Value;
+                shareUpdate.Title = share.Element("title").Value;
             }
-            if (submiShare.Element("comment") != null)
+            if (content.Element("comment") != null)
             {
-                shareUpdate.Text = submiShare.Element("comment").Value;
+                shareUpdate.Text = content.Element("comment").Value;
             }
-            if (submiShare.Element("submitted-url") != null)
+            if (share.Element("submitted-url") != null)
             {
-                shareUpdate.SubmittedUrl = submiShare.Element("submitted-url").Value;
+                shareUpdate.SubmittedUrl = share.Element("submitted-url").Value;
             }
-            if (submiShare.Element("image-url") != null)
+            if (share.Element("image-url") != null)
             {
-                shareUpdate.SubmittedImageUrl = submiShare.Element("image-url").Value;
+                shareUpdate.SubmittedImageUrl = share.Element("image-url").Value;
             }
         }
 
