@@ -59,6 +59,7 @@ namespace LibPurpleObject
         {
             if (CurrentObject != IntPtr.Zero)
             {
+                ImportFunctions.purple_xfers_set_ui_ops(IntPtr.Zero);
                 Marshal.FreeHGlobal(CurrentObject);
                 CurrentObject = IntPtr.Zero;
                 _xferUiOps = new XferUiOps();

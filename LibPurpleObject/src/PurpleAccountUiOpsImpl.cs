@@ -128,6 +128,8 @@ namespace LibPurpleObject
         #region Destructor
         public void Dispose()
         {
+            if (CurrentObject != IntPtr.Zero)
+                ImportFunctions.purple_accounts_set_ui_ops(IntPtr.Zero);
             Marshal.FreeHGlobal(CurrentObject);
             CurrentObject = IntPtr.Zero;
 

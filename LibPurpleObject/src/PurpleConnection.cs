@@ -18,7 +18,7 @@ namespace LibPurpleObject
             get
             {
                 var name = ImportFunctions.purple_connection_get_display_name(CurrentObject);
-                return Marshal.PtrToStringAnsi(name);
+                return PtrToString(name);
             }
         }
 

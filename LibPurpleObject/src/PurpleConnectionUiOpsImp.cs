@@ -153,6 +153,7 @@ namespace LibPurpleObject
             if (CurrentObject != IntPtr.Zero)
             {
 
+                ImportFunctions.purple_connections_set_ui_ops(IntPtr.Zero);
                 Marshal.FreeHGlobal(CurrentObject);
                 CurrentObject = IntPtr.Zero;
                 _connectionsSetUiOps.connect_progress = null;

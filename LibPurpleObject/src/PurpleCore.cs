@@ -126,7 +126,7 @@ namespace LibPurpleObject
             try
             {
                 String path = GetDataFolder();
-                path = String.Format(@"{0}{1}", path, RPluginSavePrefs);
+                path = Path.Combine(path, RLibpurpleConfigFolder + @"/status.xml");
                 if (File.Exists(path))
                 {
                     File.Create(path).Dispose();

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Runtime.InteropServices;
 using System.Threading;
 using LibPurpleObject;
 using Xunit;
@@ -21,6 +22,22 @@ namespace Tests.LibPurpleObject
             }
             var licence = Assert.IsType<LicenseException>(ex);
             Assert.Equal(typeof(Utf8Marshaler), licence.LicensedType);
+        }
+    }
+
+    public class PurpleAccountUiOpsImplTests
+    {
+        [DllImport("libpurple.so.0")]
+        private static extern IntPtr purple_accounts_get_ui_ops();
+
+        // libpurple keeps the ops it was given and calls status_changed through them when it loads accounts again.
+        [Fact]
+        public void Dispose_TakesTheFreedOpsBackFromLibpurple()
+        {
+            var ops = new PurpleAccountUiOpsImpl(IntPtr.Zero);
+            ops.Init(true, true, true, true, true);
+            ops.Dispose();
+            Assert.Equal(IntPtr.Zero, purple_accounts_get_ui_ops());
         }
     }
 
