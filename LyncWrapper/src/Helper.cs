@@ -61,6 +61,7 @@ namespace LyncWrapper
             {
                 transfortMessage = _planTextRegex.Replace(transfortMessage, string.Empty);
                 transfortMessage = HttpUtility.UrlDecode(transfortMessage);
+                return transfortMessage;
             }
             else if (_htmlTextRegex.IsMatch(transfortMessage))
             {
@@ -84,8 +85,8 @@ namespace LyncWrapper
                 }
             }
             
-            // Entity decoding applies to every non-empty message, including ones without a data
-            // prefix; "a &amp; b" becomes "a & b".
+            // Entity decoding applies to HTML messages and ones without a data prefix, not to plain
+            // text; "a &amp; b" becomes "a & b".
             return HttpUtility.HtmlDecode(transfortMessage);
         }
     }

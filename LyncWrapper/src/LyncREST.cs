@@ -1067,8 +1067,7 @@ namespace LyncWrapper
             IRestRequest request = CreateRestRequest(link, Method.POST);
             request.Parameters.Clear();
             request.AddParameter("OperationContext", Guid.NewGuid(), ParameterType.QueryString);
-            string encodedMessage = HttpUtility.HtmlEncode(message);
-            request.AddParameter("text/plain", encodedMessage, ParameterType.RequestBody);
+            request.AddParameter("text/plain", message, ParameterType.RequestBody);
 
             RestSharp.RestClient client = _request.CreateClient();
             client.ClearHandlers();

@@ -158,12 +158,12 @@ namespace Tests.LyncWrapper
             var bob = SignIn("bob@lync.test");
             var alice = SignIn("alice@lync.test");
 
-            alice.CreateChat("bob@lync.test", "Hello Bob");
+            alice.CreateChat("bob@lync.test", "Hello Bob, &amp; is HTML for &");
 
             var invite = WaitEvent<LyncConversationInviteArgs>(bob, e => true).Invite;
             Assert.Equal("alice@lync.test", invite.RemoteAddress);
             var first = WaitEvent<MessageArgs>(bob, e => e.MessageType == MessageType.Incoming);
-            Assert.Equal("Hello Bob", first.Message);
+            Assert.Equal("Hello Bob, &amp; is HTML for &", first.Message);
             invite.Accept();
 
             var conversation = first.Conversation;
